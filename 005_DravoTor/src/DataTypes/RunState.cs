@@ -1,0 +1,10 @@
+namespace DravoTor.DataTypes
+{
+    public enum RunState
+    {
+        Unknow = 0,
+        Standby = 1,
+        Starting = 2,
+        Running = 3,
+    }
+}

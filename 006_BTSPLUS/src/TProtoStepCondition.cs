@@ -1,0 +1,1759 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TProtoStepCondition : pb::GeneratedMessage<TProtoStepCondition, TProtoStepCondition.Builder>, ProtoInterface {
+    private static readonly TProtoStepCondition defaultInstance = new TProtoStepCondition().MakeReadOnly();
+    /// <summary>
+    /// The names are kept in ordinal sort order because MergeFrom looks them up with
+    /// Array.BinarySearch. Adding a name out of order would make that lookup miss.
+    /// </summary>
+    private static readonly string[] _tProtoStepConditionFieldNames = new string[] { "ArrayNum", "ArrayType", "AutoPlcCond", "AuxID", "BmsSendSignal", "CmpData", "CmpDataF", "CmpType", "Environment", "ExpCode", "ExpCodeBuf", "ExpCodeName", "ExtDevCondCmp", "ExtDevCondSet", "ExtDevCondition", "Func", "GlobalType", "GlobalUserID", "GlobalVarID", "GroupAction", "JumpStepNo", "OperatorCondition", "RandomMax", "RandomMin", "RateTime", "RateValue", "WaterFlow", "WaterTemp" };
+    /// <summary>
+    /// Each tag lines up with the name at the same index. A tag is (field number &lt;&lt; 3) | wire
+    /// type. CmpType is field 1, varint, so 1&lt;&lt;3|0 = 8. CmpDataF is field 10, fixed64, so
+    /// 10&lt;&lt;3|1 = 81. WaterFlow is field 17, fixed32, so 17&lt;&lt;3|5 = 141. Environment is
+    /// field 21, length-delimited, so 21&lt;&lt;3|2 = 170.
+    /// </summary>
+    private static readonly uint[] _tProtoStepConditionFieldTags = new uint[] { 56, 48, 210, 128, 194, 88, 81, 8, 170, 26, 18, 34, 218, 226, 202, 40, 104, 112, 120, 96, 72, 64, 189, 181, 160, 157, 141, 149 };
+    
+    
+    static TProtoStepCondition() {
+      // Touching StepInfo.Descriptor runs StepInfo's static initializer first. That makes the
+      // descriptor and accessor table used below exist before any instance needs them.
+      object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
+    }
+    
+    public const int CmpTypeFieldNumber = 1;
+    private bool hasCmpType;
+    private uint cmpType_;
+    public const int ExpCodeBufFieldNumber = 2;
+    private bool hasExpCodeBuf;
+    private pb::ByteString expCodeBuf_ = pb::ByteString.Empty;
+    public const int ExpCodeFieldNumber = 3;
+    private bool hasExpCode;
+    private string expCode_ = "";
+    public const int ExpCodeNameFieldNumber = 4;
+    private bool hasExpCodeName;
+    private string expCodeName_ = "";
+    public const int FuncFieldNumber = 5;
+    private bool hasFunc;
+    private uint func_;
+    public const int ArrayTypeFieldNumber = 6;
+    private bool hasArrayType;
+    private uint arrayType_;
+    public const int ArrayNumFieldNumber = 7;
+    private bool hasArrayNum;
+    private uint arrayNum_;
+    public const int OperatorConditionFieldNumber = 8;
+    private bool hasOperatorCondition;
+    private global::BTSPLUS.TCndOperator operatorCondition_;
+    public const int JumpStepNoFieldNumber = 9;
+    private bool hasJumpStepNo;
+    private uint jumpStepNo_;
+    public const int CmpDataFFieldNumber = 10;
+    private bool hasCmpDataF;
+    private double cmpDataF_;
+    public const int CmpDataFieldNumber = 11;
+    private bool hasCmpData;
+    private uint cmpData_;
+    public const int GroupActionFieldNumber = 12;
+    private pbc::PopsicleList<uint> groupAction_ = new pbc::PopsicleList<uint>();
+    public const int GlobalTypeFieldNumber = 13;
+    private bool hasGlobalType;
+    private uint globalType_;
+    public const int GlobalUserIDFieldNumber = 14;
+    private bool hasGlobalUserID;
+    private uint globalUserID_;
+    public const int GlobalVarIDFieldNumber = 15;
+    private bool hasGlobalVarID;
+    private uint globalVarID_;
+    public const int AuxIDFieldNumber = 16;
+    private bool hasAuxID;
+    private uint auxID_;
+    public const int WaterFlowFieldNumber = 17;
+    private bool hasWaterFlow;
+    private float waterFlow_;
+    public const int WaterTempFieldNumber = 18;
+    private bool hasWaterTemp;
+    private float waterTemp_;
+    public const int RateValueFieldNumber = 19;
+    private bool hasRateValue;
+    private float rateValue_;
+    public const int RateTimeFieldNumber = 20;
+    private bool hasRateTime;
+    private uint rateTime_;
+    public const int EnvironmentFieldNumber = 21;
+    private bool hasEnvironment;
+    private global::BTSPLUS.TProtoEnvironment environment_;
+    public const int RandomMinFieldNumber = 22;
+    private bool hasRandomMin;
+    private float randomMin_;
+    public const int RandomMaxFieldNumber = 23;
+    private bool hasRandomMax;
+    private float randomMax_;
+    public const int BmsSendSignalFieldNumber = 24;
+    private bool hasBmsSendSignal;
+    private global::BTSPLUS.TProtoBmsTriggerSendSignal bmsSendSignal_;
+    public const int ExtDevConditionFieldNumber = 25;
+    private bool hasExtDevCondition;
+    private global::BTSPLUS.TProtoExtDevCondition extDevCondition_;
+    public const int AutoPlcCondFieldNumber = 26;
+    private bool hasAutoPlcCond;
+    private global::BTSPLUS.TProtoAutoPlcCondition autoPlcCond_;
+    public const int ExtDevCondCmpFieldNumber = 27;
+    private bool hasExtDevCondCmp;
+    private global::BTSPLUS.TProtoExtDevCondCmp extDevCondCmp_;
+    public const int ExtDevCondSetFieldNumber = 28;
+    private bool hasExtDevCondSet;
+    private global::BTSPLUS.TProtoExtDevCondSet extDevCondSet_;
+    /// <summary>
+    /// -1 means the size has not been computed yet. The cached value is only reused because a built
+    /// message is not changed afterwards.
+    /// </summary>
+    private int memoizedSerializedSize = -1;
+
+    private TProtoStepCondition() { }
+    
+    public static TProtoStepCondition DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoStepCondition DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoStepCondition ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoStepCondition__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoStepCondition, TProtoStepCondition.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoStepCondition__FieldAccessorTable; }
+    }
+    
+    public bool HasCmpType {
+      get { return hasCmpType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint CmpType {
+      get { return cmpType_; }
+    }
+    
+    public bool HasExpCodeBuf {
+      get { return hasExpCodeBuf; }
+    }
+    public pb::ByteString ExpCodeBuf {
+      get { return expCodeBuf_; }
+    }
+    
+    public bool HasExpCode {
+      get { return hasExpCode; }
+    }
+    public string ExpCode {
+      get { return expCode_; }
+    }
+    
+    public bool HasExpCodeName {
+      get { return hasExpCodeName; }
+    }
+    public string ExpCodeName {
+      get { return expCodeName_; }
+    }
+    
+    public bool HasFunc {
+      get { return hasFunc; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint Func {
+      get { return func_; }
+    }
+    
+    public bool HasArrayType {
+      get { return hasArrayType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ArrayType {
+      get { return arrayType_; }
+    }
+    
+    public bool HasArrayNum {
+      get { return hasArrayNum; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ArrayNum {
+      get { return arrayNum_; }
+    }
+    
+    public bool HasOperatorCondition {
+      get { return hasOperatorCondition; }
+    }
+    public global::BTSPLUS.TCndOperator OperatorCondition {
+      get { return operatorCondition_; }
+    }
+    
+    public bool HasJumpStepNo {
+      get { return hasJumpStepNo; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint JumpStepNo {
+      get { return jumpStepNo_; }
+    }
+    
+    public bool HasCmpDataF {
+      get { return hasCmpDataF; }
+    }
+    public double CmpDataF {
+      get { return cmpDataF_; }
+    }
+    
+    public bool HasCmpData {
+      get { return hasCmpData; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint CmpData {
+      get { return cmpData_; }
+    }
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> GroupActionList {
+      // Returns a read-only view. Changes go through the Builder.
+      get { return pbc::Lists.AsReadOnly(groupAction_); }
+    }
+    public int GroupActionCount {
+      get { return groupAction_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetGroupAction(int index) {
+      return groupAction_[index];
+    }
+    
+    public bool HasGlobalType {
+      get { return hasGlobalType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GlobalType {
+      get { return globalType_; }
+    }
+    
+    public bool HasGlobalUserID {
+      get { return hasGlobalUserID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GlobalUserID {
+      get { return globalUserID_; }
+    }
+    
+    public bool HasGlobalVarID {
+      get { return hasGlobalVarID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GlobalVarID {
+      get { return globalVarID_; }
+    }
+    
+    public bool HasAuxID {
+      get { return hasAuxID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint AuxID {
+      get { return auxID_; }
+    }
+    
+    public bool HasWaterFlow {
+      get { return hasWaterFlow; }
+    }
+    public float WaterFlow {
+      get { return waterFlow_; }
+    }
+    
+    public bool HasWaterTemp {
+      get { return hasWaterTemp; }
+    }
+    public float WaterTemp {
+      get { return waterTemp_; }
+    }
+    
+    public bool HasRateValue {
+      get { return hasRateValue; }
+    }
+    public float RateValue {
+      get { return rateValue_; }
+    }
+    
+    public bool HasRateTime {
+      get { return hasRateTime; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint RateTime {
+      get { return rateTime_; }
+    }
+    
+    public bool HasEnvironment {
+      get { return hasEnvironment; }
+    }
+    public global::BTSPLUS.TProtoEnvironment Environment {
+      // When the field is unset, the getter returns the shared default instance rather than null.
+      // HasEnvironment tells the two cases apart.
+      get { return environment_ ?? global::BTSPLUS.TProtoEnvironment.DefaultInstance; }
+    }
+    
+    public bool HasRandomMin {
+      get { return hasRandomMin; }
+    }
+    public float RandomMin {
+      get { return randomMin_; }
+    }
+    
+    public bool HasRandomMax {
+      get { return hasRandomMax; }
+    }
+    public float RandomMax {
+      get { return randomMax_; }
+    }
+    
+    public bool HasBmsSendSignal {
+      get { return hasBmsSendSignal; }
+    }
+    public global::BTSPLUS.TProtoBmsTriggerSendSignal BmsSendSignal {
+      get { return bmsSendSignal_ ?? global::BTSPLUS.TProtoBmsTriggerSendSignal.DefaultInstance; }
+    }
+    
+    public bool HasExtDevCondition {
+      get { return hasExtDevCondition; }
+    }
+    public global::BTSPLUS.TProtoExtDevCondition ExtDevCondition {
+      get { return extDevCondition_ ?? global::BTSPLUS.TProtoExtDevCondition.DefaultInstance; }
+    }
+    
+    public bool HasAutoPlcCond {
+      get { return hasAutoPlcCond; }
+    }
+    public global::BTSPLUS.TProtoAutoPlcCondition AutoPlcCond {
+      get { return autoPlcCond_ ?? global::BTSPLUS.TProtoAutoPlcCondition.DefaultInstance; }
+    }
+    
+    public bool HasExtDevCondCmp {
+      get { return hasExtDevCondCmp; }
+    }
+    public global::BTSPLUS.TProtoExtDevCondCmp ExtDevCondCmp {
+      get { return extDevCondCmp_ ?? global::BTSPLUS.TProtoExtDevCondCmp.DefaultInstance; }
+    }
+    
+    public bool HasExtDevCondSet {
+      get { return hasExtDevCondSet; }
+    }
+    public global::BTSPLUS.TProtoExtDevCondSet ExtDevCondSet {
+      get { return extDevCondSet_ ?? global::BTSPLUS.TProtoExtDevCondSet.DefaultInstance; }
+    }
+    
+    /// <summary>
+    /// No field in this message is checked as required, so it counts as initialized in any state.
+    /// </summary>
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      // Fills the cached size before anything is written. The fields are then written in
+      // field-number order, and the unknown fields go last.
+      CalcSerializedSize();
+      string[] field_names = _tProtoStepConditionFieldNames;
+      if (hasCmpType) {
+        output.WriteUInt32(1, field_names[7], CmpType);
+      }
+      if (hasExpCodeBuf) {
+        output.WriteBytes(2, field_names[10], ExpCodeBuf);
+      }
+      if (hasExpCode) {
+        output.WriteString(3, field_names[9], ExpCode);
+      }
+      if (hasExpCodeName) {
+        output.WriteString(4, field_names[11], ExpCodeName);
+      }
+      if (hasFunc) {
+        output.WriteUInt32(5, field_names[15], Func);
+      }
+      if (hasArrayType) {
+        output.WriteUInt32(6, field_names[1], ArrayType);
+      }
+      if (hasArrayNum) {
+        output.WriteUInt32(7, field_names[0], ArrayNum);
+      }
+      if (hasOperatorCondition) {
+        output.WriteEnum(8, field_names[21], (int) OperatorCondition, OperatorCondition);
+      }
+      if (hasJumpStepNo) {
+        output.WriteUInt32(9, field_names[20], JumpStepNo);
+      }
+      if (hasCmpDataF) {
+        output.WriteDouble(10, field_names[6], CmpDataF);
+      }
+      if (hasCmpData) {
+        output.WriteUInt32(11, field_names[5], CmpData);
+      }
+      // An empty list writes nothing. Each element is written under its own tag for field 12.
+      if (groupAction_.Count > 0) {
+        output.WriteUInt32Array(12, field_names[19], groupAction_);
+      }
+      if (hasGlobalType) {
+        output.WriteUInt32(13, field_names[16], GlobalType);
+      }
+      if (hasGlobalUserID) {
+        output.WriteUInt32(14, field_names[17], GlobalUserID);
+      }
+      if (hasGlobalVarID) {
+        output.WriteUInt32(15, field_names[18], GlobalVarID);
+      }
+      if (hasAuxID) {
+        output.WriteUInt32(16, field_names[3], AuxID);
+      }
+      if (hasWaterFlow) {
+        output.WriteFloat(17, field_names[26], WaterFlow);
+      }
+      if (hasWaterTemp) {
+        output.WriteFloat(18, field_names[27], WaterTemp);
+      }
+      if (hasRateValue) {
+        output.WriteFloat(19, field_names[25], RateValue);
+      }
+      if (hasRateTime) {
+        output.WriteUInt32(20, field_names[24], RateTime);
+      }
+      if (hasEnvironment) {
+        output.WriteMessage(21, field_names[8], Environment);
+      }
+      if (hasRandomMin) {
+        output.WriteFloat(22, field_names[23], RandomMin);
+      }
+      if (hasRandomMax) {
+        output.WriteFloat(23, field_names[22], RandomMax);
+      }
+      if (hasBmsSendSignal) {
+        output.WriteMessage(24, field_names[4], BmsSendSignal);
+      }
+      if (hasExtDevCondition) {
+        output.WriteMessage(25, field_names[14], ExtDevCondition);
+      }
+      if (hasAutoPlcCond) {
+        output.WriteMessage(26, field_names[2], AutoPlcCond);
+      }
+      if (hasExtDevCondCmp) {
+        output.WriteMessage(27, field_names[12], ExtDevCondCmp);
+      }
+      if (hasExtDevCondSet) {
+        output.WriteMessage(28, field_names[13], ExtDevCondSet);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        // Reuses the cached size when it has already been computed.
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasCmpType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, CmpType);
+      }
+      if (hasExpCodeBuf) {
+        size += pb::CodedOutputStream.ComputeBytesSize(2, ExpCodeBuf);
+      }
+      if (hasExpCode) {
+        size += pb::CodedOutputStream.ComputeStringSize(3, ExpCode);
+      }
+      if (hasExpCodeName) {
+        size += pb::CodedOutputStream.ComputeStringSize(4, ExpCodeName);
+      }
+      if (hasFunc) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, Func);
+      }
+      if (hasArrayType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, ArrayType);
+      }
+      if (hasArrayNum) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(7, ArrayNum);
+      }
+      if (hasOperatorCondition) {
+        size += pb::CodedOutputStream.ComputeEnumSize(8, (int) OperatorCondition);
+      }
+      if (hasJumpStepNo) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(9, JumpStepNo);
+      }
+      if (hasCmpDataF) {
+        size += pb::CodedOutputStream.ComputeDoubleSize(10, CmpDataF);
+      }
+      if (hasCmpData) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(11, CmpData);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in GroupActionList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        // Every element carries its own one-byte tag, since tag 96 fits in one varint byte. For
+        // example, [1, 300] costs 1 + 2 data bytes plus 2 tag bytes, which is 5.
+        size += 1 * groupAction_.Count;
+      }
+      if (hasGlobalType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(13, GlobalType);
+      }
+      if (hasGlobalUserID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(14, GlobalUserID);
+      }
+      if (hasGlobalVarID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(15, GlobalVarID);
+      }
+      if (hasAuxID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(16, AuxID);
+      }
+      if (hasWaterFlow) {
+        size += pb::CodedOutputStream.ComputeFloatSize(17, WaterFlow);
+      }
+      if (hasWaterTemp) {
+        size += pb::CodedOutputStream.ComputeFloatSize(18, WaterTemp);
+      }
+      if (hasRateValue) {
+        size += pb::CodedOutputStream.ComputeFloatSize(19, RateValue);
+      }
+      if (hasRateTime) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(20, RateTime);
+      }
+      if (hasEnvironment) {
+        size += pb::CodedOutputStream.ComputeMessageSize(21, Environment);
+      }
+      if (hasRandomMin) {
+        size += pb::CodedOutputStream.ComputeFloatSize(22, RandomMin);
+      }
+      if (hasRandomMax) {
+        size += pb::CodedOutputStream.ComputeFloatSize(23, RandomMax);
+      }
+      if (hasBmsSendSignal) {
+        size += pb::CodedOutputStream.ComputeMessageSize(24, BmsSendSignal);
+      }
+      if (hasExtDevCondition) {
+        size += pb::CodedOutputStream.ComputeMessageSize(25, ExtDevCondition);
+      }
+      if (hasAutoPlcCond) {
+        size += pb::CodedOutputStream.ComputeMessageSize(26, AutoPlcCond);
+      }
+      if (hasExtDevCondCmp) {
+        size += pb::CodedOutputStream.ComputeMessageSize(27, ExtDevCondCmp);
+      }
+      if (hasExtDevCondSet) {
+        size += pb::CodedOutputStream.ComputeMessageSize(28, ExtDevCondSet);
+      }
+      // Unknown fields read during parsing are counted and written back, so they survive a round
+      // trip.
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TProtoStepCondition ParseFrom(pb::ByteString data) {
+      // BuildParsed turns the builder's result into the returned message. Every ParseFrom overload
+      // starts from an empty builder.
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoStepCondition ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    /// <summary>
+    /// Freezes the repeated list, so a built message cannot be changed through it.
+    /// </summary>
+    private TProtoStepCondition MakeReadOnly() {
+      groupAction_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoStepCondition prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TProtoStepCondition, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TProtoStepCondition result;
+      public Builder() {
+        // Starts by sharing the default instance. No copy is made until a setter runs.
+        result = TProtoStepCondition.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoStepCondition cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      /// <summary>
+      /// Copy-on-write. While the builder still shares a frozen message, the first change copies
+      /// that message into a fresh one. This keeps the default instance and earlier built messages
+      /// from being altered.
+      /// </summary>
+      private TProtoStepCondition PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoStepCondition original = result;
+          result = new TProtoStepCondition();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoStepCondition MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      /// <summary>
+      /// Puts back the shared default instance. The copy happens again on the next change.
+      /// </summary>
+      public override Builder Clear() {
+        result = TProtoStepCondition.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      /// <summary>
+      /// A shared result can be shared by the clone too. A result that is still being edited has to
+      /// be copied.
+      /// </summary>
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TProtoStepCondition.Descriptor; }
+      }
+      
+      public override TProtoStepCondition DefaultInstanceForType {
+        get { return global::BTSPLUS.TProtoStepCondition.DefaultInstance; }
+      }
+      
+      /// <summary>
+      /// Returns the message and marks it shared. A later edit through this builder copies it
+      /// first, so the returned message does not change.
+      /// </summary>
+      public override TProtoStepCondition BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoStepCondition) {
+          return MergeFrom((TProtoStepCondition) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoStepCondition other) {
+        // Merging the default instance adds nothing. This is a reference check, so an equal but
+        // distinct empty message still goes through the full merge.
+        if (other == global::BTSPLUS.TProtoStepCondition.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasCmpType) {
+          CmpType = other.CmpType;
+        }
+        if (other.HasExpCodeBuf) {
+          ExpCodeBuf = other.ExpCodeBuf;
+        }
+        if (other.HasExpCode) {
+          ExpCode = other.ExpCode;
+        }
+        if (other.HasExpCodeName) {
+          ExpCodeName = other.ExpCodeName;
+        }
+        if (other.HasFunc) {
+          Func = other.Func;
+        }
+        if (other.HasArrayType) {
+          ArrayType = other.ArrayType;
+        }
+        if (other.HasArrayNum) {
+          ArrayNum = other.ArrayNum;
+        }
+        if (other.HasOperatorCondition) {
+          OperatorCondition = other.OperatorCondition;
+        }
+        if (other.HasJumpStepNo) {
+          JumpStepNo = other.JumpStepNo;
+        }
+        if (other.HasCmpDataF) {
+          CmpDataF = other.CmpDataF;
+        }
+        if (other.HasCmpData) {
+          CmpData = other.CmpData;
+        }
+        // Repeated values are appended after the existing ones, never replaced.
+        if (other.groupAction_.Count != 0) {
+          result.groupAction_.Add(other.groupAction_);
+        }
+        if (other.HasGlobalType) {
+          GlobalType = other.GlobalType;
+        }
+        if (other.HasGlobalUserID) {
+          GlobalUserID = other.GlobalUserID;
+        }
+        if (other.HasGlobalVarID) {
+          GlobalVarID = other.GlobalVarID;
+        }
+        if (other.HasAuxID) {
+          AuxID = other.AuxID;
+        }
+        if (other.HasWaterFlow) {
+          WaterFlow = other.WaterFlow;
+        }
+        if (other.HasWaterTemp) {
+          WaterTemp = other.WaterTemp;
+        }
+        if (other.HasRateValue) {
+          RateValue = other.RateValue;
+        }
+        if (other.HasRateTime) {
+          RateTime = other.RateTime;
+        }
+        // Message fields are merged field by field. Scalar fields above are simply overwritten
+        // when the other message has them set.
+        if (other.HasEnvironment) {
+          MergeEnvironment(other.Environment);
+        }
+        if (other.HasRandomMin) {
+          RandomMin = other.RandomMin;
+        }
+        if (other.HasRandomMax) {
+          RandomMax = other.RandomMax;
+        }
+        if (other.HasBmsSendSignal) {
+          MergeBmsSendSignal(other.BmsSendSignal);
+        }
+        if (other.HasExtDevCondition) {
+          MergeExtDevCondition(other.ExtDevCondition);
+        }
+        if (other.HasAutoPlcCond) {
+          MergeAutoPlcCond(other.AutoPlcCond);
+        }
+        if (other.HasExtDevCondCmp) {
+          MergeExtDevCondCmp(other.ExtDevCondCmp);
+        }
+        if (other.HasExtDevCondSet) {
+          MergeExtDevCondSet(other.ExtDevCondSet);
+        }
+        // Unknown fields from the other message are carried over as well.
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        // Created only when the first unknown field or unknown enum value shows up. It starts from
+        // the fields already held.
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          // Some readers report fields by name with tag 0. The name is mapped to its numeric tag,
+          // and an unrecognised name is kept as an unknown field.
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoStepConditionFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoStepConditionFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            // Tag 0 is never a valid field, so reaching it here means the input is malformed.
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              // An end-group tag means this message was nested as a group, so parsing stops
+              // without consuming more input.
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasCmpType = input.ReadUInt32(ref result.cmpType_);
+              break;
+            }
+            case 18: {
+              result.hasExpCodeBuf = input.ReadBytes(ref result.expCodeBuf_);
+              break;
+            }
+            case 26: {
+              result.hasExpCode = input.ReadString(ref result.expCode_);
+              break;
+            }
+            case 34: {
+              result.hasExpCodeName = input.ReadString(ref result.expCodeName_);
+              break;
+            }
+            case 40: {
+              result.hasFunc = input.ReadUInt32(ref result.func_);
+              break;
+            }
+            case 48: {
+              result.hasArrayType = input.ReadUInt32(ref result.arrayType_);
+              break;
+            }
+            case 56: {
+              result.hasArrayNum = input.ReadUInt32(ref result.arrayNum_);
+              break;
+            }
+            case 64: {
+              object unknown;
+              // An enum number that TCndOperator does not define does not set the field. It is
+              // kept as unknown field 8, so it is written back unchanged.
+              if(input.ReadEnum(ref result.operatorCondition_, out unknown)) {
+                result.hasOperatorCondition = true;
+              } else if(unknown is int) {
+                if (unknownFields == null) {
+                  unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+                }
+                unknownFields.MergeVarintField(8, (ulong)(int)unknown);
+              }
+              break;
+            }
+            case 72: {
+              result.hasJumpStepNo = input.ReadUInt32(ref result.jumpStepNo_);
+              break;
+            }
+            case 81: {
+              result.hasCmpDataF = input.ReadDouble(ref result.cmpDataF_);
+              break;
+            }
+            case 88: {
+              result.hasCmpData = input.ReadUInt32(ref result.cmpData_);
+              break;
+            }
+            // Field 12 is accepted both as separate varints (tag 96) and as one length-delimited
+            // block (tag 98). The list is appended to, not replaced.
+            case 98:
+            case 96: {
+              input.ReadUInt32Array(tag, field_name, result.groupAction_);
+              break;
+            }
+            case 104: {
+              result.hasGlobalType = input.ReadUInt32(ref result.globalType_);
+              break;
+            }
+            case 112: {
+              result.hasGlobalUserID = input.ReadUInt32(ref result.globalUserID_);
+              break;
+            }
+            case 120: {
+              result.hasGlobalVarID = input.ReadUInt32(ref result.globalVarID_);
+              break;
+            }
+            case 128: {
+              result.hasAuxID = input.ReadUInt32(ref result.auxID_);
+              break;
+            }
+            case 141: {
+              result.hasWaterFlow = input.ReadFloat(ref result.waterFlow_);
+              break;
+            }
+            case 149: {
+              result.hasWaterTemp = input.ReadFloat(ref result.waterTemp_);
+              break;
+            }
+            case 157: {
+              result.hasRateValue = input.ReadFloat(ref result.rateValue_);
+              break;
+            }
+            case 160: {
+              result.hasRateTime = input.ReadUInt32(ref result.rateTime_);
+              break;
+            }
+            case 170: {
+              // If the same message field appears more than once in the input, the later
+              // occurrence is merged into the earlier one instead of replacing it.
+              global::BTSPLUS.TProtoEnvironment.Builder subBuilder = global::BTSPLUS.TProtoEnvironment.CreateBuilder();
+              if (result.hasEnvironment) {
+                subBuilder.MergeFrom(Environment);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Environment = subBuilder.BuildPartial();
+              break;
+            }
+            case 181: {
+              result.hasRandomMin = input.ReadFloat(ref result.randomMin_);
+              break;
+            }
+            case 189: {
+              result.hasRandomMax = input.ReadFloat(ref result.randomMax_);
+              break;
+            }
+            case 194: {
+              global::BTSPLUS.TProtoBmsTriggerSendSignal.Builder subBuilder = global::BTSPLUS.TProtoBmsTriggerSendSignal.CreateBuilder();
+              if (result.hasBmsSendSignal) {
+                subBuilder.MergeFrom(BmsSendSignal);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              BmsSendSignal = subBuilder.BuildPartial();
+              break;
+            }
+            case 202: {
+              global::BTSPLUS.TProtoExtDevCondition.Builder subBuilder = global::BTSPLUS.TProtoExtDevCondition.CreateBuilder();
+              if (result.hasExtDevCondition) {
+                subBuilder.MergeFrom(ExtDevCondition);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              ExtDevCondition = subBuilder.BuildPartial();
+              break;
+            }
+            case 210: {
+              global::BTSPLUS.TProtoAutoPlcCondition.Builder subBuilder = global::BTSPLUS.TProtoAutoPlcCondition.CreateBuilder();
+              if (result.hasAutoPlcCond) {
+                subBuilder.MergeFrom(AutoPlcCond);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              AutoPlcCond = subBuilder.BuildPartial();
+              break;
+            }
+            case 218: {
+              global::BTSPLUS.TProtoExtDevCondCmp.Builder subBuilder = global::BTSPLUS.TProtoExtDevCondCmp.CreateBuilder();
+              if (result.hasExtDevCondCmp) {
+                subBuilder.MergeFrom(ExtDevCondCmp);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              ExtDevCondCmp = subBuilder.BuildPartial();
+              break;
+            }
+            case 226: {
+              global::BTSPLUS.TProtoExtDevCondSet.Builder subBuilder = global::BTSPLUS.TProtoExtDevCondSet.CreateBuilder();
+              if (result.hasExtDevCondSet) {
+                subBuilder.MergeFrom(ExtDevCondSet);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              ExtDevCondSet = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasCmpType {
+        get { return result.hasCmpType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint CmpType {
+        get { return result.CmpType; }
+        set { SetCmpType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetCmpType(uint value) {
+        PrepareBuilder();
+        result.hasCmpType = true;
+        result.cmpType_ = value;
+        return this;
+      }
+      public Builder ClearCmpType() {
+        PrepareBuilder();
+        result.hasCmpType = false;
+        result.cmpType_ = 0;
+        return this;
+      }
+      
+      public bool HasExpCodeBuf {
+        get { return result.hasExpCodeBuf; }
+      }
+      public pb::ByteString ExpCodeBuf {
+        get { return result.ExpCodeBuf; }
+        set { SetExpCodeBuf(value); }
+      }
+      public Builder SetExpCodeBuf(pb::ByteString value) {
+        // Null is rejected. ClearExpCodeBuf resets the field to an empty ByteString instead.
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExpCodeBuf = true;
+        result.expCodeBuf_ = value;
+        return this;
+      }
+      public Builder ClearExpCodeBuf() {
+        PrepareBuilder();
+        result.hasExpCodeBuf = false;
+        result.expCodeBuf_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      public bool HasExpCode {
+        get { return result.hasExpCode; }
+      }
+      public string ExpCode {
+        get { return result.ExpCode; }
+        set { SetExpCode(value); }
+      }
+      public Builder SetExpCode(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExpCode = true;
+        result.expCode_ = value;
+        return this;
+      }
+      public Builder ClearExpCode() {
+        PrepareBuilder();
+        result.hasExpCode = false;
+        result.expCode_ = "";
+        return this;
+      }
+      
+      public bool HasExpCodeName {
+        get { return result.hasExpCodeName; }
+      }
+      public string ExpCodeName {
+        get { return result.ExpCodeName; }
+        set { SetExpCodeName(value); }
+      }
+      public Builder SetExpCodeName(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExpCodeName = true;
+        result.expCodeName_ = value;
+        return this;
+      }
+      public Builder ClearExpCodeName() {
+        PrepareBuilder();
+        result.hasExpCodeName = false;
+        result.expCodeName_ = "";
+        return this;
+      }
+      
+      public bool HasFunc {
+        get { return result.hasFunc; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint Func {
+        get { return result.Func; }
+        set { SetFunc(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFunc(uint value) {
+        PrepareBuilder();
+        result.hasFunc = true;
+        result.func_ = value;
+        return this;
+      }
+      public Builder ClearFunc() {
+        PrepareBuilder();
+        result.hasFunc = false;
+        result.func_ = 0;
+        return this;
+      }
+      
+      public bool HasArrayType {
+        get { return result.hasArrayType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ArrayType {
+        get { return result.ArrayType; }
+        set { SetArrayType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetArrayType(uint value) {
+        PrepareBuilder();
+        result.hasArrayType = true;
+        result.arrayType_ = value;
+        return this;
+      }
+      public Builder ClearArrayType() {
+        PrepareBuilder();
+        result.hasArrayType = false;
+        result.arrayType_ = 0;
+        return this;
+      }
+      
+      public bool HasArrayNum {
+        get { return result.hasArrayNum; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ArrayNum {
+        get { return result.ArrayNum; }
+        set { SetArrayNum(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetArrayNum(uint value) {
+        PrepareBuilder();
+        result.hasArrayNum = true;
+        result.arrayNum_ = value;
+        return this;
+      }
+      public Builder ClearArrayNum() {
+        PrepareBuilder();
+        result.hasArrayNum = false;
+        result.arrayNum_ = 0;
+        return this;
+      }
+      
+      public bool HasOperatorCondition {
+        get { return result.hasOperatorCondition; }
+      }
+      public global::BTSPLUS.TCndOperator OperatorCondition {
+        get { return result.OperatorCondition; }
+        set { SetOperatorCondition(value); }
+      }
+      public Builder SetOperatorCondition(global::BTSPLUS.TCndOperator value) {
+        PrepareBuilder();
+        result.hasOperatorCondition = true;
+        result.operatorCondition_ = value;
+        return this;
+      }
+      public Builder ClearOperatorCondition() {
+        PrepareBuilder();
+        result.hasOperatorCondition = false;
+        // Clearing puts back coNone, which the getter then returns while HasOperatorCondition is
+        // false.
+        result.operatorCondition_ = global::BTSPLUS.TCndOperator.coNone;
+        return this;
+      }
+      
+      public bool HasJumpStepNo {
+        get { return result.hasJumpStepNo; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint JumpStepNo {
+        get { return result.JumpStepNo; }
+        set { SetJumpStepNo(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetJumpStepNo(uint value) {
+        PrepareBuilder();
+        result.hasJumpStepNo = true;
+        result.jumpStepNo_ = value;
+        return this;
+      }
+      public Builder ClearJumpStepNo() {
+        PrepareBuilder();
+        result.hasJumpStepNo = false;
+        result.jumpStepNo_ = 0;
+        return this;
+      }
+      
+      public bool HasCmpDataF {
+        get { return result.hasCmpDataF; }
+      }
+      public double CmpDataF {
+        get { return result.CmpDataF; }
+        set { SetCmpDataF(value); }
+      }
+      public Builder SetCmpDataF(double value) {
+        PrepareBuilder();
+        result.hasCmpDataF = true;
+        result.cmpDataF_ = value;
+        return this;
+      }
+      public Builder ClearCmpDataF() {
+        PrepareBuilder();
+        result.hasCmpDataF = false;
+        result.cmpDataF_ = 0D;
+        return this;
+      }
+      
+      public bool HasCmpData {
+        get { return result.hasCmpData; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint CmpData {
+        get { return result.CmpData; }
+        set { SetCmpData(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetCmpData(uint value) {
+        PrepareBuilder();
+        result.hasCmpData = true;
+        result.cmpData_ = value;
+        return this;
+      }
+      public Builder ClearCmpData() {
+        PrepareBuilder();
+        result.hasCmpData = false;
+        result.cmpData_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> GroupActionList {
+        // Asking for the list makes the builder copy its message first. Edits to the list then
+        // change only this builder's result.
+        get { return PrepareBuilder().groupAction_; }
+      }
+      public int GroupActionCount {
+        get { return result.GroupActionCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetGroupAction(int index) {
+        return result.GetGroupAction(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGroupAction(int index, uint value) {
+        PrepareBuilder();
+        // The index must already exist; this call does not grow the list.
+        result.groupAction_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddGroupAction(uint value) {
+        PrepareBuilder();
+        result.groupAction_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeGroupAction(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        // Values are appended after any existing entries.
+        result.groupAction_.Add(values);
+        return this;
+      }
+      public Builder ClearGroupAction() {
+        PrepareBuilder();
+        result.groupAction_.Clear();
+        return this;
+      }
+      
+      public bool HasGlobalType {
+        get { return result.hasGlobalType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GlobalType {
+        get { return result.GlobalType; }
+        set { SetGlobalType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGlobalType(uint value) {
+        PrepareBuilder();
+        result.hasGlobalType = true;
+        result.globalType_ = value;
+        return this;
+      }
+      public Builder ClearGlobalType() {
+        PrepareBuilder();
+        result.hasGlobalType = false;
+        result.globalType_ = 0;
+        return this;
+      }
+      
+      public bool HasGlobalUserID {
+        get { return result.hasGlobalUserID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GlobalUserID {
+        get { return result.GlobalUserID; }
+        set { SetGlobalUserID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGlobalUserID(uint value) {
+        PrepareBuilder();
+        result.hasGlobalUserID = true;
+        result.globalUserID_ = value;
+        return this;
+      }
+      public Builder ClearGlobalUserID() {
+        PrepareBuilder();
+        result.hasGlobalUserID = false;
+        result.globalUserID_ = 0;
+        return this;
+      }
+      
+      public bool HasGlobalVarID {
+        get { return result.hasGlobalVarID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GlobalVarID {
+        get { return result.GlobalVarID; }
+        set { SetGlobalVarID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGlobalVarID(uint value) {
+        PrepareBuilder();
+        result.hasGlobalVarID = true;
+        result.globalVarID_ = value;
+        return this;
+      }
+      public Builder ClearGlobalVarID() {
+        PrepareBuilder();
+        result.hasGlobalVarID = false;
+        result.globalVarID_ = 0;
+        return this;
+      }
+      
+      public bool HasAuxID {
+        get { return result.hasAuxID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint AuxID {
+        get { return result.AuxID; }
+        set { SetAuxID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetAuxID(uint value) {
+        PrepareBuilder();
+        result.hasAuxID = true;
+        result.auxID_ = value;
+        return this;
+      }
+      public Builder ClearAuxID() {
+        PrepareBuilder();
+        result.hasAuxID = false;
+        result.auxID_ = 0;
+        return this;
+      }
+      
+      public bool HasWaterFlow {
+        get { return result.hasWaterFlow; }
+      }
+      public float WaterFlow {
+        get { return result.WaterFlow; }
+        set { SetWaterFlow(value); }
+      }
+      public Builder SetWaterFlow(float value) {
+        PrepareBuilder();
+        result.hasWaterFlow = true;
+        result.waterFlow_ = value;
+        return this;
+      }
+      public Builder ClearWaterFlow() {
+        PrepareBuilder();
+        result.hasWaterFlow = false;
+        result.waterFlow_ = 0F;
+        return this;
+      }
+      
+      public bool HasWaterTemp {
+        get { return result.hasWaterTemp; }
+      }
+      public float WaterTemp {
+        get { return result.WaterTemp; }
+        set { SetWaterTemp(value); }
+      }
+      public Builder SetWaterTemp(float value) {
+        PrepareBuilder();
+        result.hasWaterTemp = true;
+        result.waterTemp_ = value;
+        return this;
+      }
+      public Builder ClearWaterTemp() {
+        PrepareBuilder();
+        result.hasWaterTemp = false;
+        result.waterTemp_ = 0F;
+        return this;
+      }
+      
+      public bool HasRateValue {
+        get { return result.hasRateValue; }
+      }
+      public float RateValue {
+        get { return result.RateValue; }
+        set { SetRateValue(value); }
+      }
+      public Builder SetRateValue(float value) {
+        PrepareBuilder();
+        result.hasRateValue = true;
+        result.rateValue_ = value;
+        return this;
+      }
+      public Builder ClearRateValue() {
+        PrepareBuilder();
+        result.hasRateValue = false;
+        result.rateValue_ = 0F;
+        return this;
+      }
+      
+      public bool HasRateTime {
+        get { return result.hasRateTime; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint RateTime {
+        get { return result.RateTime; }
+        set { SetRateTime(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetRateTime(uint value) {
+        PrepareBuilder();
+        result.hasRateTime = true;
+        result.rateTime_ = value;
+        return this;
+      }
+      public Builder ClearRateTime() {
+        PrepareBuilder();
+        result.hasRateTime = false;
+        result.rateTime_ = 0;
+        return this;
+      }
+      
+      public bool HasEnvironment {
+        get { return result.hasEnvironment; }
+      }
+      public global::BTSPLUS.TProtoEnvironment Environment {
+        get { return result.Environment; }
+        set { SetEnvironment(value); }
+      }
+      public Builder SetEnvironment(global::BTSPLUS.TProtoEnvironment value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasEnvironment = true;
+        result.environment_ = value;
+        return this;
+      }
+      public Builder SetEnvironment(global::BTSPLUS.TProtoEnvironment.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasEnvironment = true;
+        // The sub-builder is built at this point. Later changes to that builder do not reach this
+        // field.
+        result.environment_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeEnvironment(global::BTSPLUS.TProtoEnvironment value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // When the field already holds a real message, the two are merged. Otherwise the new value
+        // is stored as it is. For example, if only one side has Environment set, the result is
+        // that side's value.
+        if (result.hasEnvironment &&
+            result.environment_ != global::BTSPLUS.TProtoEnvironment.DefaultInstance) {
+            result.environment_ = global::BTSPLUS.TProtoEnvironment.CreateBuilder(result.environment_).MergeFrom(value).BuildPartial();
+        } else {
+          result.environment_ = value;
+        }
+        result.hasEnvironment = true;
+        return this;
+      }
+      public Builder ClearEnvironment() {
+        PrepareBuilder();
+        result.hasEnvironment = false;
+        // After clearing, the reference is null, and the Environment getter falls back to the
+        // default instance.
+        result.environment_ = null;
+        return this;
+      }
+      
+      public bool HasRandomMin {
+        get { return result.hasRandomMin; }
+      }
+      public float RandomMin {
+        get { return result.RandomMin; }
+        set { SetRandomMin(value); }
+      }
+      public Builder SetRandomMin(float value) {
+        PrepareBuilder();
+        result.hasRandomMin = true;
+        result.randomMin_ = value;
+        return this;
+      }
+      public Builder ClearRandomMin() {
+        PrepareBuilder();
+        result.hasRandomMin = false;
+        result.randomMin_ = 0F;
+        return this;
+      }
+      
+      public bool HasRandomMax {
+        get { return result.hasRandomMax; }
+      }
+      public float RandomMax {
+        get { return result.RandomMax; }
+        set { SetRandomMax(value); }
+      }
+      public Builder SetRandomMax(float value) {
+        PrepareBuilder();
+        result.hasRandomMax = true;
+        result.randomMax_ = value;
+        return this;
+      }
+      public Builder ClearRandomMax() {
+        PrepareBuilder();
+        result.hasRandomMax = false;
+        result.randomMax_ = 0F;
+        return this;
+      }
+      
+      public bool HasBmsSendSignal {
+        get { return result.hasBmsSendSignal; }
+      }
+      public global::BTSPLUS.TProtoBmsTriggerSendSignal BmsSendSignal {
+        get { return result.BmsSendSignal; }
+        set { SetBmsSendSignal(value); }
+      }
+      public Builder SetBmsSendSignal(global::BTSPLUS.TProtoBmsTriggerSendSignal value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasBmsSendSignal = true;
+        result.bmsSendSignal_ = value;
+        return this;
+      }
+      public Builder SetBmsSendSignal(global::BTSPLUS.TProtoBmsTriggerSendSignal.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasBmsSendSignal = true;
+        result.bmsSendSignal_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeBmsSendSignal(global::BTSPLUS.TProtoBmsTriggerSendSignal value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // Same merge rule as Environment: merge field by field when a non-default value is
+        // present, otherwise take the new value as it is.
+        if (result.hasBmsSendSignal &&
+            result.bmsSendSignal_ != global::BTSPLUS.TProtoBmsTriggerSendSignal.DefaultInstance) {
+            result.bmsSendSignal_ = global::BTSPLUS.TProtoBmsTriggerSendSignal.CreateBuilder(result.bmsSendSignal_).MergeFrom(value).BuildPartial();
+        } else {
+          result.bmsSendSignal_ = value;
+        }
+        result.hasBmsSendSignal = true;
+        return this;
+      }
+      public Builder ClearBmsSendSignal() {
+        PrepareBuilder();
+        result.hasBmsSendSignal = false;
+        result.bmsSendSignal_ = null;
+        return this;
+      }
+      
+      public bool HasExtDevCondition {
+        get { return result.hasExtDevCondition; }
+      }
+      public global::BTSPLUS.TProtoExtDevCondition ExtDevCondition {
+        get { return result.ExtDevCondition; }
+        set { SetExtDevCondition(value); }
+      }
+      public Builder SetExtDevCondition(global::BTSPLUS.TProtoExtDevCondition value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExtDevCondition = true;
+        result.extDevCondition_ = value;
+        return this;
+      }
+      public Builder SetExtDevCondition(global::BTSPLUS.TProtoExtDevCondition.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasExtDevCondition = true;
+        result.extDevCondition_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeExtDevCondition(global::BTSPLUS.TProtoExtDevCondition value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // Same merge rule as Environment.
+        if (result.hasExtDevCondition &&
+            result.extDevCondition_ != global::BTSPLUS.TProtoExtDevCondition.DefaultInstance) {
+            result.extDevCondition_ = global::BTSPLUS.TProtoExtDevCondition.CreateBuilder(result.extDevCondition_).MergeFrom(value).BuildPartial();
+        } else {
+          result.extDevCondition_ = value;
+        }
+        result.hasExtDevCondition = true;
+        return this;
+      }
+      public Builder ClearExtDevCondition() {
+        PrepareBuilder();
+        result.hasExtDevCondition = false;
+        result.extDevCondition_ = null;
+        return this;
+      }
+      
+      public bool HasAutoPlcCond {
+        get { return result.hasAutoPlcCond; }
+      }
+      public global::BTSPLUS.TProtoAutoPlcCondition AutoPlcCond {
+        get { return result.AutoPlcCond; }
+        set { SetAutoPlcCond(value); }
+      }
+      public Builder SetAutoPlcCond(global::BTSPLUS.TProtoAutoPlcCondition value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAutoPlcCond = true;
+        result.autoPlcCond_ = value;
+        return this;
+      }
+      public Builder SetAutoPlcCond(global::BTSPLUS.TProtoAutoPlcCondition.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAutoPlcCond = true;
+        result.autoPlcCond_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAutoPlcCond(global::BTSPLUS.TProtoAutoPlcCondition value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // Same merge rule as Environment.
+        if (result.hasAutoPlcCond &&
+            result.autoPlcCond_ != global::BTSPLUS.TProtoAutoPlcCondition.DefaultInstance) {
+            result.autoPlcCond_ = global::BTSPLUS.TProtoAutoPlcCondition.CreateBuilder(result.autoPlcCond_).MergeFrom(value).BuildPartial();
+        } else {
+          result.autoPlcCond_ = value;
+        }
+        result.hasAutoPlcCond = true;
+        return this;
+      }
+      public Builder ClearAutoPlcCond() {
+        PrepareBuilder();
+        result.hasAutoPlcCond = false;
+        result.autoPlcCond_ = null;
+        return this;
+      }
+      
+      public bool HasExtDevCondCmp {
+        get { return result.hasExtDevCondCmp; }
+      }
+      public global::BTSPLUS.TProtoExtDevCondCmp ExtDevCondCmp {
+        get { return result.ExtDevCondCmp; }
+        set { SetExtDevCondCmp(value); }
+      }
+      public Builder SetExtDevCondCmp(global::BTSPLUS.TProtoExtDevCondCmp value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExtDevCondCmp = true;
+        result.extDevCondCmp_ = value;
+        return this;
+      }
+      public Builder SetExtDevCondCmp(global::BTSPLUS.TProtoExtDevCondCmp.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasExtDevCondCmp = true;
+        result.extDevCondCmp_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeExtDevCondCmp(global::BTSPLUS.TProtoExtDevCondCmp value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // Same merge rule as Environment.
+        if (result.hasExtDevCondCmp &&
+            result.extDevCondCmp_ != global::BTSPLUS.TProtoExtDevCondCmp.DefaultInstance) {
+            result.extDevCondCmp_ = global::BTSPLUS.TProtoExtDevCondCmp.CreateBuilder(result.extDevCondCmp_).MergeFrom(value).BuildPartial();
+        } else {
+          result.extDevCondCmp_ = value;
+        }
+        result.hasExtDevCondCmp = true;
+        return this;
+      }
+      public Builder ClearExtDevCondCmp() {
+        PrepareBuilder();
+        result.hasExtDevCondCmp = false;
+        result.extDevCondCmp_ = null;
+        return this;
+      }
+      
+      public bool HasExtDevCondSet {
+        get { return result.hasExtDevCondSet; }
+      }
+      public global::BTSPLUS.TProtoExtDevCondSet ExtDevCondSet {
+        get { return result.ExtDevCondSet; }
+        set { SetExtDevCondSet(value); }
+      }
+      public Builder SetExtDevCondSet(global::BTSPLUS.TProtoExtDevCondSet value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExtDevCondSet = true;
+        result.extDevCondSet_ = value;
+        return this;
+      }
+      public Builder SetExtDevCondSet(global::BTSPLUS.TProtoExtDevCondSet.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasExtDevCondSet = true;
+        result.extDevCondSet_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeExtDevCondSet(global::BTSPLUS.TProtoExtDevCondSet value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        // Same merge rule as Environment.
+        if (result.hasExtDevCondSet &&
+            result.extDevCondSet_ != global::BTSPLUS.TProtoExtDevCondSet.DefaultInstance) {
+            result.extDevCondSet_ = global::BTSPLUS.TProtoExtDevCondSet.CreateBuilder(result.extDevCondSet_).MergeFrom(value).BuildPartial();
+        } else {
+          result.extDevCondSet_ = value;
+        }
+        result.hasExtDevCondSet = true;
+        return this;
+      }
+      public Builder ClearExtDevCondSet() {
+        PrepareBuilder();
+        result.hasExtDevCondSet = false;
+        result.extDevCondSet_ = null;
+        return this;
+      }
+    }
+  }
+  
+}
