@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using static DravoTor.ExportEnum;
 
 namespace DravoTor
@@ -84,7 +84,7 @@ namespace DravoTor
         private Dictionary<ChlStatus, string> _dicChlStatusRadio = new Dictionary<ChlStatus, string>();
         private Dictionary<ChlStatus, string> _dicChlStatusDefault = new Dictionary<ChlStatus, string>();
         private Dictionary<ChlStatus, DataTypes> _dicChlStatusDataType = new Dictionary<ChlStatus, DataTypes>();
-        private StepNameType _ChlStatusStepName;
+        private ExportEnum.StepNameType _ChlStatusStepName;
 
         private List<StepSet> _listStepSetDisplay = new List<StepSet>();
         private List<StepSet> _listAllStepSetDisplay = new List<StepSet>();
@@ -100,7 +100,7 @@ namespace DravoTor
         private Dictionary<RecordCndType, string> _dicRecordCndRadio = new Dictionary<RecordCndType, string>();
         private Dictionary<RecordCndType, string> _dicAuxRecordCndRadio = new Dictionary<RecordCndType, string>();
         private Dictionary<StepSet, DataTypes> _dicStepSetDataType = new Dictionary<StepSet, DataTypes>();
-        private StepNameType _stepSetStepName;
+        private ExportEnum.StepNameType _stepSetStepName;
         private Dictionary<int, string> _dicStepTypeFullName = new Dictionary<int, string>();
         private Dictionary<int, string> _dicStepTypeSimpleName = new Dictionary<int, string>();
 
@@ -131,7 +131,7 @@ namespace DravoTor
         private Dictionary<DfType, UnitIndex> _dicStepUnit = new Dictionary<DfType, UnitIndex>();
         private Dictionary<DfType, string> _dicStepRadio = new Dictionary<DfType, string>();
         private Dictionary<DfType, DataTypes> _dicStepDataType = new Dictionary<DfType, DataTypes>();
-        private StepNameType _stepStepName;
+        private ExportEnum.StepNameType _stepStepName;
 
         private bool _allCycleInRecord = true;
         private int _cycleFromInRecord = 1;
@@ -149,7 +149,7 @@ namespace DravoTor
         private Dictionary<DfType, UnitIndex> _dicRecordUnit = new Dictionary<DfType, UnitIndex>();
         private Dictionary<DfType, string> _dicRecordRadio = new Dictionary<DfType, string>();
         private Dictionary<DfType, DataTypes> _dicRecordDataType = new Dictionary<DfType, DataTypes>();
-        private StepNameType _recorStepName;
+        private ExportEnum.StepNameType _recorStepName;
 
         private List<ExportEnum.Log> _listLogDisplay = new List<ExportEnum.Log>();
         private List<ExportEnum.Log> _listAllLogDisplay = new List<ExportEnum.Log>();
@@ -794,7 +794,7 @@ namespace DravoTor
         /// <summary>
         /// 导出时对应Sql数据库表里面工步类型名
         /// </summary>
-        public StepNameType ChlStatusStepName
+        public ExportEnum.StepNameType ChlStatusStepName
         {
             get { return _ChlStatusStepName; }
             set { _ChlStatusStepName = value; }
@@ -938,7 +938,7 @@ namespace DravoTor
         /// <summary>
         /// 导出时对应Sql数据库表里面工步类型名
         /// </summary>
-        public StepNameType StepSetStepName
+        public ExportEnum.StepNameType StepSetStepName
         {
             get { return _stepSetStepName; }
             set { _stepSetStepName = value; }
@@ -1206,7 +1206,7 @@ namespace DravoTor
         /// <summary>
         /// 导出时对应Sql数据库表里面工步类型名
         /// </summary>
-        public StepNameType StepStepName
+        public ExportEnum.StepNameType StepStepName
         {
             get { return _stepStepName; }
             set { _stepStepName = value; }
@@ -1361,7 +1361,7 @@ namespace DravoTor
         /// <summary>
         /// 导出时对应Sql数据库表里面工步类型名
         /// </summary>
-        public StepNameType RecorStepName
+        public ExportEnum.StepNameType RecorStepName
         {
             get { return _recorStepName; }
             set { _recorStepName = value; }

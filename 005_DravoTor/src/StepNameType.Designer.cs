@@ -1,5 +1,4 @@
 using CommonCtrl;
-using CommonCtrl.NwCtrlEx;
 
 namespace DravoTor
 {

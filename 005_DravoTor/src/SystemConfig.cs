@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
+using DataTypes = DravoTor.ApiTypes;
 
 namespace DravoTor
 {

@@ -1,7 +1,5 @@
-using DBCProtocol;
 using System;
 using System.Collections.Generic;
-using DF.Busi;
 using Common;
 using Newtonsoft.Json;
 using MongoDB.Bson;
@@ -394,6 +392,7 @@ namespace DravoTor
         public enum DataBaseType
         {
             Undefine,
+            None = Undefine,
             MySql,//用mysql数据库
             MongoDB,//mongodb
             SqlServer,//SqlServer
@@ -689,6 +688,7 @@ namespace DravoTor
         public enum ExportType
         {
             Undefine,
+            None = Undefine,
             ExportSql,
             InterfaceUpload,
             Count,

@@ -1,4 +1,4 @@
-using DravoTor.DataTypes;
+using DravoTor.ApiTypes;
 using System;
 
 namespace DravoTor.CommonModule

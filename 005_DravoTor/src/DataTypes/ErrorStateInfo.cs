@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Text;
 
-namespace DravoTor.DataTypes
+namespace DravoTor.ApiTypes
 {
     public class ErrorStateInfo
     {

@@ -2,7 +2,7 @@ using MongoDB.Bson.IO;
 using MongoDB.Bson;
 using System.ComponentModel;
 
-namespace DravoTor.DataTypes
+namespace DravoTor.ApiTypes
 {
     /// <summary>
     /// 报表系列程序-Api调用指令类型

@@ -1,4 +1,4 @@
-namespace DravoTor.DataTypes
+namespace DravoTor.ApiTypes
 {
     public enum RunState
     {

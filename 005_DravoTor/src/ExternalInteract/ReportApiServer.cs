@@ -1,5 +1,5 @@
 using DravoTor.CommonModule;
-using DravoTor.DataTypes;
+using DravoTor.ApiTypes;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using static DravoTor.DataTypes.ErrorStateInfo;
+using static DravoTor.ApiTypes.ErrorStateInfo;
 
 namespace DravoTor.ExternalInteract
 {
@@ -330,7 +330,7 @@ namespace DravoTor.ExternalInteract
                 {
                     errInfo.ErrorState = ErrorCode.ConfigImportPathNotExist;
                 }
-                else if(SystemConfig.LoadConfigByIni(requestPack.CallArg, errInfo).Clone(SysConfig))
+                else if(!SystemConfig.LoadConfigByIni(requestPack.CallArg, errInfo).Clone(SysConfig))
                 {
                     errInfo.ErrorState = ErrorCode.ConfigImportExcept;
                 }

@@ -5,7 +5,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DravoTor.CommonModule;
-using DravoTor.DataTypes;
+using DravoTor.ApiTypes;
 using DravoTor.ExternalInteract;
 
 namespace DravoTor.WndForm

@@ -1,0 +1,33 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+
+namespace Common
+{
+    public static class BTS
+    {
+        /// <summary>
+        /// The folder of the program's settings files: Config beside the program, created when missing.
+        /// </summary>
+        public static string ConfigDir()
+        {
+            string strDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config");
+            Directory.CreateDirectory(strDir);
+            return strDir;
+        }
+
+        /// <summary>
+        /// Switches the text resources and the calling thread's UI culture to the language.
+        /// </summary>
+        public static void RefreshLanguage(SysConfigParam.Language_Tpye language)
+        {
+            CultureInfo culture = CultureInfo.GetCultureInfo(language == SysConfigParam.Language_Tpye.English ? "en" : "zh-CN");
+            Resource.Resource.Culture = culture;
+            Resource.Resource1.Culture = culture;
+            Resource.Resource2.Culture = culture;
+            Resource.ResourceN.Culture = culture;
+            Thread.CurrentThread.CurrentUICulture = culture;
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Units of measure. UnitIndex values are grouped by quantity in blocks of 16: a block starts at
+    /// the value of its Unit.type (0x10 voltage, 0x20 current, ...) and holds that quantity's units
+    /// after it. The base unit of each quantity has scale 1 (s, V, A, Ah, Wh, W, ℃, Ω, %).
+    /// Names that callers spell differently for one unit share its value.
+    /// </summary>
+    public static class Unit
+    {
+        public enum type
+        {
+            time = 0x00,
+            Time = time,
+            ms = time,
+            vol = 0x10,
+            Vol = vol,
+            V = vol,
+            v = vol,
+            TYPE_VOLTAGE = vol,
+            curr = 0x20,
+            Curr = curr,
+            A = curr,
+            a = curr,
+            TYPE_CURRENT = curr,
+            电流 = curr,
+            cap = 0x30,
+            Cap = cap,
+            a_h = cap,
+            TYPE_CAPACITY = cap,
+            eng = 0x40,
+            Eng = eng,
+            w_h = eng,
+            TYPE_ENERGY = eng,
+            pow = 0x50,
+            Pow = pow,
+            w = pow,
+            TYPE_POWER = pow,
+            Temp = 0x60,
+            t = Temp,
+            C = Temp,
+            TYPE_TEMP = Temp,
+            ir = 0x70,
+            IR = ir,
+            rate = 0x80,
+            Percent = 0x90,
+            percent = Percent,
+            Kpa = 0xA0,
+            NPa = 0xB0,
+            a_h_g = 0xC0,
+            w_h_g = 0xD0,
+            unit_dQdV = 0xE0,
+            分流单位 = 0xF0,
+            分流单位电压小写 = 0x100,
+            分流单位电流小写 = 0x110,
+            mass = 0x120,
+            Undefine = 0xFFFF,
+        }
+
+        public enum UnitIndex
+        {
+            None = 0,
+            Null = None,
+            NA = None,
+            Unknown = None,
+            Unit_None = None,
+            s = 0x01,
+            S = s,
+            Second = s,
+            Time_Sec = s,
+            基本_秒基本量纲 = s,
+            min = 0x02,
+            Minute = min,
+            h = 0x03,
+            hms = 0x04,
+            Time = hms,
+            hmsms = 0x05,
+            Unit_Sec_Ms = hmsms,
+            ms = 0x06,
+            us = 0x07,
+            ns = 0x08,
+            AbsTime_Sec = 0x09,
+            DateTime = 0x0A,
+            KeyEvent_Down_Data = 0x0B,
+            Chl = 0x0C,
+            mV = 0x11,
+            V = 0x12,
+            Unit18_Voltage_V = V,
+            kV = 0x13,
+            pU_V = 0x14,
+            mA = 0x21,
+            A = 0x22,
+            Unit34_Current_Amp = A,
+            kA = 0x23,
+            uA = 0x24,
+            mAh = 0x31,
+            Ah = 0x32,
+            Unit50_Capacity_ASH = Ah,
+            Ah_g = 0x33,
+            Unit51_Spec_capacity_ASH = Ah_g,
+            kAh = 0x34,
+            mWh = 0x41,
+            Wh = 0x42,
+            Unit66_Energy_WsH = Wh,
+            Wh_g = 0x43,
+            Unit67_Spec_Energy_WsH = Wh_g,
+            kWh = 0x44,
+            mW = 0x51,
+            W = 0x52,
+            kW = 0x53,
+            C = 0x61,
+            F = 0x62,
+            mOhm = 0x71,
+            R = 0x72,
+            CRatePercent = 0x81,
+            percent = 0x91,
+            Percent_Application = percent,
+            kPa = 0xA1,
+            Pa = 0xB1,
+            mAH_g = 0xC1,
+            比容量_毫安时每克 = mAH_g,
+            mWH_g = 0xD1,
+            比能量_瓦时每千克 = 0xD2,
+            ADivV = 0xE1,
+            g = 0x121,
+        }
+
+        private static readonly Dictionary<UnitIndex, Tuple<string, double>> _dicUnit = new Dictionary<UnitIndex, Tuple<string, double>>
+        {
+            { UnitIndex.s, Tuple.Create("s", 1d) },
+            { UnitIndex.min, Tuple.Create("min", 60d) },
+            { UnitIndex.h, Tuple.Create("h", 3600d) },
+            { UnitIndex.hms, Tuple.Create("hh:mm:ss", 1d) },
+            { UnitIndex.hmsms, Tuple.Create("hh:mm:ss.fff", 1d) },
+            { UnitIndex.ms, Tuple.Create("ms", 0.001) },
+            { UnitIndex.us, Tuple.Create("us", 1e-6) },
+            { UnitIndex.ns, Tuple.Create("ns", 1e-9) },
+            { UnitIndex.AbsTime_Sec, Tuple.Create("yyyy-MM-dd HH:mm:ss", 1d) },
+            { UnitIndex.DateTime, Tuple.Create("yyyy-MM-dd HH:mm:ss.fff", 1d) },
+            { UnitIndex.KeyEvent_Down_Data, Tuple.Create("event", 1d) },
+            { UnitIndex.Chl, Tuple.Create("chl", 1d) },
+            { UnitIndex.mV, Tuple.Create("mV", 0.001) },
+            { UnitIndex.V, Tuple.Create("V", 1d) },
+            { UnitIndex.kV, Tuple.Create("kV", 1000d) },
+            { UnitIndex.pU_V, Tuple.Create("uV", 1e-6) },
+            { UnitIndex.mA, Tuple.Create("mA", 0.001) },
+            { UnitIndex.A, Tuple.Create("A", 1d) },
+            { UnitIndex.kA, Tuple.Create("kA", 1000d) },
+            { UnitIndex.uA, Tuple.Create("uA", 1e-6) },
+            { UnitIndex.mAh, Tuple.Create("mAh", 0.001) },
+            { UnitIndex.Ah, Tuple.Create("Ah", 1d) },
+            { UnitIndex.Ah_g, Tuple.Create("Ah/g", 1d) },
+            { UnitIndex.kAh, Tuple.Create("kAh", 1000d) },
+            { UnitIndex.mWh, Tuple.Create("mWh", 0.001) },
+            { UnitIndex.Wh, Tuple.Create("Wh", 1d) },
+            { UnitIndex.Wh_g, Tuple.Create("Wh/g", 1d) },
+            { UnitIndex.kWh, Tuple.Create("kWh", 1000d) },
+            { UnitIndex.mW, Tuple.Create("mW", 0.001) },
+            { UnitIndex.W, Tuple.Create("W", 1d) },
+            { UnitIndex.kW, Tuple.Create("kW", 1000d) },
+            { UnitIndex.C, Tuple.Create("℃", 1d) },
+            { UnitIndex.F, Tuple.Create("℉", 1d) },
+            { UnitIndex.mOhm, Tuple.Create("mΩ", 0.001) },
+            { UnitIndex.R, Tuple.Create("Ω", 1d) },
+            { UnitIndex.CRatePercent, Tuple.Create("C", 1d) },
+            { UnitIndex.percent, Tuple.Create("%", 1d) },
+            { UnitIndex.kPa, Tuple.Create("kPa", 1d) },
+            { UnitIndex.Pa, Tuple.Create("Pa", 1d) },
+            { UnitIndex.mAH_g, Tuple.Create("mAh/g", 0.001) },
+            { UnitIndex.mWH_g, Tuple.Create("mWh/g", 0.001) },
+            { UnitIndex.比能量_瓦时每千克, Tuple.Create("Wh/kg", 0.001) },
+            { UnitIndex.ADivV, Tuple.Create("Ah/V", 1d) },
+            { UnitIndex.g, Tuple.Create("g", 1d) },
+        };
+
+        /// <summary>
+        /// The unit's text; empty for a value with no unit.
+        /// </summary>
+        public static string GetUnit(UnitIndex index)
+        {
+            return _dicUnit.TryGetValue(index, out var item) ? item.Item1 : string.Empty;
+        }
+
+        /// <summary>
+        /// The size of the unit in the base unit of its quantity (mV gives 0.001); 1 for a value with
+        /// no unit. A value in base units divided by it gives the value in this unit.
+        /// </summary>
+        public static double GetScale(UnitIndex index)
+        {
+            return _dicUnit.TryGetValue(index, out var item) ? item.Item2 : 1d;
+        }
+
+        /// <summary>
+        /// The unit whose text is strUnit (case is tried exactly first, then ignored); None when no
+        /// unit has that text.
+        /// </summary>
+        public static UnitIndex GetIndex(string strUnit)
+        {
+            foreach (var kv in _dicUnit)
+            {
+                if (kv.Value.Item1 == strUnit)
+                {
+                    return kv.Key;
+                }
+            }
+            foreach (var kv in _dicUnit)
+            {
+                if (string.Equals(kv.Value.Item1, strUnit, StringComparison.OrdinalIgnoreCase))
+                {
+                    return kv.Key;
+                }
+            }
+            return UnitIndex.None;
+        }
+
+        /// <summary>
+        /// The quantity of a unit, from its block; Undefine for None.
+        /// </summary>
+        public static type GetUnitType(UnitIndex index)
+        {
+            if (index == UnitIndex.None)
+            {
+                return type.Undefine;
+            }
+            return (type)((int)index & ~0x0F);
+        }
+    }
+}
