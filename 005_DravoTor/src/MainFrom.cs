@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Common;
 using DravoTor.ApiTypes;
 using DravoTor.ExternalInteract;
+using DravoTor.WndForm;
 
 namespace DravoTor
 {
@@ -30,6 +32,9 @@ namespace DravoTor
         private ContextMenuStrip contextMenuOutput;
         private Button btnStart;
         private Button btnStop;
+        private Button btnTimePeriod;
+        private Button btnApiSettings;
+        private Button btnApiDebug;
         private Label lblState;
         private FlowLayoutPanel panelButtons;
 
@@ -47,11 +52,17 @@ namespace DravoTor
             contextMenuOutput = new ContextMenuStrip();
             btnStart = new Button { Text = "Start", AutoSize = true, Name = "btnStart" };
             btnStop = new Button { Text = "Stop", AutoSize = true, Name = "btnStop" };
+            btnTimePeriod = new Button { Text = Common.Resource.Resource.addPeriod, AutoSize = true, Name = "btnTimePeriod" };
+            btnApiSettings = new Button { Text = Common.Resource.Resource.ApiCallSettings, AutoSize = true, Name = "btnApiSettings" };
+            btnApiDebug = new Button { Text = Common.Resource.Resource.PELVITOSimApiCallTool, AutoSize = true, Name = "btnApiDebug" };
             lblState = new Label { AutoSize = true, Name = "lblState", Padding = new Padding(0, 6, 0, 0) };
             panelButtons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Name = "panelButtons" };
-            panelButtons.Controls.AddRange(new Control[] { btnStart, btnStop, lblState });
+            panelButtons.Controls.AddRange(new Control[] { btnStart, btnStop, btnTimePeriod, btnApiSettings, btnApiDebug, lblState });
             btnStart.Click += (s, e) => StartExport(new ErrorStateInfo());
             btnStop.Click += (s, e) => StopExport(false, new ErrorStateInfo());
+            btnTimePeriod.Click += btnTimePeriod_Click;
+            btnApiSettings.Click += btnApiSettings_Click;
+            btnApiDebug.Click += (s, e) => new ReportApiDebugWnd().Show(this);
 
             Controls.Add(richTextBoxOutput);
             Controls.Add(panelButtons);
@@ -83,6 +94,25 @@ namespace DravoTor
         {
             ReportApiServer.StopListenServer();
             SystemConfig.SaveConfig(_sysConfig);
+        }
+
+        private void btnTimePeriod_Click(object sender, EventArgs e)
+        {
+            TimePeriod dlg = new TimePeriod(_sysConfig, CurState == RunState.Standby);
+            dlg.PeriodList.AddRange(_sysConfig.ExportTimePeriod);
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                _sysConfig.ExportTimePeriod = new List<Tuple<DateTime, DateTime>>(dlg.PeriodList);
+                SystemConfig.SaveConfig(_sysConfig);
+            }
+        }
+
+        private void btnApiSettings_Click(object sender, EventArgs e)
+        {
+            if (new ReportApiCallSettings(_sysConfig.ReportApiSettings, CurState == RunState.Standby).ShowDialog(this) == DialogResult.OK)
+            {
+                SystemConfig.SaveConfig(_sysConfig);
+            }
         }
 
         /// <summary>
