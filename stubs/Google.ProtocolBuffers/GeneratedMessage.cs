@@ -1,0 +1,47 @@
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// The base of every generated message: the generated class writes and sizes its own fields; this
+// class keeps the unknown fields and writes the message to a Stream through Google.Protobuf.
+using System.IO;
+using GP = Google.Protobuf;
+
+namespace Google.ProtocolBuffers
+{
+    public interface IMessage
+    {
+        int SerializedSize { get; }
+        void WriteTo(ICodedOutputStream output);
+        IBuilder CreateBuilderForType();
+    }
+
+    public abstract class GeneratedMessage<TMessage, TBuilder> : IMessage
+        where TMessage : GeneratedMessage<TMessage, TBuilder>
+        where TBuilder : GeneratedBuilder<TMessage, TBuilder>
+    {
+        private UnknownFieldSet unknownFields = UnknownFieldSet.Empty;
+
+        protected abstract TMessage ThisMessage { get; }
+        protected abstract FieldAccess.FieldAccessorTable<TMessage, TBuilder> InternalFieldAccessors { get; }
+        public abstract TMessage DefaultInstanceForType { get; }
+        public abstract bool IsInitialized { get; }
+        public abstract int SerializedSize { get; }
+        public abstract void WriteTo(ICodedOutputStream output);
+        public abstract TBuilder ToBuilder();
+        public abstract TBuilder CreateBuilderForType();
+
+        IBuilder IMessage.CreateBuilderForType() { return CreateBuilderForType(); }
+
+        public UnknownFieldSet UnknownFields
+        {
+            get { return unknownFields; }
+            internal set { unknownFields = value; }
+        }
+
+        public void WriteTo(Stream output)
+        {
+            using (GP.CodedOutputStream coded = new GP.CodedOutputStream(output, true))
+            {
+                WriteTo(new CodedOutputAdapter(coded));
+            }
+        }
+    }
+}
