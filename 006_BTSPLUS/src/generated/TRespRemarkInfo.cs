@@ -1,0 +1,296 @@
+// Generated from StartRemarkInfo.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TRespRemarkInfo : pb::GeneratedMessage<TRespRemarkInfo, TRespRemarkInfo.Builder>, ProtoInterface {
+    private static readonly TRespRemarkInfo defaultInstance = new TRespRemarkInfo().MakeReadOnly();
+    private static readonly string[] _tRespRemarkInfoFieldNames = new string[] { "Guid" };
+    private static readonly uint[] _tRespRemarkInfoFieldTags = new uint[] { 10 };
+    
+    static TRespRemarkInfo() {
+      object.ReferenceEquals(global::BTSPLUS.StartRemarkInfo.Descriptor, null);
+    }
+    
+    public const int GuidFieldNumber = 1;
+    private bool hasGuid;
+    private pb::ByteString guid_ = pb::ByteString.Empty;
+    private int memoizedSerializedSize = -1;
+
+    private TRespRemarkInfo() { }
+    
+    public static TRespRemarkInfo DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TRespRemarkInfo DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TRespRemarkInfo ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.StartRemarkInfo.internal__static_BTSPLUS_TRespRemarkInfo__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TRespRemarkInfo, TRespRemarkInfo.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.StartRemarkInfo.internal__static_BTSPLUS_TRespRemarkInfo__FieldAccessorTable; }
+    }
+    
+    public bool HasGuid {
+      get { return hasGuid; }
+    }
+    public pb::ByteString Guid {
+      get { return guid_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tRespRemarkInfoFieldNames;
+      if (hasGuid) {
+        output.WriteBytes(1, field_names[0], Guid);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasGuid) {
+        size += pb::CodedOutputStream.ComputeBytesSize(1, Guid);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TRespRemarkInfo ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespRemarkInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TRespRemarkInfo MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TRespRemarkInfo prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TRespRemarkInfo, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TRespRemarkInfo result;
+      public Builder() {
+        result = TRespRemarkInfo.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TRespRemarkInfo cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TRespRemarkInfo PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TRespRemarkInfo original = result;
+          result = new TRespRemarkInfo();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TRespRemarkInfo MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TRespRemarkInfo.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TRespRemarkInfo.Descriptor; }
+      }
+      
+      public override TRespRemarkInfo DefaultInstanceForType {
+        get { return global::BTSPLUS.TRespRemarkInfo.DefaultInstance; }
+      }
+      
+      public override TRespRemarkInfo BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TRespRemarkInfo) {
+          return MergeFrom((TRespRemarkInfo) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TRespRemarkInfo other) {
+        if (other == global::BTSPLUS.TRespRemarkInfo.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasGuid) {
+          Guid = other.Guid;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tRespRemarkInfoFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tRespRemarkInfoFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              result.hasGuid = input.ReadBytes(ref result.guid_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasGuid {
+        get { return result.hasGuid; }
+      }
+      public pb::ByteString Guid {
+        get { return result.Guid; }
+        set { SetGuid(value); }
+      }
+      public Builder SetGuid(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGuid = true;
+        result.guid_ = value;
+        return this;
+      }
+      public Builder ClearGuid() {
+        PrepareBuilder();
+        result.hasGuid = false;
+        result.guid_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code
