@@ -1,6 +1,7 @@
 using Common;
 using google.protobuf;
 using BTSPLUS;
+using StepType = Common.StepType; // BTSPLUS.StepType is the umbrella class of StepType.proto
 
 namespace Proto
 {

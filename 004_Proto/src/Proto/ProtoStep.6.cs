@@ -5,6 +5,7 @@ using System.Text;
 using Common;
 using Common.Event;
 using BTSPLUS;
+using StepType = Common.StepType; // BTSPLUS.StepType is the umbrella class of StepType.proto
 using Common.Runtime;
 
 

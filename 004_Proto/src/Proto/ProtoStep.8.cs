@@ -1,5 +1,6 @@
 using System;
 using BTSPLUS;
+using StepType = Common.StepType; // BTSPLUS.StepType is the umbrella class of StepType.proto
 using DBC;
 using Common;
 using Google.ProtocolBuffers;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Common;
 using BTSPLUS;
+using StepType = Common.StepType; // BTSPLUS.StepType is the umbrella class of StepType.proto
 using Google.ProtocolBuffers;
 using google.protobuf;
 using System;
