@@ -18,16 +18,31 @@ namespace Common
         }
 
         /// <summary>
-        /// Switches the text resources and the calling thread's UI culture to the language.
+        /// The language last set by RefreshLanguage.
         /// </summary>
+        public static SysConfigParam.Language_Tpye Language { get; private set; }
+
         public static void RefreshLanguage(SysConfigParam.Language_Tpye language)
         {
-            CultureInfo culture = CultureInfo.GetCultureInfo(language == SysConfigParam.Language_Tpye.English ? "en" : "zh-CN");
+            RefreshLanguage(language, null, true);
+        }
+
+        /// <summary>
+        /// Switches the text resources to the language (or to culture, when given) and, with
+        /// bCurrentThread, the calling thread's UI culture too.
+        /// </summary>
+        public static void RefreshLanguage(SysConfigParam.Language_Tpye language, CultureInfo culture, bool bCurrentThread)
+        {
+            Language = language;
+            culture = culture ?? CultureInfo.GetCultureInfo(language == SysConfigParam.Language_Tpye.English ? "en" : "zh-CN");
             Resource.Resource.Culture = culture;
             Resource.Resource1.Culture = culture;
             Resource.Resource2.Culture = culture;
             Resource.ResourceN.Culture = culture;
-            Thread.CurrentThread.CurrentUICulture = culture;
+            if (bCurrentThread)
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
     }
 }

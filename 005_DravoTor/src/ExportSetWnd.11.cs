@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static ExportEnum;
+using static DravoTor.ExportEnum;
 
 namespace DravoTor
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using static ExportEnum;
+using static DravoTor.ExportEnum;
 using CommonCtrl;
 using Newtonsoft.Json;
 

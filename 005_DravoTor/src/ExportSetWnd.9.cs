@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using static DravoTor.ExportEnum;
+using DataType = DravoTor.ExportEnum.DataTypes;
 namespace DravoTor
 {
     public partial class ExportSetWnd : Form

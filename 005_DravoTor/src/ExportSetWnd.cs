@@ -7,7 +7,6 @@ using System.Threading;
 using Microsoft.Win32;
 using Common.Resource;
 using CommonCtrl;
-using Sys;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using MongoDB.Bson;
@@ -15,11 +14,8 @@ using System.Net.Http;
 using MongoDB.Bson.Serialization;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using CommonMySql;
-using NetworkBase;
 using Newtonsoft.Json;
 using Network;
-using PELVITO.Model;
 namespace DravoTor
 {
     public partial class ExportSetWnd : Form

@@ -32,6 +32,7 @@ namespace DravoTor
         private ContextMenuStrip contextMenuOutput;
         private Button btnStart;
         private Button btnStop;
+        private Button btnSettings;
         private Button btnTimePeriod;
         private Button btnApiSettings;
         private Button btnApiDebug;
@@ -52,14 +53,16 @@ namespace DravoTor
             contextMenuOutput = new ContextMenuStrip();
             btnStart = new Button { Text = "Start", AutoSize = true, Name = "btnStart" };
             btnStop = new Button { Text = "Stop", AutoSize = true, Name = "btnStop" };
+            btnSettings = new Button { Text = Common.Resource.Resource.paramSet, AutoSize = true, Name = "btnSettings" };
             btnTimePeriod = new Button { Text = Common.Resource.Resource.addPeriod, AutoSize = true, Name = "btnTimePeriod" };
             btnApiSettings = new Button { Text = Common.Resource.Resource.ApiCallSettings, AutoSize = true, Name = "btnApiSettings" };
             btnApiDebug = new Button { Text = Common.Resource.Resource.PELVITOSimApiCallTool, AutoSize = true, Name = "btnApiDebug" };
             lblState = new Label { AutoSize = true, Name = "lblState", Padding = new Padding(0, 6, 0, 0) };
             panelButtons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Name = "panelButtons" };
-            panelButtons.Controls.AddRange(new Control[] { btnStart, btnStop, btnTimePeriod, btnApiSettings, btnApiDebug, lblState });
+            panelButtons.Controls.AddRange(new Control[] { btnStart, btnStop, btnSettings, btnTimePeriod, btnApiSettings, btnApiDebug, lblState });
             btnStart.Click += (s, e) => StartExport(new ErrorStateInfo());
             btnStop.Click += (s, e) => StopExport(false, new ErrorStateInfo());
+            btnSettings.Click += btnSettings_Click;
             btnTimePeriod.Click += btnTimePeriod_Click;
             btnApiSettings.Click += btnApiSettings_Click;
             btnApiDebug.Click += (s, e) => new ReportApiDebugWnd().Show(this);
@@ -94,6 +97,25 @@ namespace DravoTor
         {
             ReportApiServer.StopListenServer();
             SystemConfig.SaveConfig(_sysConfig);
+        }
+
+        /// <summary>
+        /// The export settings, behind the password; they can be changed only in Standby. The result
+        /// is copied into the one settings object that the API also holds.
+        /// </summary>
+        private void btnSettings_Click(object sender, EventArgs e)
+        {
+            UserLogin login = new UserLogin { SysCofig = _sysConfig };
+            if (login.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            ExportSetWnd wnd = new ExportSetWnd { SysCofig = _sysConfig.Clone(), EnableEdit = CurState == RunState.Standby, SoftwareName = "DravoTor" };
+            if (wnd.ShowDialog(this) == DialogResult.OK || wnd.IsImport)
+            {
+                wnd.SysCofig.Clone(_sysConfig);
+                SystemConfig.SaveConfig(_sysConfig);
+            }
         }
 
         private void btnTimePeriod_Click(object sender, EventArgs e)

@@ -492,6 +492,8 @@ namespace DravoTor
         public enum DataTypes
         {
             String,//不转换
+            NA = String,
+            Instant = String,
             Int32,//转换成Int32
             Uint32,//转换成UInt32
             Int64,//转换成Int64
@@ -835,6 +837,7 @@ namespace DravoTor
         public enum TableType
         {
             Undefine = 0,
+            BY_JOB_ID = Undefine,
             Year = 1, //年
             Month = 2, //月
             Week = 3, //周
