@@ -2,7 +2,8 @@ namespace Common
 {
     /// <summary>
     /// Device families. The values are ordered by generation: callers test "this type or later" with
-    /// &gt;= (BTS8300X, BTS8600, SD20A), and a type travels as one byte.
+    /// &gt;= (BTS8300X, BTS8600, SD20A), and a type travels as one byte. BTS8300X is 22 because
+    /// MySql.GetSn writes the same batch_no/testBatch_no test as "type &gt;= 22".
     /// </summary>
     public static class DevType
     {
@@ -26,11 +27,11 @@ namespace Common
             BTS5000 = 15,
             SSPDDZ_24_3_50 = 16,
             BTS8000 = 17,
-            BTS8300X = 18,
+            COMB = 18,
             BTS_2CH = 19,
             BTS_2CLAB = 20,
             BTSCT = 21,
-            COMB = 22,
+            BTS8300X = 22,
             FT = 23,
             WWJ = 24,
             ZWJ = 25,
@@ -51,6 +52,56 @@ namespace Common
             unknow = 0xFE,
             UNKNOW = unknow,
             Undefine = 0xFF,
+        }
+
+        /// <summary>
+        /// The Plus family (BTS8600, BTS3000Plus, SD20A): 85 protocol, steps in bts_step_modify85 and
+        /// h_bts85_step, log codes in DevLog.DicLogsPlus, aux chl_type offset by 100.
+        /// </summary>
+        public static bool IsPlus(this type devType)
+        {
+            return devType == type.BTS8600 || devType == type.BTS3000Plus || devType == type.SD20A;
+        }
+
+        public static bool IsPlus(byte btDevType)
+        {
+            return IsPlus((type)btDevType);
+        }
+
+        /// <summary>
+        /// The 9 series. Client9 gives every device and channel it makes the type type_virPwr; they
+        /// are read through MySqlHelper9, so the readers of MySql return empty for them.
+        /// </summary>
+        public static bool Is9S(type devType)
+        {
+            return devType == type.type_virPwr;
+        }
+
+        public static bool Is9S(byte btDevType)
+        {
+            return Is9S((type)btDevType);
+        }
+
+        /// <summary>
+        /// A BTS device of the older (83 protocol) families: neither Plus nor 9 series, and not one
+        /// of the markers (None, arbin, packet types, unknown).
+        /// </summary>
+        public static bool Is4SNormal(type devType)
+        {
+            return devType > type.None && devType < type.arbin && !IsPlus(devType) && !Is9S(devType);
+        }
+
+        public static bool Is4SNormal(byte btDevType)
+        {
+            return Is4SNormal((type)btDevType);
+        }
+
+        /// <summary>
+        /// The type's name as shown to the user.
+        /// </summary>
+        public static string Text(type devType)
+        {
+            return devType.ToString();
         }
     }
 }

@@ -224,7 +224,7 @@ namespace Common
                 }
                 else
                 {
-                    retValue.StepName = Velmero.API.StrChg.GbkToUnicode(strStepName);
+                    retValue.StepName = StrChg.GbkToUnicode(strStepName);
                 }
             }
 

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Common
 {
-    public class MySql
+    public partial class MySql
     {
         /// <summary>
         /// 获取盒箱Mac绑定

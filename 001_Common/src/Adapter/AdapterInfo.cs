@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Common
+{
+    /// <summary>
+    /// Configuration of a device's external device converter (external_adapter_config.config_info).
+    /// </summary>
+    public class AdapterInfo
+    {
+        public List<AdapterPlcComm> ListPlcComm { get; set; } = new List<AdapterPlcComm>();
+
+        /// <summary>
+        /// All signals of all PLCs, in order; filled by GetElement.
+        /// </summary>
+        [XmlIgnore]
+        public List<AdapterReadElement> ListReadElement { get; private set; } = new List<AdapterReadElement>();
+
+        public List<AdapterPlcComm> GetAdapterPlcComm()
+        {
+            return ListPlcComm;
+        }
+
+        /// <summary>
+        /// Gathers the signals of every PLC into ListReadElement and numbers them there (GloIndex), so
+        /// a signal number the device sends is a position in that list.
+        /// </summary>
+        public void GetElement()
+        {
+            ListReadElement = new List<AdapterReadElement>();
+            foreach (AdapterPlcComm plc in ListPlcComm)
+            {
+                foreach (AdapterReadElement element in plc.ListReadElement)
+                {
+                    element.GloIndex = ListReadElement.Count;
+                    ListReadElement.Add(element);
+                }
+            }
+        }
+    }
+}

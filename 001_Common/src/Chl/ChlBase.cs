@@ -1,0 +1,40 @@
+namespace Common
+{
+    /// <summary>
+    /// What devices, channels and auxiliary channels share: the device (type and id, together the
+    /// dev_uid of the BTS database), the unit and channel within it, and the channel's kind.
+    /// </summary>
+    public class ChlBase
+    {
+        public DevType.type DevType { get; set; }
+
+        public ushort DevID { get; set; }
+
+        public byte UnitID { get; set; }
+
+        public int ChlID { get; set; }
+
+        public ChlType.type ChlType { get; set; }
+
+        /// <summary>
+        /// dev_uid of the device; setting it sets DevType and DevID.
+        /// </summary>
+        public uint DevUid
+        {
+            get { return ValueValidate.MakeDevUid(DevType, DevID); }
+            set
+            {
+                DevType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(value);
+                DevID = ValueValidate.GetDevIDFromDevUid(value);
+            }
+        }
+
+        /// <summary>
+        /// "device-unit-channel", the form the readers of MySql name a channel in.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevID, UnitID, ChlID);
+        }
+    }
+}

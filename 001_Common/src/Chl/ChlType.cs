@@ -1,0 +1,13 @@
+namespace Common
+{
+    public static class ChlType
+    {
+        /// <summary>
+        /// Kind of a channel, as the BTS database stores it in chl_type (1 is the main channel's own
+        /// row); the kinds of Plus devices lie 100 above the stored value.
+        /// </summary>
+        public enum type
+        {
+        }
+    }
+}
