@@ -53,6 +53,15 @@ namespace DravoTor.Tests
                 JObject stop = Post(nPort, "{\"CallType\":1001,\"CallArg\":\"\"}", out _);
                 Assert.Equal((int)ErrorStateInfo.ErrorCode.StateNotAllowStop, (int)stop["ExecResultCode"]);
                 Assert.False(bStopCalled);
+
+                // An imported settings file is copied into the settings object the window and the API share.
+                SystemConfig file = new SystemConfig();
+                file.TestDataTimer = "42";
+                string strPath = Path.Combine(Path.GetTempPath(), "DravoTorImport.iconf");
+                SystemConfig.SaveConfigByini(file, strPath);
+                JObject import = Post(nPort, "{\"CallType\":1002,\"CallArg\":" + Newtonsoft.Json.JsonConvert.SerializeObject(strPath) + "}", out _);
+                Assert.Equal((int)ErrorStateInfo.ErrorCode.None, (int)import["ExecResultCode"]);
+                Assert.Equal("42", cfg.TestDataTimer);
             }
             finally
             {
