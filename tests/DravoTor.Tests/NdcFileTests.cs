@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using Common;
+using Common.Nda.Curve;
 using Common.Ndc;
 using Xunit;
 
@@ -21,6 +22,105 @@ namespace DravoTor.Tests
         public void Dispose()
         {
             Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// Two cycles of charge, rest and discharge: 1 Ah / 4.2 Wh in, 0.5 Ah / 1.7 Wh out, then
+        /// 0.5 Ah / 2.1 Wh in, 0.25 Ah / 0.85 Wh out.
+        /// </summary>
+        private NdcFile OpenTwoCycles()
+        {
+            NdcTestFile data = new NdcTestFile();
+            data.Step(1, 1, StepType.type.CC_Chg, 1.8, 3.6, 3.9, 4.2);
+            data.Step(1, 2, StepType.type.Rest, 0, 4.1, 4.1);
+            data.Step(1, 3, StepType.type.CC_DChg, -0.9, 4.0, 3.7, 3.4);
+            data.Step(2, 1, StepType.type.CC_Chg, 0.9, 3.6, 3.9, 4.2);
+            data.Step(2, 2, StepType.type.Rest, 0, 4.1, 4.1);
+            data.Step(2, 3, StepType.type.CC_DChg, -0.45, 4.0, 3.7, 3.4);
+            NdcFile ndc = new NdcFile { FilePathMain = data.Save(_dir) };
+            Assert.True(ndc.OpenFile(true, false));
+            return ndc;
+        }
+
+        private static NdcFile.CycleStatisticsCnd Cnd(Enum mode)
+        {
+            NdcFile.CycleStatisticsCnd cnd = new NdcFile.CycleStatisticsCnd();
+            cnd.CycleMode.CycleMode = mode;
+            cnd.EndTemp = true;
+            cnd.StatisticsTotalCapAndEng = true;
+            return cnd;
+        }
+
+        [Fact]
+        public void CyclesFollowTheRecordsInNormalMode()
+        {
+            using (NdcFile ndc = OpenTwoCycles())
+            {
+                List<CycleParam> listCycle = ndc.CycleStatisticsEx(Cnd(CycleMode.Normal), null);
+
+                Assert.Equal(new uint[] { 1, 2 }, listCycle.Select(p => p.CycleID));
+                CycleParam first = listCycle[0];
+                Assert.Equal(3, first.ListStep.Count);
+                Assert.Equal(1.0, first.CCap, 9);
+                Assert.Equal(0.5, first.DCap, 9);
+                Assert.Equal(4.2, first.CEng, 9);
+                Assert.Equal(1.7, first.DEng, 9);
+                Assert.Equal(2000, first.ChgTime);
+                Assert.Equal(1.0, first.CC_TotalCap, 9);
+                Assert.Equal(1u, first.StartSeqID);
+                Assert.Equal(8u, first.EndSeqID);
+                Assert.Equal(3.7, first.GetMidVolt(ndc), 9);
+
+                StepParam discharge = listCycle[1].ListStep[2];
+                Assert.Equal(6, discharge.StepIndex);
+                Assert.Equal(StepType.type.CC_DChg, discharge.StepTypee);
+                Assert.Equal(0.25, discharge.DCap, 9);
+                Assert.Equal(0.85, discharge.DEng, 9);
+                Assert.Equal(4.0, discharge.StartVolt);
+                Assert.Equal(3.4, discharge.EndVolt);
+                Assert.Equal(2000, discharge.DChgTime);
+                Assert.Equal(0.75, discharge.TotalDCap, 9);
+                Assert.Equal(27, discharge.DicEndTemp[0]);
+            }
+        }
+
+        [Fact]
+        public void DischargeFirstModePairsEachDischargeWithTheChargeAfterIt()
+        {
+            using (NdcFile ndc = OpenTwoCycles())
+            {
+                List<CycleParam> listCycle = ndc.CycleStatisticsEx(Cnd(ExportEnum.CycleMode.DC_CC), null);
+
+                Assert.Equal(new uint[] { 1, 2, 3 }, listCycle.Select(p => p.CycleID));
+                Assert.Equal(new[] { 2, 3, 1 }, listCycle.Select(p => p.ListStep.Count));
+                Assert.Equal(0.5, listCycle[1].DCap, 9);
+                Assert.Equal(0.5, listCycle[1].CCap, 9);
+                Assert.Equal(2.1, listCycle[1].CEng, 9);
+                Assert.Equal(0.25, listCycle[2].DCap, 9);
+                Assert.Equal(0, listCycle[2].CCap);
+
+                List<CycleParam> listAgain = ndc.CycleStatisticsEx(Cnd(ExportEnum.CycleMode.DC_CC), listCycle[1]);
+
+                Assert.Equal(new uint[] { 2, 3 }, listAgain.Select(p => p.CycleID));
+                Assert.Equal(3, listAgain[0].ListStep[0].StepIndex);
+                Assert.Equal(0.5, listAgain[0].CCap, 9);
+            }
+        }
+
+        [Fact]
+        public void StepsOfKindsLeftOutStillCountInTheCycle()
+        {
+            using (NdcFile ndc = OpenTwoCycles())
+            {
+                NdcFile.CycleStatisticsCnd cnd = Cnd(CycleMode.Normal);
+                cnd.RestStep = false;
+                cnd.DCStep = false;
+
+                CycleParam first = ndc.CycleStatisticsEx(cnd, null)[0];
+
+                Assert.Equal(StepType.type.CC_Chg, Assert.Single(first.ListStep).StepTypee);
+                Assert.Equal(0.5, first.DCap, 9);
+            }
         }
 
         [Fact]
