@@ -1,17 +1,25 @@
 namespace Common.Ndc
 {
     /// <summary>
-    /// Record keys of an NDC file. Stand-in holding only what MySql calls, until the reader of issue
-    /// [D] replaces this file.
+    /// Record keys of a test's data file. Key 0 is the data records, GetLogKey() the log records; an
+    /// aux channel's key holds its aux type in the high 32 bits and its aux channel number in the
+    /// low 32 bits.
     /// </summary>
     public static class AuxKey
     {
-        /// <summary>
-        /// Key of the log records (key 0 is the data records).
-        /// </summary>
         public static long GetLogKey()
         {
             return -1;
+        }
+
+        public static int GetAuxType(long nKey)
+        {
+            return (int)(nKey >> 32);
+        }
+
+        public static uint GetAuxID(long nKey)
+        {
+            return (uint)nKey;
         }
     }
 }
