@@ -44,5 +44,28 @@ namespace Common
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
         }
+
+        /// <summary>
+        /// Number conversions of step values (Convert's rounding: to the nearest, halves to even).
+        /// </summary>
+        public static uint ToUInt32(double value)
+        {
+            return Convert.ToUInt32(value);
+        }
+
+        public static int ToInt32(double value)
+        {
+            return Convert.ToInt32(value);
+        }
+
+        public static float ToFloat(double value)
+        {
+            return Convert.ToSingle(value);
+        }
+
+        public static double ToDouble(float value)
+        {
+            return Convert.ToDouble(value);
+        }
     }
 }
