@@ -11,13 +11,19 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TCycleStatistics : pb::GeneratedMessage<TCycleStatistics, TCycleStatistics.Builder>, ProtoInterface {
     private static readonly TCycleStatistics defaultInstance = new TCycleStatistics().MakeReadOnly();
-    private static readonly string[] _tCycleStatisticsFieldNames = new string[] {  };
-    private static readonly uint[] _tCycleStatisticsFieldTags = new uint[] {  };
+    private static readonly string[] _tCycleStatisticsFieldNames = new string[] { "SimAsDC", "Type" };
+    private static readonly uint[] _tCycleStatisticsFieldTags = new uint[] { 16, 8 };
     
     static TCycleStatistics() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private uint type_;
+    public const int SimAsDCFieldNumber = 2;
+    private bool hasSimAsDC;
+    private uint simAsDC_;
     private int memoizedSerializedSize = -1;
 
     private TCycleStatistics() { }
@@ -42,6 +48,22 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TCycleStatistics__FieldAccessorTable; }
     }
     
+    public bool HasType {
+      get { return hasType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint Type {
+      get { return type_; }
+    }
+    
+    public bool HasSimAsDC {
+      get { return hasSimAsDC; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint SimAsDC {
+      get { return simAsDC_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +73,12 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tCycleStatisticsFieldNames;
+      if (hasType) {
+        output.WriteUInt32(1, field_names[1], Type);
+      }
+      if (hasSimAsDC) {
+        output.WriteUInt32(2, field_names[0], SimAsDC);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +96,12 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Type);
+      }
+      if (hasSimAsDC) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, SimAsDC);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -191,6 +225,12 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TCycleStatistics other) {
         if (other == global::BTSPLUS.TCycleStatistics.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
+        if (other.HasSimAsDC) {
+          SimAsDC = other.SimAsDC;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +274,14 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasType = input.ReadUInt32(ref result.type_);
+              break;
+            }
+            case 16: {
+              result.hasSimAsDC = input.ReadUInt32(ref result.simAsDC_);
+              break;
+            }
           }
         }
         
@@ -243,6 +291,50 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetType(uint value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
+        return this;
+      }
+      
+      public bool HasSimAsDC {
+        get { return result.hasSimAsDC; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint SimAsDC {
+        get { return result.SimAsDC; }
+        set { SetSimAsDC(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSimAsDC(uint value) {
+        PrepareBuilder();
+        result.hasSimAsDC = true;
+        result.simAsDC_ = value;
+        return this;
+      }
+      public Builder ClearSimAsDC() {
+        PrepareBuilder();
+        result.hasSimAsDC = false;
+        result.simAsDC_ = 0;
+        return this;
+      }
       
     }
   }

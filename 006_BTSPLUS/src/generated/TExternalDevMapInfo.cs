@@ -11,13 +11,23 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TExternalDevMapInfo : pb::GeneratedMessage<TExternalDevMapInfo, TExternalDevMapInfo.Builder>, ProtoInterface {
     private static readonly TExternalDevMapInfo defaultInstance = new TExternalDevMapInfo().MakeReadOnly();
-    private static readonly string[] _tExternalDevMapInfoFieldNames = new string[] {  };
-    private static readonly uint[] _tExternalDevMapInfoFieldTags = new uint[] {  };
+    private static readonly string[] _tExternalDevMapInfoFieldNames = new string[] { "DevType", "PlcInfo", "SignalNum", "VirtualAuxId" };
+    private static readonly uint[] _tExternalDevMapInfoFieldTags = new uint[] { 8, 34, 24, 16 };
     
     static TExternalDevMapInfo() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int DevTypeFieldNumber = 1;
+    private bool hasDevType;
+    private uint devType_;
+    public const int VirtualAuxIdFieldNumber = 2;
+    private bool hasVirtualAuxId;
+    private uint virtualAuxId_;
+    public const int SignalNumFieldNumber = 3;
+    private pbc::PopsicleList<uint> signalNum_ = new pbc::PopsicleList<uint>();
+    public const int PlcInfoFieldNumber = 4;
+    private pbc::PopsicleList<global::BTSPLUS.TExternalDevPlcInfo> plcInfo_ = new pbc::PopsicleList<global::BTSPLUS.TExternalDevPlcInfo>();
     private int memoizedSerializedSize = -1;
 
     private TExternalDevMapInfo() { }
@@ -42,6 +52,44 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TExternalDevMapInfo__FieldAccessorTable; }
     }
     
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint DevType {
+      get { return devType_; }
+    }
+    
+    public bool HasVirtualAuxId {
+      get { return hasVirtualAuxId; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint VirtualAuxId {
+      get { return virtualAuxId_; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> SignalNumList {
+      get { return pbc::Lists.AsReadOnly(signalNum_); }
+    }
+    public int SignalNumCount {
+      get { return signalNum_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetSignalNum(int index) {
+      return signalNum_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TExternalDevPlcInfo> PlcInfoList {
+      get { return plcInfo_; }
+    }
+    public int PlcInfoCount {
+      get { return plcInfo_.Count; }
+    }
+    public global::BTSPLUS.TExternalDevPlcInfo GetPlcInfo(int index) {
+      return plcInfo_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +99,18 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tExternalDevMapInfoFieldNames;
+      if (hasDevType) {
+        output.WriteUInt32(1, field_names[0], DevType);
+      }
+      if (hasVirtualAuxId) {
+        output.WriteUInt32(2, field_names[3], VirtualAuxId);
+      }
+      if (signalNum_.Count > 0) {
+        output.WriteUInt32Array(3, field_names[2], signalNum_);
+      }
+      if (plcInfo_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TExternalDevPlcInfo>(4, field_names[1], plcInfo_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +128,23 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, DevType);
+      }
+      if (hasVirtualAuxId) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, VirtualAuxId);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in SignalNumList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * signalNum_.Count;
+      }
+      foreach (global::BTSPLUS.TExternalDevPlcInfo element in PlcInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +182,8 @@ namespace BTSPLUS {
     }
     
     private TExternalDevMapInfo MakeReadOnly() {
+      signalNum_.MakeReadOnly();
+      plcInfo_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +270,18 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TExternalDevMapInfo other) {
         if (other == global::BTSPLUS.TExternalDevMapInfo.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasVirtualAuxId) {
+          VirtualAuxId = other.VirtualAuxId;
+        }
+        if (other.signalNum_.Count != 0) {
+          result.signalNum_.Add(other.signalNum_);
+        }
+        if (other.plcInfo_.Count != 0) {
+          result.plcInfo_.Add(other.plcInfo_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +325,23 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasDevType = input.ReadUInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasVirtualAuxId = input.ReadUInt32(ref result.virtualAuxId_);
+              break;
+            }
+            case 26:
+            case 24: {
+              input.ReadUInt32Array(tag, field_name, result.signalNum_);
+              break;
+            }
+            case 34: {
+              input.ReadMessageArray(tag, field_name, result.plcInfo_, global::BTSPLUS.TExternalDevPlcInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
@@ -243,6 +351,129 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetDevType(uint value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+      
+      public bool HasVirtualAuxId {
+        get { return result.hasVirtualAuxId; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint VirtualAuxId {
+        get { return result.VirtualAuxId; }
+        set { SetVirtualAuxId(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetVirtualAuxId(uint value) {
+        PrepareBuilder();
+        result.hasVirtualAuxId = true;
+        result.virtualAuxId_ = value;
+        return this;
+      }
+      public Builder ClearVirtualAuxId() {
+        PrepareBuilder();
+        result.hasVirtualAuxId = false;
+        result.virtualAuxId_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> SignalNumList {
+        get { return PrepareBuilder().signalNum_; }
+      }
+      public int SignalNumCount {
+        get { return result.SignalNumCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetSignalNum(int index) {
+        return result.GetSignalNum(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSignalNum(int index, uint value) {
+        PrepareBuilder();
+        result.signalNum_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddSignalNum(uint value) {
+        PrepareBuilder();
+        result.signalNum_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeSignalNum(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.signalNum_.Add(values);
+        return this;
+      }
+      public Builder ClearSignalNum() {
+        PrepareBuilder();
+        result.signalNum_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TExternalDevPlcInfo> PlcInfoList {
+        get { return PrepareBuilder().plcInfo_; }
+      }
+      public int PlcInfoCount {
+        get { return result.PlcInfoCount; }
+      }
+      public global::BTSPLUS.TExternalDevPlcInfo GetPlcInfo(int index) {
+        return result.GetPlcInfo(index);
+      }
+      public Builder SetPlcInfo(int index, global::BTSPLUS.TExternalDevPlcInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.plcInfo_[index] = value;
+        return this;
+      }
+      public Builder SetPlcInfo(int index, global::BTSPLUS.TExternalDevPlcInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.plcInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddPlcInfo(global::BTSPLUS.TExternalDevPlcInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.plcInfo_.Add(value);
+        return this;
+      }
+      public Builder AddPlcInfo(global::BTSPLUS.TExternalDevPlcInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.plcInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangePlcInfo(scg::IEnumerable<global::BTSPLUS.TExternalDevPlcInfo> values) {
+        PrepareBuilder();
+        result.plcInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearPlcInfo() {
+        PrepareBuilder();
+        result.plcInfo_.Clear();
+        return this;
+      }
       
     }
   }

@@ -11,13 +11,21 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoAutoPlcCondition : pb::GeneratedMessage<TProtoAutoPlcCondition, TProtoAutoPlcCondition.Builder>, ProtoInterface {
     private static readonly TProtoAutoPlcCondition defaultInstance = new TProtoAutoPlcCondition().MakeReadOnly();
-    private static readonly string[] _tProtoAutoPlcConditionFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoAutoPlcConditionFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoAutoPlcConditionFieldNames = new string[] { "AndOrNot", "Index", "StatusType" };
+    private static readonly uint[] _tProtoAutoPlcConditionFieldTags = new uint[] { 16, 24, 8 };
     
     static TProtoAutoPlcCondition() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int StatusTypeFieldNumber = 1;
+    private bool hasStatusType;
+    private uint statusType_;
+    public const int AndOrNotFieldNumber = 2;
+    private bool hasAndOrNot;
+    private uint andOrNot_;
+    public const int IndexFieldNumber = 3;
+    private pbc::PopsicleList<uint> index_ = new pbc::PopsicleList<uint>();
     private int memoizedSerializedSize = -1;
 
     private TProtoAutoPlcCondition() { }
@@ -42,6 +50,34 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoAutoPlcCondition__FieldAccessorTable; }
     }
     
+    public bool HasStatusType {
+      get { return hasStatusType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint StatusType {
+      get { return statusType_; }
+    }
+    
+    public bool HasAndOrNot {
+      get { return hasAndOrNot; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint AndOrNot {
+      get { return andOrNot_; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> IndexList {
+      get { return pbc::Lists.AsReadOnly(index_); }
+    }
+    public int IndexCount {
+      get { return index_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetIndex(int index) {
+      return index_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +87,15 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoAutoPlcConditionFieldNames;
+      if (hasStatusType) {
+        output.WriteUInt32(1, field_names[2], StatusType);
+      }
+      if (hasAndOrNot) {
+        output.WriteUInt32(2, field_names[0], AndOrNot);
+      }
+      if (index_.Count > 0) {
+        output.WriteUInt32Array(3, field_names[1], index_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +113,20 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasStatusType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, StatusType);
+      }
+      if (hasAndOrNot) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, AndOrNot);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in IndexList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * index_.Count;
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +164,7 @@ namespace BTSPLUS {
     }
     
     private TProtoAutoPlcCondition MakeReadOnly() {
+      index_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +251,15 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoAutoPlcCondition other) {
         if (other == global::BTSPLUS.TProtoAutoPlcCondition.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasStatusType) {
+          StatusType = other.StatusType;
+        }
+        if (other.HasAndOrNot) {
+          AndOrNot = other.AndOrNot;
+        }
+        if (other.index_.Count != 0) {
+          result.index_.Add(other.index_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +303,19 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasStatusType = input.ReadUInt32(ref result.statusType_);
+              break;
+            }
+            case 16: {
+              result.hasAndOrNot = input.ReadUInt32(ref result.andOrNot_);
+              break;
+            }
+            case 26:
+            case 24: {
+              input.ReadUInt32Array(tag, field_name, result.index_);
+              break;
+            }
           }
         }
         
@@ -243,6 +325,85 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasStatusType {
+        get { return result.hasStatusType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint StatusType {
+        get { return result.StatusType; }
+        set { SetStatusType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetStatusType(uint value) {
+        PrepareBuilder();
+        result.hasStatusType = true;
+        result.statusType_ = value;
+        return this;
+      }
+      public Builder ClearStatusType() {
+        PrepareBuilder();
+        result.hasStatusType = false;
+        result.statusType_ = 0;
+        return this;
+      }
+      
+      public bool HasAndOrNot {
+        get { return result.hasAndOrNot; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint AndOrNot {
+        get { return result.AndOrNot; }
+        set { SetAndOrNot(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetAndOrNot(uint value) {
+        PrepareBuilder();
+        result.hasAndOrNot = true;
+        result.andOrNot_ = value;
+        return this;
+      }
+      public Builder ClearAndOrNot() {
+        PrepareBuilder();
+        result.hasAndOrNot = false;
+        result.andOrNot_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> IndexList {
+        get { return PrepareBuilder().index_; }
+      }
+      public int IndexCount {
+        get { return result.IndexCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetIndex(int index) {
+        return result.GetIndex(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetIndex(int index, uint value) {
+        PrepareBuilder();
+        result.index_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddIndex(uint value) {
+        PrepareBuilder();
+        result.index_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeIndex(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.index_.Add(values);
+        return this;
+      }
+      public Builder ClearIndex() {
+        PrepareBuilder();
+        result.index_.Clear();
+        return this;
+      }
       
     }
   }

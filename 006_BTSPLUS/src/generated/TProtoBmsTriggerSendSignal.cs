@@ -11,13 +11,22 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoBmsTriggerSendSignal : pb::GeneratedMessage<TProtoBmsTriggerSendSignal, TProtoBmsTriggerSendSignal.Builder>, ProtoInterface {
     private static readonly TProtoBmsTriggerSendSignal defaultInstance = new TProtoBmsTriggerSendSignal().MakeReadOnly();
-    private static readonly string[] _tProtoBmsTriggerSendSignalFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoBmsTriggerSendSignalFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoBmsTriggerSendSignalFieldNames = new string[] { "BmsBusID", "Name", "SendIndex" };
+    private static readonly uint[] _tProtoBmsTriggerSendSignalFieldTags = new uint[] { 16, 26, 8 };
     
     static TProtoBmsTriggerSendSignal() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int SendIndexFieldNumber = 1;
+    private bool hasSendIndex;
+    private uint sendIndex_;
+    public const int BmsBusIDFieldNumber = 2;
+    private bool hasBmsBusID;
+    private uint bmsBusID_;
+    public const int NameFieldNumber = 3;
+    private bool hasName;
+    private string name_ = "";
     private int memoizedSerializedSize = -1;
 
     private TProtoBmsTriggerSendSignal() { }
@@ -42,6 +51,29 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoBmsTriggerSendSignal__FieldAccessorTable; }
     }
     
+    public bool HasSendIndex {
+      get { return hasSendIndex; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint SendIndex {
+      get { return sendIndex_; }
+    }
+    
+    public bool HasBmsBusID {
+      get { return hasBmsBusID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint BmsBusID {
+      get { return bmsBusID_; }
+    }
+    
+    public bool HasName {
+      get { return hasName; }
+    }
+    public string Name {
+      get { return name_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +83,15 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoBmsTriggerSendSignalFieldNames;
+      if (hasSendIndex) {
+        output.WriteUInt32(1, field_names[2], SendIndex);
+      }
+      if (hasBmsBusID) {
+        output.WriteUInt32(2, field_names[0], BmsBusID);
+      }
+      if (hasName) {
+        output.WriteString(3, field_names[1], Name);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +109,15 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasSendIndex) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, SendIndex);
+      }
+      if (hasBmsBusID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, BmsBusID);
+      }
+      if (hasName) {
+        size += pb::CodedOutputStream.ComputeStringSize(3, Name);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -191,6 +241,15 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoBmsTriggerSendSignal other) {
         if (other == global::BTSPLUS.TProtoBmsTriggerSendSignal.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasSendIndex) {
+          SendIndex = other.SendIndex;
+        }
+        if (other.HasBmsBusID) {
+          BmsBusID = other.BmsBusID;
+        }
+        if (other.HasName) {
+          Name = other.Name;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +293,18 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasSendIndex = input.ReadUInt32(ref result.sendIndex_);
+              break;
+            }
+            case 16: {
+              result.hasBmsBusID = input.ReadUInt32(ref result.bmsBusID_);
+              break;
+            }
+            case 26: {
+              result.hasName = input.ReadString(ref result.name_);
+              break;
+            }
           }
         }
         
@@ -243,6 +314,71 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasSendIndex {
+        get { return result.hasSendIndex; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint SendIndex {
+        get { return result.SendIndex; }
+        set { SetSendIndex(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSendIndex(uint value) {
+        PrepareBuilder();
+        result.hasSendIndex = true;
+        result.sendIndex_ = value;
+        return this;
+      }
+      public Builder ClearSendIndex() {
+        PrepareBuilder();
+        result.hasSendIndex = false;
+        result.sendIndex_ = 0;
+        return this;
+      }
+      
+      public bool HasBmsBusID {
+        get { return result.hasBmsBusID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint BmsBusID {
+        get { return result.BmsBusID; }
+        set { SetBmsBusID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetBmsBusID(uint value) {
+        PrepareBuilder();
+        result.hasBmsBusID = true;
+        result.bmsBusID_ = value;
+        return this;
+      }
+      public Builder ClearBmsBusID() {
+        PrepareBuilder();
+        result.hasBmsBusID = false;
+        result.bmsBusID_ = 0;
+        return this;
+      }
+      
+      public bool HasName {
+        get { return result.hasName; }
+      }
+      public string Name {
+        get { return result.Name; }
+        set { SetName(value); }
+      }
+      public Builder SetName(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasName = true;
+        result.name_ = value;
+        return this;
+      }
+      public Builder ClearName() {
+        PrepareBuilder();
+        result.hasName = false;
+        result.name_ = "";
+        return this;
+      }
       
     }
   }

@@ -11,13 +11,28 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoEnvironment : pb::GeneratedMessage<TProtoEnvironment, TProtoEnvironment.Builder>, ProtoInterface {
     private static readonly TProtoEnvironment defaultInstance = new TProtoEnvironment().MakeReadOnly();
-    private static readonly string[] _tProtoEnvironmentFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoEnvironmentFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoEnvironmentFieldNames = new string[] { "AirPressure", "Bar", "Flow", "Press", "Temp" };
+    private static readonly uint[] _tProtoEnvironmentFieldTags = new uint[] { 34, 42, 18, 26, 10 };
     
     static TProtoEnvironment() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int TempFieldNumber = 1;
+    private bool hasTemp;
+    private global::google.protobuf.FloatValue temp_;
+    public const int FlowFieldNumber = 2;
+    private bool hasFlow;
+    private global::google.protobuf.FloatValue flow_;
+    public const int PressFieldNumber = 3;
+    private bool hasPress;
+    private global::google.protobuf.FloatValue press_;
+    public const int AirPressureFieldNumber = 4;
+    private bool hasAirPressure;
+    private global::google.protobuf.FloatValue airPressure_;
+    public const int BarFieldNumber = 5;
+    private bool hasBar;
+    private global::google.protobuf.FloatValue bar_;
     private int memoizedSerializedSize = -1;
 
     private TProtoEnvironment() { }
@@ -42,6 +57,41 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoEnvironment__FieldAccessorTable; }
     }
     
+    public bool HasTemp {
+      get { return hasTemp; }
+    }
+    public global::google.protobuf.FloatValue Temp {
+      get { return temp_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
+    }
+    
+    public bool HasFlow {
+      get { return hasFlow; }
+    }
+    public global::google.protobuf.FloatValue Flow {
+      get { return flow_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
+    }
+    
+    public bool HasPress {
+      get { return hasPress; }
+    }
+    public global::google.protobuf.FloatValue Press {
+      get { return press_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
+    }
+    
+    public bool HasAirPressure {
+      get { return hasAirPressure; }
+    }
+    public global::google.protobuf.FloatValue AirPressure {
+      get { return airPressure_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
+    }
+    
+    public bool HasBar {
+      get { return hasBar; }
+    }
+    public global::google.protobuf.FloatValue Bar {
+      get { return bar_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +101,21 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoEnvironmentFieldNames;
+      if (hasTemp) {
+        output.WriteMessage(1, field_names[4], Temp);
+      }
+      if (hasFlow) {
+        output.WriteMessage(2, field_names[2], Flow);
+      }
+      if (hasPress) {
+        output.WriteMessage(3, field_names[3], Press);
+      }
+      if (hasAirPressure) {
+        output.WriteMessage(4, field_names[0], AirPressure);
+      }
+      if (hasBar) {
+        output.WriteMessage(5, field_names[1], Bar);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +133,21 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasTemp) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Temp);
+      }
+      if (hasFlow) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, Flow);
+      }
+      if (hasPress) {
+        size += pb::CodedOutputStream.ComputeMessageSize(3, Press);
+      }
+      if (hasAirPressure) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, AirPressure);
+      }
+      if (hasBar) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, Bar);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -191,6 +271,21 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoEnvironment other) {
         if (other == global::BTSPLUS.TProtoEnvironment.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasTemp) {
+          MergeTemp(other.Temp);
+        }
+        if (other.HasFlow) {
+          MergeFlow(other.Flow);
+        }
+        if (other.HasPress) {
+          MergePress(other.Press);
+        }
+        if (other.HasAirPressure) {
+          MergeAirPressure(other.AirPressure);
+        }
+        if (other.HasBar) {
+          MergeBar(other.Bar);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +329,51 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasTemp) {
+                subBuilder.MergeFrom(Temp);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Temp = subBuilder.BuildPartial();
+              break;
+            }
+            case 18: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasFlow) {
+                subBuilder.MergeFrom(Flow);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Flow = subBuilder.BuildPartial();
+              break;
+            }
+            case 26: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasPress) {
+                subBuilder.MergeFrom(Press);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Press = subBuilder.BuildPartial();
+              break;
+            }
+            case 34: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasAirPressure) {
+                subBuilder.MergeFrom(AirPressure);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              AirPressure = subBuilder.BuildPartial();
+              break;
+            }
+            case 42: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasBar) {
+                subBuilder.MergeFrom(Bar);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Bar = subBuilder.BuildPartial();
+              break;
+            }
           }
         }
         
@@ -243,6 +383,206 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasTemp {
+        get { return result.hasTemp; }
+      }
+      public global::google.protobuf.FloatValue Temp {
+        get { return result.Temp; }
+        set { SetTemp(value); }
+      }
+      public Builder SetTemp(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTemp = true;
+        result.temp_ = value;
+        return this;
+      }
+      public Builder SetTemp(global::google.protobuf.FloatValue.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTemp = true;
+        result.temp_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTemp(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTemp &&
+            result.temp_ != global::google.protobuf.FloatValue.DefaultInstance) {
+            result.temp_ = global::google.protobuf.FloatValue.CreateBuilder(result.temp_).MergeFrom(value).BuildPartial();
+        } else {
+          result.temp_ = value;
+        }
+        result.hasTemp = true;
+        return this;
+      }
+      public Builder ClearTemp() {
+        PrepareBuilder();
+        result.hasTemp = false;
+        result.temp_ = null;
+        return this;
+      }
+      
+      public bool HasFlow {
+        get { return result.hasFlow; }
+      }
+      public global::google.protobuf.FloatValue Flow {
+        get { return result.Flow; }
+        set { SetFlow(value); }
+      }
+      public Builder SetFlow(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFlow = true;
+        result.flow_ = value;
+        return this;
+      }
+      public Builder SetFlow(global::google.protobuf.FloatValue.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFlow = true;
+        result.flow_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFlow(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFlow &&
+            result.flow_ != global::google.protobuf.FloatValue.DefaultInstance) {
+            result.flow_ = global::google.protobuf.FloatValue.CreateBuilder(result.flow_).MergeFrom(value).BuildPartial();
+        } else {
+          result.flow_ = value;
+        }
+        result.hasFlow = true;
+        return this;
+      }
+      public Builder ClearFlow() {
+        PrepareBuilder();
+        result.hasFlow = false;
+        result.flow_ = null;
+        return this;
+      }
+      
+      public bool HasPress {
+        get { return result.hasPress; }
+      }
+      public global::google.protobuf.FloatValue Press {
+        get { return result.Press; }
+        set { SetPress(value); }
+      }
+      public Builder SetPress(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPress = true;
+        result.press_ = value;
+        return this;
+      }
+      public Builder SetPress(global::google.protobuf.FloatValue.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPress = true;
+        result.press_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePress(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPress &&
+            result.press_ != global::google.protobuf.FloatValue.DefaultInstance) {
+            result.press_ = global::google.protobuf.FloatValue.CreateBuilder(result.press_).MergeFrom(value).BuildPartial();
+        } else {
+          result.press_ = value;
+        }
+        result.hasPress = true;
+        return this;
+      }
+      public Builder ClearPress() {
+        PrepareBuilder();
+        result.hasPress = false;
+        result.press_ = null;
+        return this;
+      }
+      
+      public bool HasAirPressure {
+        get { return result.hasAirPressure; }
+      }
+      public global::google.protobuf.FloatValue AirPressure {
+        get { return result.AirPressure; }
+        set { SetAirPressure(value); }
+      }
+      public Builder SetAirPressure(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAirPressure = true;
+        result.airPressure_ = value;
+        return this;
+      }
+      public Builder SetAirPressure(global::google.protobuf.FloatValue.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAirPressure = true;
+        result.airPressure_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAirPressure(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAirPressure &&
+            result.airPressure_ != global::google.protobuf.FloatValue.DefaultInstance) {
+            result.airPressure_ = global::google.protobuf.FloatValue.CreateBuilder(result.airPressure_).MergeFrom(value).BuildPartial();
+        } else {
+          result.airPressure_ = value;
+        }
+        result.hasAirPressure = true;
+        return this;
+      }
+      public Builder ClearAirPressure() {
+        PrepareBuilder();
+        result.hasAirPressure = false;
+        result.airPressure_ = null;
+        return this;
+      }
+      
+      public bool HasBar {
+        get { return result.hasBar; }
+      }
+      public global::google.protobuf.FloatValue Bar {
+        get { return result.Bar; }
+        set { SetBar(value); }
+      }
+      public Builder SetBar(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasBar = true;
+        result.bar_ = value;
+        return this;
+      }
+      public Builder SetBar(global::google.protobuf.FloatValue.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasBar = true;
+        result.bar_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeBar(global::google.protobuf.FloatValue value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasBar &&
+            result.bar_ != global::google.protobuf.FloatValue.DefaultInstance) {
+            result.bar_ = global::google.protobuf.FloatValue.CreateBuilder(result.bar_).MergeFrom(value).BuildPartial();
+        } else {
+          result.bar_ = value;
+        }
+        result.hasBar = true;
+        return this;
+      }
+      public Builder ClearBar() {
+        PrepareBuilder();
+        result.hasBar = false;
+        result.bar_ = null;
+        return this;
+      }
       
     }
   }

@@ -11,13 +11,21 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoExtDevCondCmp : pb::GeneratedMessage<TProtoExtDevCondCmp, TProtoExtDevCondCmp.Builder>, ProtoInterface {
     private static readonly TProtoExtDevCondCmp defaultInstance = new TProtoExtDevCondCmp().MakeReadOnly();
-    private static readonly string[] _tProtoExtDevCondCmpFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoExtDevCondCmpFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoExtDevCondCmpFieldNames = new string[] { "CmpType", "FunIndex", "Single" };
+    private static readonly uint[] _tProtoExtDevCondCmpFieldTags = new uint[] { 8, 16, 24 };
     
     static TProtoExtDevCondCmp() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int CmpTypeFieldNumber = 1;
+    private bool hasCmpType;
+    private uint cmpType_;
+    public const int FunIndexFieldNumber = 2;
+    private bool hasFunIndex;
+    private uint funIndex_;
+    public const int SingleFieldNumber = 3;
+    private pbc::PopsicleList<uint> single_ = new pbc::PopsicleList<uint>();
     private int memoizedSerializedSize = -1;
 
     private TProtoExtDevCondCmp() { }
@@ -42,6 +50,34 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoExtDevCondCmp__FieldAccessorTable; }
     }
     
+    public bool HasCmpType {
+      get { return hasCmpType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint CmpType {
+      get { return cmpType_; }
+    }
+    
+    public bool HasFunIndex {
+      get { return hasFunIndex; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint FunIndex {
+      get { return funIndex_; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> SingleList {
+      get { return pbc::Lists.AsReadOnly(single_); }
+    }
+    public int SingleCount {
+      get { return single_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetSingle(int index) {
+      return single_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +87,15 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoExtDevCondCmpFieldNames;
+      if (hasCmpType) {
+        output.WriteUInt32(1, field_names[0], CmpType);
+      }
+      if (hasFunIndex) {
+        output.WriteUInt32(2, field_names[1], FunIndex);
+      }
+      if (single_.Count > 0) {
+        output.WriteUInt32Array(3, field_names[2], single_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +113,20 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasCmpType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, CmpType);
+      }
+      if (hasFunIndex) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, FunIndex);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in SingleList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * single_.Count;
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +164,7 @@ namespace BTSPLUS {
     }
     
     private TProtoExtDevCondCmp MakeReadOnly() {
+      single_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +251,15 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoExtDevCondCmp other) {
         if (other == global::BTSPLUS.TProtoExtDevCondCmp.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasCmpType) {
+          CmpType = other.CmpType;
+        }
+        if (other.HasFunIndex) {
+          FunIndex = other.FunIndex;
+        }
+        if (other.single_.Count != 0) {
+          result.single_.Add(other.single_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +303,19 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasCmpType = input.ReadUInt32(ref result.cmpType_);
+              break;
+            }
+            case 16: {
+              result.hasFunIndex = input.ReadUInt32(ref result.funIndex_);
+              break;
+            }
+            case 26:
+            case 24: {
+              input.ReadUInt32Array(tag, field_name, result.single_);
+              break;
+            }
           }
         }
         
@@ -243,6 +325,85 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasCmpType {
+        get { return result.hasCmpType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint CmpType {
+        get { return result.CmpType; }
+        set { SetCmpType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetCmpType(uint value) {
+        PrepareBuilder();
+        result.hasCmpType = true;
+        result.cmpType_ = value;
+        return this;
+      }
+      public Builder ClearCmpType() {
+        PrepareBuilder();
+        result.hasCmpType = false;
+        result.cmpType_ = 0;
+        return this;
+      }
+      
+      public bool HasFunIndex {
+        get { return result.hasFunIndex; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint FunIndex {
+        get { return result.FunIndex; }
+        set { SetFunIndex(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFunIndex(uint value) {
+        PrepareBuilder();
+        result.hasFunIndex = true;
+        result.funIndex_ = value;
+        return this;
+      }
+      public Builder ClearFunIndex() {
+        PrepareBuilder();
+        result.hasFunIndex = false;
+        result.funIndex_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> SingleList {
+        get { return PrepareBuilder().single_; }
+      }
+      public int SingleCount {
+        get { return result.SingleCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetSingle(int index) {
+        return result.GetSingle(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSingle(int index, uint value) {
+        PrepareBuilder();
+        result.single_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddSingle(uint value) {
+        PrepareBuilder();
+        result.single_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeSingle(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.single_.Add(values);
+        return this;
+      }
+      public Builder ClearSingle() {
+        PrepareBuilder();
+        result.single_.Clear();
+        return this;
+      }
       
     }
   }

@@ -11,13 +11,19 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoExtDevCondSet : pb::GeneratedMessage<TProtoExtDevCondSet, TProtoExtDevCondSet.Builder>, ProtoInterface {
     private static readonly TProtoExtDevCondSet defaultInstance = new TProtoExtDevCondSet().MakeReadOnly();
-    private static readonly string[] _tProtoExtDevCondSetFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoExtDevCondSetFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoExtDevCondSetFieldNames = new string[] { "Block", "EnableGoto" };
+    private static readonly uint[] _tProtoExtDevCondSetFieldTags = new uint[] { 18, 8 };
     
     static TProtoExtDevCondSet() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int EnableGotoFieldNumber = 1;
+    private bool hasEnableGoto;
+    private bool enableGoto_;
+    public const int BlockFieldNumber = 2;
+    private bool hasBlock;
+    private global::BTSPLUS.TProtoExtDevCtrlBlock block_;
     private int memoizedSerializedSize = -1;
 
     private TProtoExtDevCondSet() { }
@@ -42,6 +48,20 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoExtDevCondSet__FieldAccessorTable; }
     }
     
+    public bool HasEnableGoto {
+      get { return hasEnableGoto; }
+    }
+    public bool EnableGoto {
+      get { return enableGoto_; }
+    }
+    
+    public bool HasBlock {
+      get { return hasBlock; }
+    }
+    public global::BTSPLUS.TProtoExtDevCtrlBlock Block {
+      get { return block_ ?? global::BTSPLUS.TProtoExtDevCtrlBlock.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +71,12 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoExtDevCondSetFieldNames;
+      if (hasEnableGoto) {
+        output.WriteBool(1, field_names[1], EnableGoto);
+      }
+      if (hasBlock) {
+        output.WriteMessage(2, field_names[0], Block);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +94,12 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasEnableGoto) {
+        size += pb::CodedOutputStream.ComputeBoolSize(1, EnableGoto);
+      }
+      if (hasBlock) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, Block);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -191,6 +223,12 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoExtDevCondSet other) {
         if (other == global::BTSPLUS.TProtoExtDevCondSet.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasEnableGoto) {
+          EnableGoto = other.EnableGoto;
+        }
+        if (other.HasBlock) {
+          MergeBlock(other.Block);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +272,19 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasEnableGoto = input.ReadBool(ref result.enableGoto_);
+              break;
+            }
+            case 18: {
+              global::BTSPLUS.TProtoExtDevCtrlBlock.Builder subBuilder = global::BTSPLUS.TProtoExtDevCtrlBlock.CreateBuilder();
+              if (result.hasBlock) {
+                subBuilder.MergeFrom(Block);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Block = subBuilder.BuildPartial();
+              break;
+            }
           }
         }
         
@@ -243,6 +294,66 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasEnableGoto {
+        get { return result.hasEnableGoto; }
+      }
+      public bool EnableGoto {
+        get { return result.EnableGoto; }
+        set { SetEnableGoto(value); }
+      }
+      public Builder SetEnableGoto(bool value) {
+        PrepareBuilder();
+        result.hasEnableGoto = true;
+        result.enableGoto_ = value;
+        return this;
+      }
+      public Builder ClearEnableGoto() {
+        PrepareBuilder();
+        result.hasEnableGoto = false;
+        result.enableGoto_ = false;
+        return this;
+      }
+      
+      public bool HasBlock {
+        get { return result.hasBlock; }
+      }
+      public global::BTSPLUS.TProtoExtDevCtrlBlock Block {
+        get { return result.Block; }
+        set { SetBlock(value); }
+      }
+      public Builder SetBlock(global::BTSPLUS.TProtoExtDevCtrlBlock value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasBlock = true;
+        result.block_ = value;
+        return this;
+      }
+      public Builder SetBlock(global::BTSPLUS.TProtoExtDevCtrlBlock.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasBlock = true;
+        result.block_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeBlock(global::BTSPLUS.TProtoExtDevCtrlBlock value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasBlock &&
+            result.block_ != global::BTSPLUS.TProtoExtDevCtrlBlock.DefaultInstance) {
+            result.block_ = global::BTSPLUS.TProtoExtDevCtrlBlock.CreateBuilder(result.block_).MergeFrom(value).BuildPartial();
+        } else {
+          result.block_ = value;
+        }
+        result.hasBlock = true;
+        return this;
+      }
+      public Builder ClearBlock() {
+        PrepareBuilder();
+        result.hasBlock = false;
+        result.block_ = null;
+        return this;
+      }
       
     }
   }

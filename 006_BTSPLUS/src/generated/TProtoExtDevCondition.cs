@@ -11,13 +11,18 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoExtDevCondition : pb::GeneratedMessage<TProtoExtDevCondition, TProtoExtDevCondition.Builder>, ProtoInterface {
     private static readonly TProtoExtDevCondition defaultInstance = new TProtoExtDevCondition().MakeReadOnly();
-    private static readonly string[] _tProtoExtDevConditionFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoExtDevConditionFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoExtDevConditionFieldNames = new string[] { "CmpType", "SigIndex" };
+    private static readonly uint[] _tProtoExtDevConditionFieldTags = new uint[] { 8, 16 };
     
     static TProtoExtDevCondition() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int CmpTypeFieldNumber = 1;
+    private bool hasCmpType;
+    private uint cmpType_;
+    public const int SigIndexFieldNumber = 2;
+    private pbc::PopsicleList<uint> sigIndex_ = new pbc::PopsicleList<uint>();
     private int memoizedSerializedSize = -1;
 
     private TProtoExtDevCondition() { }
@@ -42,6 +47,26 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoExtDevCondition__FieldAccessorTable; }
     }
     
+    public bool HasCmpType {
+      get { return hasCmpType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint CmpType {
+      get { return cmpType_; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> SigIndexList {
+      get { return pbc::Lists.AsReadOnly(sigIndex_); }
+    }
+    public int SigIndexCount {
+      get { return sigIndex_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetSigIndex(int index) {
+      return sigIndex_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +76,12 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoExtDevConditionFieldNames;
+      if (hasCmpType) {
+        output.WriteUInt32(1, field_names[0], CmpType);
+      }
+      if (sigIndex_.Count > 0) {
+        output.WriteUInt32Array(2, field_names[1], sigIndex_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +99,17 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasCmpType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, CmpType);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in SigIndexList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * sigIndex_.Count;
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +147,7 @@ namespace BTSPLUS {
     }
     
     private TProtoExtDevCondition MakeReadOnly() {
+      sigIndex_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +234,12 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoExtDevCondition other) {
         if (other == global::BTSPLUS.TProtoExtDevCondition.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasCmpType) {
+          CmpType = other.CmpType;
+        }
+        if (other.sigIndex_.Count != 0) {
+          result.sigIndex_.Add(other.sigIndex_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +283,15 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasCmpType = input.ReadUInt32(ref result.cmpType_);
+              break;
+            }
+            case 18:
+            case 16: {
+              input.ReadUInt32Array(tag, field_name, result.sigIndex_);
+              break;
+            }
           }
         }
         
@@ -243,6 +301,63 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasCmpType {
+        get { return result.hasCmpType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint CmpType {
+        get { return result.CmpType; }
+        set { SetCmpType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetCmpType(uint value) {
+        PrepareBuilder();
+        result.hasCmpType = true;
+        result.cmpType_ = value;
+        return this;
+      }
+      public Builder ClearCmpType() {
+        PrepareBuilder();
+        result.hasCmpType = false;
+        result.cmpType_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> SigIndexList {
+        get { return PrepareBuilder().sigIndex_; }
+      }
+      public int SigIndexCount {
+        get { return result.SigIndexCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetSigIndex(int index) {
+        return result.GetSigIndex(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSigIndex(int index, uint value) {
+        PrepareBuilder();
+        result.sigIndex_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddSigIndex(uint value) {
+        PrepareBuilder();
+        result.sigIndex_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeSigIndex(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.sigIndex_.Add(values);
+        return this;
+      }
+      public Builder ClearSigIndex() {
+        PrepareBuilder();
+        result.sigIndex_.Clear();
+        return this;
+      }
       
     }
   }

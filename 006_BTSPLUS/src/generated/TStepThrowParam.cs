@@ -11,13 +11,22 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TStepThrowParam : pb::GeneratedMessage<TStepThrowParam, TStepThrowParam.Builder>, ProtoInterface {
     private static readonly TStepThrowParam defaultInstance = new TStepThrowParam().MakeReadOnly();
-    private static readonly string[] _tStepThrowParamFieldNames = new string[] {  };
-    private static readonly uint[] _tStepThrowParamFieldTags = new uint[] {  };
+    private static readonly string[] _tStepThrowParamFieldNames = new string[] { "GlobalValueNum", "ParamNumber", "ParamType" };
+    private static readonly uint[] _tStepThrowParamFieldTags = new uint[] { 24, 16, 8 };
     
     static TStepThrowParam() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
     }
     
+    public const int ParamTypeFieldNumber = 1;
+    private bool hasParamType;
+    private uint paramType_;
+    public const int ParamNumberFieldNumber = 2;
+    private bool hasParamNumber;
+    private uint paramNumber_;
+    public const int GlobalValueNumFieldNumber = 3;
+    private bool hasGlobalValueNum;
+    private uint globalValueNum_;
     private int memoizedSerializedSize = -1;
 
     private TStepThrowParam() { }
@@ -42,6 +51,30 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TStepThrowParam__FieldAccessorTable; }
     }
     
+    public bool HasParamType {
+      get { return hasParamType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ParamType {
+      get { return paramType_; }
+    }
+    
+    public bool HasParamNumber {
+      get { return hasParamNumber; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ParamNumber {
+      get { return paramNumber_; }
+    }
+    
+    public bool HasGlobalValueNum {
+      get { return hasGlobalValueNum; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GlobalValueNum {
+      get { return globalValueNum_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +84,15 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tStepThrowParamFieldNames;
+      if (hasParamType) {
+        output.WriteUInt32(1, field_names[2], ParamType);
+      }
+      if (hasParamNumber) {
+        output.WriteUInt32(2, field_names[1], ParamNumber);
+      }
+      if (hasGlobalValueNum) {
+        output.WriteUInt32(3, field_names[0], GlobalValueNum);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +110,15 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasParamType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, ParamType);
+      }
+      if (hasParamNumber) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, ParamNumber);
+      }
+      if (hasGlobalValueNum) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, GlobalValueNum);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -191,6 +242,15 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TStepThrowParam other) {
         if (other == global::BTSPLUS.TStepThrowParam.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasParamType) {
+          ParamType = other.ParamType;
+        }
+        if (other.HasParamNumber) {
+          ParamNumber = other.ParamNumber;
+        }
+        if (other.HasGlobalValueNum) {
+          GlobalValueNum = other.GlobalValueNum;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +294,18 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasParamType = input.ReadUInt32(ref result.paramType_);
+              break;
+            }
+            case 16: {
+              result.hasParamNumber = input.ReadUInt32(ref result.paramNumber_);
+              break;
+            }
+            case 24: {
+              result.hasGlobalValueNum = input.ReadUInt32(ref result.globalValueNum_);
+              break;
+            }
           }
         }
         
@@ -243,6 +315,72 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasParamType {
+        get { return result.hasParamType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ParamType {
+        get { return result.ParamType; }
+        set { SetParamType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetParamType(uint value) {
+        PrepareBuilder();
+        result.hasParamType = true;
+        result.paramType_ = value;
+        return this;
+      }
+      public Builder ClearParamType() {
+        PrepareBuilder();
+        result.hasParamType = false;
+        result.paramType_ = 0;
+        return this;
+      }
+      
+      public bool HasParamNumber {
+        get { return result.hasParamNumber; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ParamNumber {
+        get { return result.ParamNumber; }
+        set { SetParamNumber(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetParamNumber(uint value) {
+        PrepareBuilder();
+        result.hasParamNumber = true;
+        result.paramNumber_ = value;
+        return this;
+      }
+      public Builder ClearParamNumber() {
+        PrepareBuilder();
+        result.hasParamNumber = false;
+        result.paramNumber_ = 0;
+        return this;
+      }
+      
+      public bool HasGlobalValueNum {
+        get { return result.hasGlobalValueNum; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GlobalValueNum {
+        get { return result.GlobalValueNum; }
+        set { SetGlobalValueNum(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGlobalValueNum(uint value) {
+        PrepareBuilder();
+        result.hasGlobalValueNum = true;
+        result.globalValueNum_ = value;
+        return this;
+      }
+      public Builder ClearGlobalValueNum() {
+        PrepareBuilder();
+        result.hasGlobalValueNum = false;
+        result.globalValueNum_ = 0;
+        return this;
+      }
       
     }
   }

@@ -29,6 +29,8 @@ namespace google.protobuf {
     internal static pb::FieldAccess.FieldAccessorTable<global::google.protobuf.UInt32Value, global::google.protobuf.UInt32Value.Builder> internal__static_google_protobuf_UInt32Value__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_google_protobuf_BoolValue__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::google.protobuf.BoolValue, global::google.protobuf.BoolValue.Builder> internal__static_google_protobuf_BoolValue__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_google_protobuf_StringValue__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::google.protobuf.StringValue, global::google.protobuf.StringValue.Builder> internal__static_google_protobuf_StringValue__FieldAccessorTable;
     #endregion
     #region Descriptor
     public static pbd::FileDescriptor Descriptor {
@@ -44,8 +46,8 @@ namespace google.protobuf {
             "RmxvYXRWYWx1ZRIUCgV2YWx1ZRgBIAEoAlIFdmFsdWUiIwoLVUludDY0VmFs",
             "dWUSFAoFdmFsdWUYASABKARSBXZhbHVlIiIKCkludDMyVmFsdWUSFAoFdmFs",
             "dWUYASABKAVSBXZhbHVlIiMKC1VJbnQzMlZhbHVlEhQKBXZhbHVlGAEgASgN",
-            "UgV2YWx1ZSIhCglCb29sVmFsdWUSFAoFdmFsdWUYASABKAhSBXZhbHVlYgZw",
-            "cm90bzM="));
+            "UgV2YWx1ZSIhCglCb29sVmFsdWUSFAoFdmFsdWUYASABKAhSBXZhbHVlIiMK",
+            "C1N0cmluZ1ZhbHVlEhQKBXZhbHVlGAEgASgJUgV2YWx1ZWIGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_google_protobuf_DoubleValue__Descriptor = Descriptor.MessageTypes[0];
@@ -77,6 +79,11 @@ namespace google.protobuf {
         internal__static_google_protobuf_BoolValue__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::google.protobuf.BoolValue, global::google.protobuf.BoolValue.Builder>(
             internal__static_google_protobuf_BoolValue__Descriptor,
+            new string[] { "Value", });
+        internal__static_google_protobuf_StringValue__Descriptor = Descriptor.MessageTypes[6];
+        internal__static_google_protobuf_StringValue__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::google.protobuf.StringValue, global::google.protobuf.StringValue.Builder>(
+            internal__static_google_protobuf_StringValue__Descriptor,
             new string[] { "Value", });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
