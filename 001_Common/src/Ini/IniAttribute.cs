@@ -142,7 +142,7 @@ namespace Common
         /// </summary>
         public static string GetPropName<T>(Expression<Func<T, object>> expr)
         {
-            Expression body = expr.Body;
+            System.Linq.Expressions.Expression body = expr.Body;
             if (body is UnaryExpression unary)
             {
                 body = unary.Operand;

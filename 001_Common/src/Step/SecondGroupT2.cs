@@ -1,0 +1,12 @@
+namespace Common
+{
+    /// <summary>
+    /// A temperature rise limit. Times in s.
+    /// </summary>
+    public class SecondGroupT2
+    {
+        public float TempRiseF { get; set; }
+
+        public uint Time { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Common
+{
+    /// <summary>
+    /// A voltage drop limit. Times in s.
+    /// </summary>
+    public class SecondGroupV2
+    {
+        public float VoltDropF { get; set; }
+
+        public uint Time { get; set; }
+    }
+}
