@@ -1,10 +1,9 @@
 using System;
 using BTSPLUS;
-using Common.IO;
 
 namespace Proto
 {
-    public class ProtoStep
+    public partial class ProtoStep
     {
         /// <summary>
         /// Copies only the fields the message marks as present; absent fields keep whatever the

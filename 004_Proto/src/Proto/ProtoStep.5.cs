@@ -5,10 +5,6 @@ using System.Linq;
 using Google.ProtocolBuffers;
 using Common;
 
-using Common.ChlSetting;
-using Common.SMBUS;
-using Common.dBC;
-using BTRemoteControl;
 
 namespace Proto
 {
@@ -506,11 +502,11 @@ namespace Proto
                     {
                         BTSPLUS.TStepThrowParam.Builder oneItem = BTSPLUS.TStepThrowParam.CreateBuilder();
 
-                        oneItem.ParamType = oneItem.ParamType;
+                        oneItem.ParamType = prt.ListthrowParams[i].ParamType;
 
-                        oneItem.ParamNumber = oneItem.ParamNumber;
+                        oneItem.ParamNumber = prt.ListthrowParams[i].ParamNumber;
 
-                        oneItem.GlobalValueNum = oneItem.GlobalValueNum - 1;
+                        oneItem.GlobalValueNum = prt.ListthrowParams[i].GlobalValueNum - 1;
 
                         proStepPrt.ThrowParamList.Add(oneItem.Build());
                     }

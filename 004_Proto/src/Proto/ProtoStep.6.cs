@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Common;
-using Common.Event;
 using BTSPLUS;
 using StepType = Common.StepType; // BTSPLUS.StepType is the umbrella class of StepType.proto
-using Common.Runtime;
 
 
 namespace Proto

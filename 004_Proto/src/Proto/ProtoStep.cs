@@ -112,7 +112,7 @@ namespace Proto
             {
                 StepItem tempStepItem = new StepItem();
                 tempStepItem.StepID = (int)stepInfo.StepID;
-                tempStepItem.StepTypee = stepInfo.StepType;
+                tempStepItem.StepTypee = (StepType.type)stepInfo.StepType;
 
                 // A cycle-start step holds a nested packet, decoded recursively into its own Step.
                 // Its set, cutoff, record and protection parts are not read.
