@@ -10,9 +10,10 @@ namespace Common
     /// Names that callers spell differently for one unit share its value. The step protocol
     /// (Proto.ProtoStep) names one wire unit differently on its two sides: the encoder by quantity
     /// (second, degreeCelsius, Volt, Current, ...), the decoder by resolution or use (tim_1mS,
-    /// temp_0p1C, vol_1mV, StepCurr, ...). Each such group shares one value, so a step goes out and
-    /// comes back unchanged: times in s, step voltages in mV, step currents in uA, protection
-    /// temperatures in 0.1 ℃, capacities in mAh, energies in uWh, powers in mW, pressures in kPa.
+    /// temp_0p1C, vol_1mV, StepCurr, ...). The names the two sides use for one field share one value,
+    /// so a step goes out and comes back unchanged. A group with a resolution name is in that
+    /// resolution (vol_1mV, cur_1uA, temp_0p1C, cap_1mAh, eng_1uWh, pow_1mW, press_1kPa), the times
+    /// (second, tim_1mS, TimeSecond, ...) are in s, the other groups in their plain unit.
     /// </summary>
     public static class Unit
     {
