@@ -40,6 +40,7 @@ namespace DravoTor.Tests
             rest.Limit.limitTime = "600";
             rest.Atl.Safe.V1 = new SecondGroupV1 { DVF = 0.05f, ErrCount = 2, Time = 30 };
             rest.Atl.Whole.recordWhenStop = "1";
+            rest.Atl.Safe.V10 = new SecondGroupV10 { VoltH = "4.3", VoltL = "2.5", Time = "10" };
 
             StepItem discharge = new StepItem { StepID = 3, StepTypee = StepType.type.CC_DChg };
             discharge.Limit.limitCurr = "1";
@@ -101,6 +102,7 @@ namespace DravoTor.Tests
             Assert.Equal("600", rest.Limit.limitTime);
             Assert.Equal((0.05f, (ushort)2, 30u), (rest.Atl.Safe.V1.DVF, rest.Atl.Safe.V1.ErrCount, rest.Atl.Safe.V1.Time));
             Assert.Equal("1", rest.Atl.Whole.recordWhenStop);
+            Assert.Equal(("4.3", "2.5", "10"), (rest.Atl.Safe.V10.VoltH, rest.Atl.Safe.V10.VoltL, rest.Atl.Safe.V10.Time));
 
             StepItem discharge = got.ListStep[2];
             Assert.Equal(new[] { "1", "2.8", "2.5" }, new[] { discharge.Limit.limitCurr, discharge.Limit.cutoffVolt, discharge.Prt.prtVoltL });

@@ -496,8 +496,8 @@ namespace Proto
                 }
                 if (!string.IsNullOrWhiteSpace(stepItem.Telletia.Safe.V10.VoltL))
                 {
-                    gvulb.VoltH = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.Safe.V10.VoltL, Common.Unit.UnitIndex.Volt)).Build();
-                    gvulb.OperatorConditionH = BTSPLUS.TCndOperator.OP_NOT_BIGGER_THAN;//"<="
+                    gvulb.VoltL = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.Safe.V10.VoltL, Common.Unit.UnitIndex.Volt)).Build();
+                    gvulb.OperatorConditionL = BTSPLUS.TCndOperator.OP_NOT_BIGGER_THAN;//"<="
                 }
                 // Time is converted and sent whenever V10 is present, even when neither voltage
                 // bound is filled in.
