@@ -136,5 +136,34 @@ namespace Common
                     return false;
             }
         }
+
+        /// <summary>
+        /// The step type's name as the program shows it; the enum name where no text is kept for it.
+        /// </summary>
+        public static string Text(type t)
+        {
+            switch (t)
+            {
+                case type.Rest: return Resource.Resource.Rest;
+                case type.CC_Chg: return Resource.Resource.CCChg;
+                case type.CC_DChg: return Resource.Resource.CCDChg;
+                case type.CV_Chg: return Resource.Resource.CVChg;
+                case type.CV_DChg: return Resource.Resource.CVDChg;
+                case type.CCCV_Chg: return Resource.Resource.CCCVChg;
+                case type.CCCV_DChg: return Resource.Resource.CCCVDChg;
+                case type.CP_Chg: return Resource.Resource.CPChg;
+                case type.CP_DChg: return Resource.Resource.CPDChg;
+                case type.CR_Chg: return Resource.Resource.CRChg;
+                case type.CR_DChg: return Resource.Resource.CRDChg;
+                case type.PCCCV_Chg: return Resource.Resource.PCCCVChg;
+                case type.Pulse: return Resource.Resource.pulse;
+                case type.Sim: return Resource.Resource.SIM;
+                case type.Pause: return Resource.Resource.pause;
+                case type.Cycle: return Resource.Resource.Cycle;
+                case type.End: return Resource.Resource.End;
+                case type.Ctrl: return Resource.Resource.Ctrl;
+                default: return t.ToString();
+            }
+        }
     }
 }
