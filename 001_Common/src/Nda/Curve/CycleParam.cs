@@ -68,5 +68,14 @@ namespace Common.Nda.Curve
         {
             return CCap > 0 ? StepParam.VoltAtCap(ndc, ListAllStep, true, CCap / 2) : 0;
         }
+
+        /// <summary>
+        /// The charge capacity of the cycle's constant-voltage phases: its charge capacity less the
+        /// constant-current part found from the records when the statistics were made.
+        /// </summary>
+        public double GetCVCap(Step step, NdcFile ndc, double VoltRange)
+        {
+            return CCap - CC_TotalCap;
+        }
     }
 }

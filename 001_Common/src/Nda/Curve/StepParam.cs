@@ -134,5 +134,14 @@ namespace Common.Nda.Curve
             }
             return 0;
         }
+
+        /// <summary>
+        /// The constant-current part of the step's charge capacity, found from its records when the
+        /// statistics were made.
+        /// </summary>
+        public double GetCCCap(Step step, NdcFile ndc, double dValue)
+        {
+            return CCPartCap;
+        }
     }
 }
