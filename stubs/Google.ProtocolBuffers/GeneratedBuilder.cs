@@ -11,6 +11,9 @@ namespace Google.ProtocolBuffers
     {
         void MergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry);
         IMessage BuildPartial();
+        /// <summary>004's BTSCS.PacketProto parses its bytes into a message of the type it was made for.</summary>
+        IBuilder WeakMergeFrom(ByteString data);
+        IMessage WeakBuild();
     }
 
     /// <summary>003 casts builders to this type to call Build.</summary>
@@ -42,6 +45,8 @@ namespace Google.ProtocolBuffers
 
         void IBuilder.MergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry) { MergeFrom(input, extensionRegistry); }
         IMessage IBuilder.BuildPartial() { return BuildPartial(); }
+        IBuilder IBuilder.WeakMergeFrom(ByteString data) { return MergeFrom(data); }
+        IMessage IBuilder.WeakBuild() { return Build(); }
 
         public virtual TBuilder MergeFrom(ICodedInputStream input) { return MergeFrom(input, ExtensionRegistry.Empty); }
 

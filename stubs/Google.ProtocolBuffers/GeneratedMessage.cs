@@ -11,6 +11,8 @@ namespace Google.ProtocolBuffers
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
         IBuilder CreateBuilderForType();
+        /// <summary>004's BTSCS.PacketProto carries the message's bytes.</summary>
+        byte[] ToByteArray();
     }
 
     public abstract class GeneratedMessage<TMessage, TBuilder> : IMessage
@@ -34,6 +36,15 @@ namespace Google.ProtocolBuffers
         {
             get { return unknownFields; }
             internal set { unknownFields = value; }
+        }
+
+        public byte[] ToByteArray()
+        {
+            byte[] data = new byte[SerializedSize];
+            GP.CodedOutputStream output = new GP.CodedOutputStream(data);
+            WriteTo(new CodedOutputAdapter(output));
+            output.CheckNoSpaceLeft();
+            return data;
         }
 
         public void WriteTo(Stream output)
