@@ -46,6 +46,14 @@ namespace Common
         }
 
         /// <summary>
+        /// Text to bytes as ByteToStr reads them back by default: GBK; null gives none.
+        /// </summary>
+        public static byte[] StrToByte(string str)
+        {
+            return _gbk.GetBytes(str ?? string.Empty);
+        }
+
+        /// <summary>
         /// Hex text to bytes, two characters a byte ("0A1F" gives 0x0A, 0x1F); a trailing odd
         /// character is ignored and a non-hex pair throws.
         /// </summary>

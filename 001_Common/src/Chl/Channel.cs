@@ -52,5 +52,28 @@ namespace Common
         public List<int> ListCan { get; set; } = new List<int>();
 
         public List<int> ListRs485 { get; set; } = new List<int>();
+
+        /// <summary>
+        /// The channel's number on its device as the device counts (real_chl_id).
+        /// </summary>
+        public int RealChlID { get; set; }
+
+        /// <summary>
+        /// The unit number as the user sees it and as 9-series packets carry it: the unit itself.
+        /// </summary>
+        public byte UnitIDDisplay
+        {
+            get { return UnitID; }
+        }
+
+        /// <summary>
+        /// The lower machine of a 9-series device the channel belongs to.
+        /// </summary>
+        public ZwjItem Zwj { get; set; }
+
+        /// <summary>
+        /// 电池条码
+        /// </summary>
+        public string Barcode { get; set; } = string.Empty;
     }
 }

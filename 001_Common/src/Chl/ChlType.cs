@@ -8,6 +8,14 @@ namespace Common
         /// </summary>
         public enum type
         {
+            /// <summary>
+            /// The channel board (下位机) itself: the main channel's own row.
+            /// </summary>
+            CHLTYPE_XWJ = 1,
+            /// <summary>
+            /// An EMS board; upgraded like the channel board.
+            /// </summary>
+            CHLTYPE_EMS = 2,
         }
     }
 }
