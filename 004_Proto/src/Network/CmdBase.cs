@@ -246,6 +246,99 @@ namespace Network
             /// 发送所有转换器json配置文件
             /// </summary>
             AllPlcConfigJson,
+            // The stages that 003's replies and time-outs and the command classes name. Where one stage
+            // goes by two names, the second one is the first one's value, placed right after it.
+            /// <summary>
+            /// AllPlcConfigJson: CmdSendAllPlcConfigJson and its Plus form are queued under AllPlcConfigJson; the file replies advance SEND_ADAPTER_CONF_JSON (BTSCS) and SendAdapterJsonConf (Plus).
+            /// </summary>
+            SEND_ADAPTER_CONF_JSON = AllPlcConfigJson,
+            SendAdapterJsonConf = AllPlcConfigJson,
+            login,
+            /// <summary>
+            /// login: the login reply advances the login command under this name, while its time-out checks login.
+            /// </summary>
+            no = login,
+            start,
+            SendStart,
+            StartConfirm,
+            SEND_STEP,
+            SendStep,
+            SEND_PASSWORD,
+            SEND_GLOBAL_PRT,
+            SendMap,
+            SendFile,
+            Ready,
+            addStep,
+            continueChl,
+            JUMP_TO_CTL,
+            RESET_CHL_FLAG,
+            RESET_CHL_STATUS,
+            ClearFlag,
+            move,
+            moveTo,
+            moveToChl,
+            MovePlus,
+            MoveToFtp,
+            copyMove,
+            UpgradeMove,
+            /// <summary>
+            /// UpgradeMove: the upgrade-move replies advance UpgradeMove, while the time-out checks upgradeMove for the same command.
+            /// </summary>
+            upgradeMove = UpgradeMove,
+            upgradeMove83,
+            CmdUpgradeMovePlus,
+            UPGRADE_MOVE_CHL,
+            UPGRADE_SEND_FILE,
+            hisContinue,
+            发送数据恢复指令83,
+            specialContinue,
+            getChlView,
+            GetMap,
+            GetParal,
+            setParal,
+            setParalPlus,
+            setMapToDb,
+            getPopdom,
+            setPopdom,
+            getReservePause,
+            getConfig,
+            GetTestData,
+            GetVersionInfo,
+            getVersionInfo,
+            NET_EVENT_GET_ALARM,
+            NET_EVENT_GET_XWJ_VER,
+            NET_EVENT_GET_ZWJ_VER,
+            NET_EVENT_GET_ZWJIP,
+            NET_EVENT_GET_ZWJSN,
+            NET_EVENT_ZWJ_SN_EX,
+            NET_EVENT_ZWJ_XWJ_SN,
+            PACKET_CTRL_LOGIN_MAP_RESP,
+            PACKET_DOWNLOAD_760_RESP,
+            PACKET_DOWNLOAD_ID_RESP,
+            SearchBmsId,
+            /// <summary>
+            /// SearchBmsId: PacketSearchBmsId is queued under SearchBmsId; its reply advances SearchBMS and its time-out checks searchBmsId.
+            /// </summary>
+            SearchBMS = SearchBmsId,
+            searchBmsId = SearchBmsId,
+            SetDBC,
+            /// <summary>
+            /// SetDBC: CmdSendDBCPlus is queued under SetDBC; its reply advances SetDbcResp.
+            /// </summary>
+            SetDbcResp = SetDBC,
+            SetTempMap,
+            SetTempMapEx,
+            UpdateXwj,
+            /// <summary>
+            /// UpdateXwj: CmdUpdateXwjPlus is queued under UpdateXwj; its time-out checks updateXwj.
+            /// </summary>
+            updateXwj = UpdateXwj,
+            updateZwj,
+            CaliCmd,
+            FormationResult,
+            gatherOffset,
+            hasXwjConnected,
+            KeFile,
             /// <summary>
             /// 非对象形式
             /// </summary>
@@ -319,6 +412,38 @@ namespace Network
         #endregion
 
         #region 公用方法
+        /// <summary>
+        /// 判断命令是否超时: true once nSecondes whole seconds have passed since the last send
+        /// </summary>
+        public virtual bool IsTimeOut(int nSecondes = 10)
+        {
+            return (int)(DateTime.Now - _lastSendTime).TotalSeconds >= nSecondes;
+        }
+
+        /// <summary>
+        /// 判断命令是否允许重发: while fewer than nMaxTimes resends were made
+        /// </summary>
+        public virtual bool AllowResend(int nMaxTimes = 1)
+        {
+            return _resendTimes < nMaxTimes;
+        }
+
+        /// <summary>
+        /// 当命令允许重发时返回的日志信息
+        /// </summary>
+        public virtual string AllowResendLog(uint cmdListVarKey)
+        {
+            return String.Format("{0} 命令{1}重发次数:{2}", cmdListVarKey, CurrCmdType, ResendTimes);
+        }
+
+        /// <summary>
+        /// 当命令超时时返回的日志信息
+        /// </summary>
+        public virtual string TimeOutLog(uint cmdListVarKey)
+        {
+            return String.Format("{0} 命令{1}超时,从队列中删除", cmdListVarKey, CurrCmdType);
+        }
+
         /// <summary>
         /// 发送命令
         /// </summary>

@@ -26,6 +26,8 @@ namespace Network
 			ResetStep,
 			ChlMove,
 			SetTempBoxProtocal,
+			Stop,
+			Continue,
 		}
 
 		
@@ -261,7 +263,7 @@ namespace Network
         /// Built on the first SendStep and kept afterwards, so a resend repeats the current chunk
         /// instead of rebuilding the list.
         /// </summary>
-        private List<Packet> _listStepPacket;
+        private List<BTS9.Packet> _listStepPacket;
         private int _stepPacketIndex;
 		/// <summary>
 		/// 当前的命令执行进度
@@ -363,7 +365,7 @@ namespace Network
         /// </summary>
 		private void ResetStep()
 		{
-			_listStepPacket = new List<Packet>();
+			_listStepPacket = new List<BTS9.Packet>();
             NjobFile file = _step.ChangeToNjob();
             // The whole step data is written into this 8 MiB (8,388,608-byte) buffer before it is
             // split.

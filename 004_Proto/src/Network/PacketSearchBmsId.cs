@@ -28,6 +28,8 @@ namespace Network
         /// </summary>
         List<Common.SearchBmsID> _listCmdItem = new List<Common.SearchBmsID>();
 
+        private int _packetIndex = 0;
+
         /// <summary>
         /// 第一次发送
         /// </summary>
