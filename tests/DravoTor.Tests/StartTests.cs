@@ -32,6 +32,24 @@ namespace DravoTor.Tests
         }
 
         [Fact]
+        public void ExportSettingsNeedTheDatabaseFieldsTheirDatabaseTypeUses()
+        {
+            ExportSet set = new SystemConfig().ExportSql;
+            set.Init(true);
+            set.SqlIP = "127.0.0.1";
+            set.SqlName = "report";
+            set.SqlPort = "3306";
+            string str = string.Empty;
+            Assert.False(set.CheckParam(ref str));
+            Assert.Contains(Common.Resource.Resource.DplSqlResoucrce6, str);
+            Assert.Contains(Common.Resource.Resource.DplSqlResoucrce4, str);
+
+            set.SqlType = ExportEnum.DataBaseType.MongoDB;
+            str = string.Empty;
+            Assert.DoesNotContain(Common.Resource.Resource.DplSqlResoucrce6, set.CheckParam(ref str) ? string.Empty : str);
+        }
+
+        [Fact]
         public void ApiAnswersRunStateAndRefusesStopInStandby()
         {
             int nPort;
