@@ -132,6 +132,19 @@ namespace Common
             return bytes;
         }
 
+        /// <summary>
+        /// The check byte of a packet frame: the low byte of the sum of its first nLen bytes.
+        /// </summary>
+        public static byte CheckByte(IList<byte> data, int nLen)
+        {
+            int nSum = 0;
+            for (int i = 0; i < nLen; i++)
+            {
+                nSum += data[i];
+            }
+            return (byte)nSum;
+        }
+
         private static void AddBytes(List<byte> data, byte[] bytes, bool bReverse)
         {
             if (bReverse)

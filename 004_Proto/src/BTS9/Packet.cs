@@ -90,7 +90,7 @@ namespace BTS9
             {
                 data[LOC_LEN + i] = len[i];
             }
-            data.Add(CheckByte(data, data.Count));
+            data.Add(EncodeDecodeBase.CheckByte(data, data.Count));
             data.Add(PacketDefine.FLAG_PACK_END);
         }
 
@@ -102,7 +102,7 @@ namespace BTS9
             if (data.Length < nPos + PacketDefine.LEN_TAIL
                 || data[0] != PacketDefine.FLAG_PACK_START
                 || GetPacketLenFromData(data) != nPos + PacketDefine.LEN_TAIL
-                || data[nPos] != CheckByte(data, nPos)
+                || data[nPos] != EncodeDecodeBase.CheckByte(data, nPos)
                 || data[nPos + 1] != PacketDefine.FLAG_PACK_END)
             {
                 return -1;
@@ -127,16 +127,6 @@ namespace BTS9
         {
             dest = new byte[nLen];
             System.Array.Copy(src, dest, System.Math.Min(src.Length, nLen));
-        }
-
-        private static byte CheckByte(IList<byte> data, int nLen)
-        {
-            int nSum = 0;
-            for (int i = 0; i < nLen; i++)
-            {
-                nSum += data[i];
-            }
-            return (byte)nSum;
         }
     }
 }

@@ -167,7 +167,7 @@ namespace BTSCS
             ushort sLen = (ushort)(data.Count + PacketDefine.LEN_TAIL);
             data[PacketDefine.LOC_CMD_LEN] = (byte)sLen;
             data[PacketDefine.LOC_CMD_LEN + 1] = (byte)(sLen >> 8);
-            data.Add(CheckByte(data, data.Count));
+            data.Add(EncodeDecodeBase.CheckByte(data, data.Count));
             data.Add(PacketDefine.FLAG_PACK_END);
         }
 
@@ -180,7 +180,7 @@ namespace BTSCS
             if (data.Length < nPos + PacketDefine.LEN_TAIL
                 || data[0] != PacketDefine.FLAG_PACK_START
                 || GetMsgLenFromData(data) != nPos + PacketDefine.LEN_TAIL
-                || data[nPos] != CheckByte(data, nPos)
+                || data[nPos] != EncodeDecodeBase.CheckByte(data, nPos)
                 || data[nPos + 1] != PacketDefine.FLAG_PACK_END)
             {
                 return -1;
@@ -199,16 +199,6 @@ namespace BTSCS
         private bool IsPlusCmd
         {
             get { return _cmd == PacketDefine.CMD_PLUS_EX || _cmd == PacketDefine.RESP_PLUS_EX; }
-        }
-
-        private static byte CheckByte(IList<byte> data, int nLen)
-        {
-            int nSum = 0;
-            for (int i = 0; i < nLen; i++)
-            {
-                nSum += data[i];
-            }
-            return (byte)nSum;
         }
     }
 }

@@ -88,9 +88,7 @@ namespace CommonCtrl
             {
                 return;
             }
-            TextBox textBox = (TextBox)sender;
-            string text = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString());
-            e.Handled = !LimitTextBox.IsAllowed(TextInputType, text);
+            e.Handled = !LimitTextBox.IsAllowed(TextInputType, LimitTextBox.TextAfterKey((TextBox)sender, e.KeyChar));
         }
 
         private void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

@@ -56,6 +56,14 @@ namespace CommonCtrl
             }
         }
 
+        /// <summary>
+        /// The text a box would hold once the typed character replaces its selection.
+        /// </summary>
+        public static string TextAfterKey(TextBox box, char keyChar)
+        {
+            return box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, keyChar.ToString());
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
@@ -63,7 +71,7 @@ namespace CommonCtrl
             {
                 return;
             }
-            string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.KeyChar.ToString());
+            string text = TextAfterKey(this, e.KeyChar);
             bool bTooLong = TextEncode != null && MaxLength > 0 && TextEncode.GetByteCount(text) > MaxLength;
             e.Handled = bTooLong || !IsAllowed(TextInputType, text);
         }
