@@ -61,9 +61,11 @@ namespace Common
             CC_DISCHARGE,
             CC_CV_CHARGE,
             CV_CHARGE,
-            PULSE,
-            SLOPE,
-            ST_PULSE,
+            // The step protocol's reader names the pulse and slope steps PULSE and SLOPE, its writer
+            // Pulse and CCSlope: one step type each. The names after them keep their numbers.
+            PULSE = Pulse,
+            SLOPE = CCSlope,
+            ST_PULSE = 55,
             ST_SIMULATE,
             type_cycle,
             BTS_REC_REST,

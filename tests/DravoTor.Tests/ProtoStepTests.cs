@@ -57,7 +57,16 @@ namespace DravoTor.Tests
             StepItem control = new StepItem { StepID = 4, StepTypee = StepType.type.Ctrl };
             control.Limit.ctrlValue = new ControlStep { ControlType = ControlStep.CtrlType.Delay, WaitTime = 10 };
 
-            step.ListStep.AddRange(new[] { charge, rest, discharge, control });
+            StepItem pulse = new StepItem { StepID = 5, StepTypee = StepType.type.Pulse };
+            pulse.Limit.pulseValue = new PulseStep { Cycle = 5, PulseType = PulseStep.type.Curr };
+            pulse.Limit.pulseValue.ListPulse.Add(new PulseStepItem { Value = 2, PulseTime = 10 });
+            pulse.Limit.pulseValue.ListPulse.Add(new PulseStepItem { Value = -1, PulseTime = 5 });
+
+            StepItem slope = new StepItem { StepID = 6, StepTypee = StepType.type.CCSlope };
+            slope.Limit.SlopeValue = new SlopeStep { Cycle = 3, SlopeType = SlopeStep.type.Volt };
+            slope.Limit.SlopeValue.ListSlopeItem.Add(new SlopeStepItem { StartValue = 3.5, EndValue = 4.25, SlopeValue = 0.5 });
+
+            step.ListStep.AddRange(new[] { charge, rest, discharge, control, pulse, slope });
             step.WholePrt.prtVoltH = "4.3";
             step.WholePrt.recordTime = "60";
             return step;
@@ -111,6 +120,16 @@ namespace DravoTor.Tests
 
             ControlStep ctrl = got.ListStep[3].Limit.ctrlValue;
             Assert.Equal((ControlStep.CtrlType.STAND_BY, 10u), (ctrl.ControlType, ctrl.WaitTime));
+
+            PulseStep pulse = got.ListStep[4].Limit.pulseValue;
+            Assert.NotNull(pulse);
+            Assert.Equal((5u, PulseStep.type.Curr), (pulse.Cycle, pulse.PulseType));
+            Assert.Equal(new[] { (2.0, 10), (-1.0, 5) }, pulse.ListPulse.Select(p => (p.Value, p.PulseTime)));
+
+            SlopeStep slope = got.ListStep[5].Limit.SlopeValue;
+            Assert.NotNull(slope);
+            Assert.Equal((3u, SlopeStep.type.Volt), (slope.Cycle, slope.SlopeType));
+            Assert.Equal(new[] { (3.5, 4.25, 0.5) }, slope.ListSlopeItem.Select(p => (p.StartValue, p.EndValue, p.SlopeValue)));
 
             Assert.Equal(("4.3", "60"), (got.WholePrt.prtVoltH, got.WholePrt.recordTime));
         }
