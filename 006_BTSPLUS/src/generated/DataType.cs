@@ -27,8 +27,8 @@ namespace BTSPLUS {
     static DataType() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg5EYXRhVHlwZS5wcm90bxIHQlRTUExVUyoXCglURGF0YVR5cGUSCgoGZHRO",
-            "b25lEABiBnByb3RvMw=="));
+            "Cg5EYXRhVHlwZS5wcm90bxIHQlRTUExVUyogCglURGF0YVR5cGUSCgoGZHRO",
+            "b25lEAASBwoDQ2hsEAFiBnByb3RvMw=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
@@ -46,6 +46,7 @@ namespace BTSPLUS {
   #region Enums
   public enum TDataType {
     dtNone = 0,
+    Chl = 1,
   }
   
   #endregion

@@ -162,16 +162,17 @@ namespace BTSPLUS {
             "MhkuQlRTUExVUy5UQ3ljbGVTdGF0aXN0aWNzUgxDeWNsZVN0YXRpY3MieQoP",
             "VFN0ZXBUaHJvd1BhcmFtEhwKCVBhcmFtVHlwZRgBIAEoDVIJUGFyYW1UeXBl",
             "EiAKC1BhcmFtTnVtYmVyGAIgASgNUgtQYXJhbU51bWJlchImCg5HbG9iYWxW",
-            "YWx1ZU51bRgDIAEoDVIOR2xvYmFsVmFsdWVOdW0iqQEKE1RFeHRlcm5hbERl",
+            "YWx1ZU51bRgDIAEoDVIOR2xvYmFsVmFsdWVOdW0iuwEKE1RFeHRlcm5hbERl",
             "dk1hcEluZm8SGAoHRGV2VHlwZRgBIAEoDVIHRGV2VHlwZRIiCgxWaXJ0dWFs",
             "QXV4SWQYAiABKA1SDFZpcnR1YWxBdXhJZBIcCglTaWduYWxOdW0YAyADKA1S",
             "CVNpZ25hbE51bRI2CgdQbGNJbmZvGAQgAygLMhwuQlRTUExVUy5URXh0ZXJu",
-            "YWxEZXZQbGNJbmZvUgdQbGNJbmZvIlkKE1RFeHRlcm5hbERldlBsY0luZm8S",
-            "FAoFSW5kZXgYASABKA1SBUluZGV4EhQKBUxldmVsGAIgAygNUgVMZXZlbBIW",
-            "CgZTaWduYWwYAyADKA1SBlNpZ25hbCJAChBUQ3ljbGVTdGF0aXN0aWNzEhIK",
-            "BFR5cGUYASABKA1SBFR5cGUSGAoHU2ltQXNEQxgCIAEoDVIHU2ltQXNEQypL",
-            "CgxUQ25kT3BlcmF0b3ISCgoGY29Ob25lEAASFwoTT1BfTk9UX1NNQUxMRVJf",
-            "VEhBThABEhYKEk9QX05PVF9CSUdHRVJfVEhBThACYgZwcm90bzM="));
+            "YWxEZXZQbGNJbmZvUgdQbGNJbmZvEhAKA0NobBgFIAEoDVIDQ2hsIlkKE1RF",
+            "eHRlcm5hbERldlBsY0luZm8SFAoFSW5kZXgYASABKA1SBUluZGV4EhQKBUxl",
+            "dmVsGAIgAygNUgVMZXZlbBIWCgZTaWduYWwYAyADKA1SBlNpZ25hbCJAChBU",
+            "Q3ljbGVTdGF0aXN0aWNzEhIKBFR5cGUYASABKA1SBFR5cGUSGAoHU2ltQXNE",
+            "QxgCIAEoDVIHU2ltQXNEQypLCgxUQ25kT3BlcmF0b3ISCgoGY29Ob25lEAAS",
+            "FwoTT1BfTk9UX1NNQUxMRVJfVEhBThABEhYKEk9QX05PVF9CSUdHRVJfVEhB",
+            "ThACYgZwcm90bzM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_BTSPLUS_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[0];
@@ -263,7 +264,7 @@ namespace BTSPLUS {
         internal__static_BTSPLUS_TExternalDevMapInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TExternalDevMapInfo, global::BTSPLUS.TExternalDevMapInfo.Builder>(
             internal__static_BTSPLUS_TExternalDevMapInfo__Descriptor,
-            new string[] { "DevType", "VirtualAuxId", "SignalNum", "PlcInfo", });
+            new string[] { "DevType", "VirtualAuxId", "SignalNum", "PlcInfo", "Chl", });
         internal__static_BTSPLUS_TExternalDevPlcInfo__Descriptor = Descriptor.MessageTypes[18];
         internal__static_BTSPLUS_TExternalDevPlcInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TExternalDevPlcInfo, global::BTSPLUS.TExternalDevPlcInfo.Builder>(

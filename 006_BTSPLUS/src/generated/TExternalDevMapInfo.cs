@@ -11,8 +11,8 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TExternalDevMapInfo : pb::GeneratedMessage<TExternalDevMapInfo, TExternalDevMapInfo.Builder>, ProtoInterface {
     private static readonly TExternalDevMapInfo defaultInstance = new TExternalDevMapInfo().MakeReadOnly();
-    private static readonly string[] _tExternalDevMapInfoFieldNames = new string[] { "DevType", "PlcInfo", "SignalNum", "VirtualAuxId" };
-    private static readonly uint[] _tExternalDevMapInfoFieldTags = new uint[] { 8, 34, 24, 16 };
+    private static readonly string[] _tExternalDevMapInfoFieldNames = new string[] { "Chl", "DevType", "PlcInfo", "SignalNum", "VirtualAuxId" };
+    private static readonly uint[] _tExternalDevMapInfoFieldTags = new uint[] { 40, 8, 34, 24, 16 };
     
     static TExternalDevMapInfo() {
       object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
@@ -28,6 +28,9 @@ namespace BTSPLUS {
     private pbc::PopsicleList<uint> signalNum_ = new pbc::PopsicleList<uint>();
     public const int PlcInfoFieldNumber = 4;
     private pbc::PopsicleList<global::BTSPLUS.TExternalDevPlcInfo> plcInfo_ = new pbc::PopsicleList<global::BTSPLUS.TExternalDevPlcInfo>();
+    public const int ChlFieldNumber = 5;
+    private bool hasChl;
+    private uint chl_;
     private int memoizedSerializedSize = -1;
 
     private TExternalDevMapInfo() { }
@@ -90,6 +93,14 @@ namespace BTSPLUS {
       return plcInfo_[index];
     }
     
+    public bool HasChl {
+      get { return hasChl; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint Chl {
+      get { return chl_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -100,16 +111,19 @@ namespace BTSPLUS {
       CalcSerializedSize();
       string[] field_names = _tExternalDevMapInfoFieldNames;
       if (hasDevType) {
-        output.WriteUInt32(1, field_names[0], DevType);
+        output.WriteUInt32(1, field_names[1], DevType);
       }
       if (hasVirtualAuxId) {
-        output.WriteUInt32(2, field_names[3], VirtualAuxId);
+        output.WriteUInt32(2, field_names[4], VirtualAuxId);
       }
       if (signalNum_.Count > 0) {
-        output.WriteUInt32Array(3, field_names[2], signalNum_);
+        output.WriteUInt32Array(3, field_names[3], signalNum_);
       }
       if (plcInfo_.Count > 0) {
-        output.WriteMessageArray<global::BTSPLUS.TExternalDevPlcInfo>(4, field_names[1], plcInfo_);
+        output.WriteMessageArray<global::BTSPLUS.TExternalDevPlcInfo>(4, field_names[2], plcInfo_);
+      }
+      if (hasChl) {
+        output.WriteUInt32(5, field_names[0], Chl);
       }
       UnknownFields.WriteTo(output);
     }
@@ -144,6 +158,9 @@ namespace BTSPLUS {
       }
       foreach (global::BTSPLUS.TExternalDevPlcInfo element in PlcInfoList) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, element);
+      }
+      if (hasChl) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, Chl);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -282,6 +299,9 @@ namespace BTSPLUS {
         if (other.plcInfo_.Count != 0) {
           result.plcInfo_.Add(other.plcInfo_);
         }
+        if (other.HasChl) {
+          Chl = other.Chl;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -340,6 +360,10 @@ namespace BTSPLUS {
             }
             case 34: {
               input.ReadMessageArray(tag, field_name, result.plcInfo_, global::BTSPLUS.TExternalDevPlcInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 40: {
+              result.hasChl = input.ReadUInt32(ref result.chl_);
               break;
             }
           }
@@ -472,6 +496,28 @@ namespace BTSPLUS {
       public Builder ClearPlcInfo() {
         PrepareBuilder();
         result.plcInfo_.Clear();
+        return this;
+      }
+      
+      public bool HasChl {
+        get { return result.hasChl; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint Chl {
+        get { return result.Chl; }
+        set { SetChl(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetChl(uint value) {
+        PrepareBuilder();
+        result.hasChl = true;
+        result.chl_ = value;
+        return this;
+      }
+      public Builder ClearChl() {
+        PrepareBuilder();
+        result.hasChl = false;
+        result.chl_ = 0;
         return this;
       }
       

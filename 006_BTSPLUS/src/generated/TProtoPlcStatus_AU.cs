@@ -11,13 +11,17 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoPlcStatus_AU : pb::GeneratedMessage<TProtoPlcStatus_AU, TProtoPlcStatus_AU.Builder>, ProtoInterface {
     private static readonly TProtoPlcStatus_AU defaultInstance = new TProtoPlcStatus_AU().MakeReadOnly();
-    private static readonly string[] _tProtoPlcStatus_AUFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoPlcStatus_AUFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoPlcStatus_AUFieldNames = new string[] { "ColdFix", "Fix" };
+    private static readonly uint[] _tProtoPlcStatus_AUFieldTags = new uint[] { 18, 10 };
     
     static TProtoPlcStatus_AU() {
       object.ReferenceEquals(global::BTSPLUS.PlcStatusInfo.Descriptor, null);
     }
     
+    public const int FixFieldNumber = 1;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoAUStatus> fix_ = new pbc::PopsicleList<global::BTSPLUS.TProtoAUStatus>();
+    public const int ColdFixFieldNumber = 2;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoAUStatus> coldFix_ = new pbc::PopsicleList<global::BTSPLUS.TProtoAUStatus>();
     private int memoizedSerializedSize = -1;
 
     private TProtoPlcStatus_AU() { }
@@ -42,6 +46,26 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.PlcStatusInfo.internal__static_BTSPLUS_TProtoPlcStatus_AU__FieldAccessorTable; }
     }
     
+    public scg::IList<global::BTSPLUS.TProtoAUStatus> FixList {
+      get { return fix_; }
+    }
+    public int FixCount {
+      get { return fix_.Count; }
+    }
+    public global::BTSPLUS.TProtoAUStatus GetFix(int index) {
+      return fix_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TProtoAUStatus> ColdFixList {
+      get { return coldFix_; }
+    }
+    public int ColdFixCount {
+      get { return coldFix_.Count; }
+    }
+    public global::BTSPLUS.TProtoAUStatus GetColdFix(int index) {
+      return coldFix_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +75,12 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoPlcStatus_AUFieldNames;
+      if (fix_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoAUStatus>(1, field_names[1], fix_);
+      }
+      if (coldFix_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoAUStatus>(2, field_names[0], coldFix_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +98,12 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::BTSPLUS.TProtoAUStatus element in FixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      foreach (global::BTSPLUS.TProtoAUStatus element in ColdFixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +141,8 @@ namespace BTSPLUS {
     }
     
     private TProtoPlcStatus_AU MakeReadOnly() {
+      fix_.MakeReadOnly();
+      coldFix_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +229,12 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoPlcStatus_AU other) {
         if (other == global::BTSPLUS.TProtoPlcStatus_AU.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.fix_.Count != 0) {
+          result.fix_.Add(other.fix_);
+        }
+        if (other.coldFix_.Count != 0) {
+          result.coldFix_.Add(other.coldFix_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +278,14 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.fix_, global::BTSPLUS.TProtoAUStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.coldFix_, global::BTSPLUS.TProtoAUStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
@@ -243,6 +295,94 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoAUStatus> FixList {
+        get { return PrepareBuilder().fix_; }
+      }
+      public int FixCount {
+        get { return result.FixCount; }
+      }
+      public global::BTSPLUS.TProtoAUStatus GetFix(int index) {
+        return result.GetFix(index);
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_[index] = value;
+        return this;
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_.Add(value);
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeFix(scg::IEnumerable<global::BTSPLUS.TProtoAUStatus> values) {
+        PrepareBuilder();
+        result.fix_.Add(values);
+        return this;
+      }
+      public Builder ClearFix() {
+        PrepareBuilder();
+        result.fix_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoAUStatus> ColdFixList {
+        get { return PrepareBuilder().coldFix_; }
+      }
+      public int ColdFixCount {
+        get { return result.ColdFixCount; }
+      }
+      public global::BTSPLUS.TProtoAUStatus GetColdFix(int index) {
+        return result.GetColdFix(index);
+      }
+      public Builder SetColdFix(int index, global::BTSPLUS.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.coldFix_[index] = value;
+        return this;
+      }
+      public Builder SetColdFix(int index, global::BTSPLUS.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.coldFix_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddColdFix(global::BTSPLUS.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.coldFix_.Add(value);
+        return this;
+      }
+      public Builder AddColdFix(global::BTSPLUS.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.coldFix_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeColdFix(scg::IEnumerable<global::BTSPLUS.TProtoAUStatus> values) {
+        PrepareBuilder();
+        result.coldFix_.Add(values);
+        return this;
+      }
+      public Builder ClearColdFix() {
+        PrepareBuilder();
+        result.coldFix_.Clear();
+        return this;
+      }
       
     }
   }

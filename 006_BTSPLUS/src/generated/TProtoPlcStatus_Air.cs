@@ -11,13 +11,18 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoPlcStatus_Air : pb::GeneratedMessage<TProtoPlcStatus_Air, TProtoPlcStatus_Air.Builder>, ProtoInterface {
     private static readonly TProtoPlcStatus_Air defaultInstance = new TProtoPlcStatus_Air().MakeReadOnly();
-    private static readonly string[] _tProtoPlcStatus_AirFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoPlcStatus_AirFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoPlcStatus_AirFieldNames = new string[] { "Fix", "Whole" };
+    private static readonly uint[] _tProtoPlcStatus_AirFieldTags = new uint[] { 18, 10 };
     
     static TProtoPlcStatus_Air() {
       object.ReferenceEquals(global::BTSPLUS.PlcStatusInfo.Descriptor, null);
     }
     
+    public const int WholeFieldNumber = 1;
+    private bool hasWhole;
+    private global::BTSPLUS.TProtoAirWholeStatus whole_;
+    public const int FixFieldNumber = 2;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoAirStatus> fix_ = new pbc::PopsicleList<global::BTSPLUS.TProtoAirStatus>();
     private int memoizedSerializedSize = -1;
 
     private TProtoPlcStatus_Air() { }
@@ -42,6 +47,23 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.PlcStatusInfo.internal__static_BTSPLUS_TProtoPlcStatus_Air__FieldAccessorTable; }
     }
     
+    public bool HasWhole {
+      get { return hasWhole; }
+    }
+    public global::BTSPLUS.TProtoAirWholeStatus Whole {
+      get { return whole_ ?? global::BTSPLUS.TProtoAirWholeStatus.DefaultInstance; }
+    }
+    
+    public scg::IList<global::BTSPLUS.TProtoAirStatus> FixList {
+      get { return fix_; }
+    }
+    public int FixCount {
+      get { return fix_.Count; }
+    }
+    public global::BTSPLUS.TProtoAirStatus GetFix(int index) {
+      return fix_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +73,12 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoPlcStatus_AirFieldNames;
+      if (hasWhole) {
+        output.WriteMessage(1, field_names[1], Whole);
+      }
+      if (fix_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoAirStatus>(2, field_names[0], fix_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +96,12 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      if (hasWhole) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Whole);
+      }
+      foreach (global::BTSPLUS.TProtoAirStatus element in FixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +139,7 @@ namespace BTSPLUS {
     }
     
     private TProtoPlcStatus_Air MakeReadOnly() {
+      fix_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +226,12 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoPlcStatus_Air other) {
         if (other == global::BTSPLUS.TProtoPlcStatus_Air.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasWhole) {
+          MergeWhole(other.Whole);
+        }
+        if (other.fix_.Count != 0) {
+          result.fix_.Add(other.fix_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +275,19 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              global::BTSPLUS.TProtoAirWholeStatus.Builder subBuilder = global::BTSPLUS.TProtoAirWholeStatus.CreateBuilder();
+              if (result.hasWhole) {
+                subBuilder.MergeFrom(Whole);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Whole = subBuilder.BuildPartial();
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.fix_, global::BTSPLUS.TProtoAirStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
@@ -243,6 +297,90 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public bool HasWhole {
+        get { return result.hasWhole; }
+      }
+      public global::BTSPLUS.TProtoAirWholeStatus Whole {
+        get { return result.Whole; }
+        set { SetWhole(value); }
+      }
+      public Builder SetWhole(global::BTSPLUS.TProtoAirWholeStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasWhole = true;
+        result.whole_ = value;
+        return this;
+      }
+      public Builder SetWhole(global::BTSPLUS.TProtoAirWholeStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasWhole = true;
+        result.whole_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeWhole(global::BTSPLUS.TProtoAirWholeStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasWhole &&
+            result.whole_ != global::BTSPLUS.TProtoAirWholeStatus.DefaultInstance) {
+            result.whole_ = global::BTSPLUS.TProtoAirWholeStatus.CreateBuilder(result.whole_).MergeFrom(value).BuildPartial();
+        } else {
+          result.whole_ = value;
+        }
+        result.hasWhole = true;
+        return this;
+      }
+      public Builder ClearWhole() {
+        PrepareBuilder();
+        result.hasWhole = false;
+        result.whole_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoAirStatus> FixList {
+        get { return PrepareBuilder().fix_; }
+      }
+      public int FixCount {
+        get { return result.FixCount; }
+      }
+      public global::BTSPLUS.TProtoAirStatus GetFix(int index) {
+        return result.GetFix(index);
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoAirStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_[index] = value;
+        return this;
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoAirStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoAirStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_.Add(value);
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoAirStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeFix(scg::IEnumerable<global::BTSPLUS.TProtoAirStatus> values) {
+        PrepareBuilder();
+        result.fix_.Add(values);
+        return this;
+      }
+      public Builder ClearFix() {
+        PrepareBuilder();
+        result.fix_.Clear();
+        return this;
+      }
       
     }
   }

@@ -11,13 +11,15 @@ namespace BTSPLUS {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TProtoPlcStatus_MTW : pb::GeneratedMessage<TProtoPlcStatus_MTW, TProtoPlcStatus_MTW.Builder>, ProtoInterface {
     private static readonly TProtoPlcStatus_MTW defaultInstance = new TProtoPlcStatus_MTW().MakeReadOnly();
-    private static readonly string[] _tProtoPlcStatus_MTWFieldNames = new string[] {  };
-    private static readonly uint[] _tProtoPlcStatus_MTWFieldTags = new uint[] {  };
+    private static readonly string[] _tProtoPlcStatus_MTWFieldNames = new string[] { "Fix" };
+    private static readonly uint[] _tProtoPlcStatus_MTWFieldTags = new uint[] { 10 };
     
     static TProtoPlcStatus_MTW() {
       object.ReferenceEquals(global::BTSPLUS.PlcStatusInfo.Descriptor, null);
     }
     
+    public const int FixFieldNumber = 1;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoMTWStatus> fix_ = new pbc::PopsicleList<global::BTSPLUS.TProtoMTWStatus>();
     private int memoizedSerializedSize = -1;
 
     private TProtoPlcStatus_MTW() { }
@@ -42,6 +44,16 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.PlcStatusInfo.internal__static_BTSPLUS_TProtoPlcStatus_MTW__FieldAccessorTable; }
     }
     
+    public scg::IList<global::BTSPLUS.TProtoMTWStatus> FixList {
+      get { return fix_; }
+    }
+    public int FixCount {
+      get { return fix_.Count; }
+    }
+    public global::BTSPLUS.TProtoMTWStatus GetFix(int index) {
+      return fix_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -51,6 +63,9 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoPlcStatus_MTWFieldNames;
+      if (fix_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoMTWStatus>(1, field_names[0], fix_);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -68,6 +83,9 @@ namespace BTSPLUS {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::BTSPLUS.TProtoMTWStatus element in FixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -105,6 +123,7 @@ namespace BTSPLUS {
     }
     
     private TProtoPlcStatus_MTW MakeReadOnly() {
+      fix_.MakeReadOnly();
       return this;
     }
     
@@ -191,6 +210,9 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoPlcStatus_MTW other) {
         if (other == global::BTSPLUS.TProtoPlcStatus_MTW.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.fix_.Count != 0) {
+          result.fix_.Add(other.fix_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -234,6 +256,10 @@ namespace BTSPLUS {
               ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.fix_, global::BTSPLUS.TProtoMTWStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
@@ -243,6 +269,50 @@ namespace BTSPLUS {
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoMTWStatus> FixList {
+        get { return PrepareBuilder().fix_; }
+      }
+      public int FixCount {
+        get { return result.FixCount; }
+      }
+      public global::BTSPLUS.TProtoMTWStatus GetFix(int index) {
+        return result.GetFix(index);
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoMTWStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_[index] = value;
+        return this;
+      }
+      public Builder SetFix(int index, global::BTSPLUS.TProtoMTWStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoMTWStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_.Add(value);
+        return this;
+      }
+      public Builder AddFix(global::BTSPLUS.TProtoMTWStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeFix(scg::IEnumerable<global::BTSPLUS.TProtoMTWStatus> values) {
+        PrepareBuilder();
+        result.fix_.Add(values);
+        return this;
+      }
+      public Builder ClearFix() {
+        PrepareBuilder();
+        result.fix_.Clear();
+        return this;
+      }
       
     }
   }

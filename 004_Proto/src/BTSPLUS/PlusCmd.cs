@@ -1,0 +1,27 @@
+namespace BTSPLUS
+{
+    /// <summary>
+    /// Plus commands of the devices and their maps. CMD_SETTHERMOSTAT is the number the code sends
+    /// the map with (538); the others are this project's own. A reply's code is the command's with
+    /// 0x8000 set (see NDCPlusApp.CommandConstPlus).
+    /// </summary>
+    public static class CMD
+    {
+        public const ushort CMD_SETTHERMOSTAT = 538;
+        public const ushort CMD_DELETE_OFFLINE_DEV = 0x700F;
+        public const ushort CMD_SELECT_DEV = 0x7010;
+        public const ushort CMD_VOICELIGHTRESET = 0x7011;
+        public const ushort CMD_SENDRTC = 0x7012;
+        public const ushort CMD_GETADAPTERCONFIG = 0x7013;
+    }
+
+    /// <summary>
+    /// Plus commands of the channels (numbers are this project's own).
+    /// </summary>
+    public enum TCmd : ushort
+    {
+        eBtsPlusChl85Jump = 0x7014,
+        eBtsPlusChl85Capacity = 0x7015,
+        eBtsPlusChlSetAuxMap = 0x7016,
+    }
+}

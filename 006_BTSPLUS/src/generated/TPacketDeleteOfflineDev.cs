@@ -1,0 +1,252 @@
+// Generated from DeviceInfo.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TPacketDeleteOfflineDev : pb::GeneratedMessage<TPacketDeleteOfflineDev, TPacketDeleteOfflineDev.Builder>, ProtoInterface {
+    private static readonly TPacketDeleteOfflineDev defaultInstance = new TPacketDeleteOfflineDev().MakeReadOnly();
+    private static readonly string[] _tPacketDeleteOfflineDevFieldNames = new string[] {  };
+    private static readonly uint[] _tPacketDeleteOfflineDevFieldTags = new uint[] {  };
+    
+    static TPacketDeleteOfflineDev() {
+      object.ReferenceEquals(global::BTSPLUS.DeviceInfo.Descriptor, null);
+    }
+    
+    private int memoizedSerializedSize = -1;
+
+    private TPacketDeleteOfflineDev() { }
+    
+    public static TPacketDeleteOfflineDev DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TPacketDeleteOfflineDev DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TPacketDeleteOfflineDev ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TPacketDeleteOfflineDev__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TPacketDeleteOfflineDev, TPacketDeleteOfflineDev.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TPacketDeleteOfflineDev__FieldAccessorTable; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tPacketDeleteOfflineDevFieldNames;
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TPacketDeleteOfflineDev ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketDeleteOfflineDev ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TPacketDeleteOfflineDev MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TPacketDeleteOfflineDev prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TPacketDeleteOfflineDev, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TPacketDeleteOfflineDev result;
+      public Builder() {
+        result = TPacketDeleteOfflineDev.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TPacketDeleteOfflineDev cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TPacketDeleteOfflineDev PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TPacketDeleteOfflineDev original = result;
+          result = new TPacketDeleteOfflineDev();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TPacketDeleteOfflineDev MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TPacketDeleteOfflineDev.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TPacketDeleteOfflineDev.Descriptor; }
+      }
+      
+      public override TPacketDeleteOfflineDev DefaultInstanceForType {
+        get { return global::BTSPLUS.TPacketDeleteOfflineDev.DefaultInstance; }
+      }
+      
+      public override TPacketDeleteOfflineDev BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TPacketDeleteOfflineDev) {
+          return MergeFrom((TPacketDeleteOfflineDev) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TPacketDeleteOfflineDev other) {
+        if (other == global::BTSPLUS.TPacketDeleteOfflineDev.DefaultInstance) return this;
+        PrepareBuilder();
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tPacketDeleteOfflineDevFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tPacketDeleteOfflineDevFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

@@ -1,0 +1,298 @@
+// Generated from ChlCtrl.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TPacketReserveGet : pb::GeneratedMessage<TPacketReserveGet, TPacketReserveGet.Builder>, ProtoInterface {
+    private static readonly TPacketReserveGet defaultInstance = new TPacketReserveGet().MakeReadOnly();
+    private static readonly string[] _tPacketReserveGetFieldNames = new string[] { "ChNo" };
+    private static readonly uint[] _tPacketReserveGetFieldTags = new uint[] { 8 };
+    
+    static TPacketReserveGet() {
+      object.ReferenceEquals(global::BTSPLUS.ChlCtrl.Descriptor, null);
+    }
+    
+    public const int ChNoFieldNumber = 1;
+    private bool hasChNo;
+    private uint chNo_;
+    private int memoizedSerializedSize = -1;
+
+    private TPacketReserveGet() { }
+    
+    public static TPacketReserveGet DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TPacketReserveGet DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TPacketReserveGet ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TPacketReserveGet__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TPacketReserveGet, TPacketReserveGet.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TPacketReserveGet__FieldAccessorTable; }
+    }
+    
+    public bool HasChNo {
+      get { return hasChNo; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint ChNo {
+      get { return chNo_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tPacketReserveGetFieldNames;
+      if (hasChNo) {
+        output.WriteUInt32(1, field_names[0], ChNo);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasChNo) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, ChNo);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TPacketReserveGet ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketReserveGet ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TPacketReserveGet MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TPacketReserveGet prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TPacketReserveGet, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TPacketReserveGet result;
+      public Builder() {
+        result = TPacketReserveGet.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TPacketReserveGet cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TPacketReserveGet PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TPacketReserveGet original = result;
+          result = new TPacketReserveGet();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TPacketReserveGet MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TPacketReserveGet.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TPacketReserveGet.Descriptor; }
+      }
+      
+      public override TPacketReserveGet DefaultInstanceForType {
+        get { return global::BTSPLUS.TPacketReserveGet.DefaultInstance; }
+      }
+      
+      public override TPacketReserveGet BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TPacketReserveGet) {
+          return MergeFrom((TPacketReserveGet) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TPacketReserveGet other) {
+        if (other == global::BTSPLUS.TPacketReserveGet.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasChNo) {
+          ChNo = other.ChNo;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tPacketReserveGetFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tPacketReserveGetFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasChNo = input.ReadUInt32(ref result.chNo_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasChNo {
+        get { return result.hasChNo; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint ChNo {
+        get { return result.ChNo; }
+        set { SetChNo(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetChNo(uint value) {
+        PrepareBuilder();
+        result.hasChNo = true;
+        result.chNo_ = value;
+        return this;
+      }
+      public Builder ClearChNo() {
+        PrepareBuilder();
+        result.hasChNo = false;
+        result.chNo_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

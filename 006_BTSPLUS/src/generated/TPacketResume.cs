@@ -1,0 +1,321 @@
+// Generated from ChlCtrl.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TPacketResume : pb::GeneratedMessage<TPacketResume, TPacketResume.Builder>, ProtoInterface {
+    private static readonly TPacketResume defaultInstance = new TPacketResume().MakeReadOnly();
+    private static readonly string[] _tPacketResumeFieldNames = new string[] { "ChNo" };
+    private static readonly uint[] _tPacketResumeFieldTags = new uint[] { 8 };
+    
+    static TPacketResume() {
+      object.ReferenceEquals(global::BTSPLUS.ChlCtrl.Descriptor, null);
+    }
+    
+    public const int ChNoFieldNumber = 1;
+    private pbc::PopsicleList<uint> chNo_ = new pbc::PopsicleList<uint>();
+    private int memoizedSerializedSize = -1;
+
+    private TPacketResume() { }
+    
+    public static TPacketResume DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TPacketResume DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TPacketResume ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TPacketResume__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TPacketResume, TPacketResume.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TPacketResume__FieldAccessorTable; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> ChNoList {
+      get { return pbc::Lists.AsReadOnly(chNo_); }
+    }
+    public int ChNoCount {
+      get { return chNo_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetChNo(int index) {
+      return chNo_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tPacketResumeFieldNames;
+      if (chNo_.Count > 0) {
+        output.WriteUInt32Array(1, field_names[0], chNo_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      {
+        int dataSize = 0;
+        foreach (uint element in ChNoList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * chNo_.Count;
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TPacketResume ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketResume ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TPacketResume ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TPacketResume ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TPacketResume MakeReadOnly() {
+      chNo_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TPacketResume prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TPacketResume, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TPacketResume result;
+      public Builder() {
+        result = TPacketResume.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TPacketResume cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TPacketResume PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TPacketResume original = result;
+          result = new TPacketResume();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TPacketResume MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TPacketResume.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TPacketResume.Descriptor; }
+      }
+      
+      public override TPacketResume DefaultInstanceForType {
+        get { return global::BTSPLUS.TPacketResume.DefaultInstance; }
+      }
+      
+      public override TPacketResume BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TPacketResume) {
+          return MergeFrom((TPacketResume) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TPacketResume other) {
+        if (other == global::BTSPLUS.TPacketResume.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.chNo_.Count != 0) {
+          result.chNo_.Add(other.chNo_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tPacketResumeFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tPacketResumeFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10:
+            case 8: {
+              input.ReadUInt32Array(tag, field_name, result.chNo_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> ChNoList {
+        get { return PrepareBuilder().chNo_; }
+      }
+      public int ChNoCount {
+        get { return result.ChNoCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetChNo(int index) {
+        return result.GetChNo(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetChNo(int index, uint value) {
+        PrepareBuilder();
+        result.chNo_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddChNo(uint value) {
+        PrepareBuilder();
+        result.chNo_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeChNo(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.chNo_.Add(values);
+        return this;
+      }
+      public Builder ClearChNo() {
+        PrepareBuilder();
+        result.chNo_.Clear();
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

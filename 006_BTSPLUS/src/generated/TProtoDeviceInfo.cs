@@ -1,0 +1,897 @@
+// Generated from DeviceInfo.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TProtoDeviceInfo : pb::GeneratedMessage<TProtoDeviceInfo, TProtoDeviceInfo.Builder>, ProtoInterface {
+    private static readonly TProtoDeviceInfo defaultInstance = new TProtoDeviceInfo().MakeReadOnly();
+    private static readonly string[] _tProtoDeviceInfoFieldNames = new string[] { "AuxChlMap", "ExtAdapter", "ExtDevConfigInfo", "ExternalDev", "GuidNo", "Parallel", "SoftVersion", "Thermostat", "XwjInfo", "ZwjFunc" };
+    private static readonly uint[] _tProtoDeviceInfoFieldTags = new uint[] { 42, 74, 82, 66, 10, 50, 18, 58, 34, 24 };
+    
+    static TProtoDeviceInfo() {
+      object.ReferenceEquals(global::BTSPLUS.DeviceInfo.Descriptor, null);
+    }
+    
+    public const int GuidNoFieldNumber = 1;
+    private bool hasGuidNo;
+    private pb::ByteString guidNo_ = pb::ByteString.Empty;
+    public const int SoftVersionFieldNumber = 2;
+    private bool hasSoftVersion;
+    private pb::ByteString softVersion_ = pb::ByteString.Empty;
+    public const int ZwjFuncFieldNumber = 3;
+    private pbc::PopsicleList<uint> zwjFunc_ = new pbc::PopsicleList<uint>();
+    public const int XwjInfoFieldNumber = 4;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoXwjInfo> xwjInfo_ = new pbc::PopsicleList<global::BTSPLUS.TProtoXwjInfo>();
+    public const int AuxChlMapFieldNumber = 5;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoAuxChlMap> auxChlMap_ = new pbc::PopsicleList<global::BTSPLUS.TProtoAuxChlMap>();
+    public const int ParallelFieldNumber = 6;
+    private pbc::PopsicleList<global::BTSPLUS.TParallelMap> parallel_ = new pbc::PopsicleList<global::BTSPLUS.TParallelMap>();
+    public const int ThermostatFieldNumber = 7;
+    private pbc::PopsicleList<global::BTSPLUS.TThermostatMap> thermostat_ = new pbc::PopsicleList<global::BTSPLUS.TThermostatMap>();
+    public const int ExternalDevFieldNumber = 8;
+    private pbc::PopsicleList<global::BTSPLUS.TThermostatMap> externalDev_ = new pbc::PopsicleList<global::BTSPLUS.TThermostatMap>();
+    public const int ExtAdapterFieldNumber = 9;
+    private pbc::PopsicleList<global::BTSPLUS.TProtoExtAdapter> extAdapter_ = new pbc::PopsicleList<global::BTSPLUS.TProtoExtAdapter>();
+    public const int ExtDevConfigInfoFieldNumber = 10;
+    private bool hasExtDevConfigInfo;
+    private global::BTSPLUS.TProtoExtDevConfigInfo extDevConfigInfo_;
+    private int memoizedSerializedSize = -1;
+
+    private TProtoDeviceInfo() { }
+    
+    public static TProtoDeviceInfo DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoDeviceInfo DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoDeviceInfo ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TProtoDeviceInfo__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoDeviceInfo, TProtoDeviceInfo.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TProtoDeviceInfo__FieldAccessorTable; }
+    }
+    
+    public bool HasGuidNo {
+      get { return hasGuidNo; }
+    }
+    public pb::ByteString GuidNo {
+      get { return guidNo_; }
+    }
+    
+    public bool HasSoftVersion {
+      get { return hasSoftVersion; }
+    }
+    public pb::ByteString SoftVersion {
+      get { return softVersion_; }
+    }
+    
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> ZwjFuncList {
+      get { return pbc::Lists.AsReadOnly(zwjFunc_); }
+    }
+    public int ZwjFuncCount {
+      get { return zwjFunc_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetZwjFunc(int index) {
+      return zwjFunc_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TProtoXwjInfo> XwjInfoList {
+      get { return xwjInfo_; }
+    }
+    public int XwjInfoCount {
+      get { return xwjInfo_.Count; }
+    }
+    public global::BTSPLUS.TProtoXwjInfo GetXwjInfo(int index) {
+      return xwjInfo_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TProtoAuxChlMap> AuxChlMapList {
+      get { return auxChlMap_; }
+    }
+    public int AuxChlMapCount {
+      get { return auxChlMap_.Count; }
+    }
+    public global::BTSPLUS.TProtoAuxChlMap GetAuxChlMap(int index) {
+      return auxChlMap_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TParallelMap> ParallelList {
+      get { return parallel_; }
+    }
+    public int ParallelCount {
+      get { return parallel_.Count; }
+    }
+    public global::BTSPLUS.TParallelMap GetParallel(int index) {
+      return parallel_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TThermostatMap> ThermostatList {
+      get { return thermostat_; }
+    }
+    public int ThermostatCount {
+      get { return thermostat_.Count; }
+    }
+    public global::BTSPLUS.TThermostatMap GetThermostat(int index) {
+      return thermostat_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TThermostatMap> ExternalDevList {
+      get { return externalDev_; }
+    }
+    public int ExternalDevCount {
+      get { return externalDev_.Count; }
+    }
+    public global::BTSPLUS.TThermostatMap GetExternalDev(int index) {
+      return externalDev_[index];
+    }
+    
+    public scg::IList<global::BTSPLUS.TProtoExtAdapter> ExtAdapterList {
+      get { return extAdapter_; }
+    }
+    public int ExtAdapterCount {
+      get { return extAdapter_.Count; }
+    }
+    public global::BTSPLUS.TProtoExtAdapter GetExtAdapter(int index) {
+      return extAdapter_[index];
+    }
+    
+    public bool HasExtDevConfigInfo {
+      get { return hasExtDevConfigInfo; }
+    }
+    public global::BTSPLUS.TProtoExtDevConfigInfo ExtDevConfigInfo {
+      get { return extDevConfigInfo_ ?? global::BTSPLUS.TProtoExtDevConfigInfo.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoDeviceInfoFieldNames;
+      if (hasGuidNo) {
+        output.WriteBytes(1, field_names[4], GuidNo);
+      }
+      if (hasSoftVersion) {
+        output.WriteBytes(2, field_names[6], SoftVersion);
+      }
+      if (zwjFunc_.Count > 0) {
+        output.WriteUInt32Array(3, field_names[9], zwjFunc_);
+      }
+      if (xwjInfo_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoXwjInfo>(4, field_names[8], xwjInfo_);
+      }
+      if (auxChlMap_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoAuxChlMap>(5, field_names[0], auxChlMap_);
+      }
+      if (parallel_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TParallelMap>(6, field_names[5], parallel_);
+      }
+      if (thermostat_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TThermostatMap>(7, field_names[7], thermostat_);
+      }
+      if (externalDev_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TThermostatMap>(8, field_names[3], externalDev_);
+      }
+      if (extAdapter_.Count > 0) {
+        output.WriteMessageArray<global::BTSPLUS.TProtoExtAdapter>(9, field_names[1], extAdapter_);
+      }
+      if (hasExtDevConfigInfo) {
+        output.WriteMessage(10, field_names[2], ExtDevConfigInfo);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasGuidNo) {
+        size += pb::CodedOutputStream.ComputeBytesSize(1, GuidNo);
+      }
+      if (hasSoftVersion) {
+        size += pb::CodedOutputStream.ComputeBytesSize(2, SoftVersion);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in ZwjFuncList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * zwjFunc_.Count;
+      }
+      foreach (global::BTSPLUS.TProtoXwjInfo element in XwjInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, element);
+      }
+      foreach (global::BTSPLUS.TProtoAuxChlMap element in AuxChlMapList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, element);
+      }
+      foreach (global::BTSPLUS.TParallelMap element in ParallelList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(6, element);
+      }
+      foreach (global::BTSPLUS.TThermostatMap element in ThermostatList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(7, element);
+      }
+      foreach (global::BTSPLUS.TThermostatMap element in ExternalDevList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(8, element);
+      }
+      foreach (global::BTSPLUS.TProtoExtAdapter element in ExtAdapterList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, element);
+      }
+      if (hasExtDevConfigInfo) {
+        size += pb::CodedOutputStream.ComputeMessageSize(10, ExtDevConfigInfo);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TProtoDeviceInfo ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoDeviceInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TProtoDeviceInfo MakeReadOnly() {
+      zwjFunc_.MakeReadOnly();
+      xwjInfo_.MakeReadOnly();
+      auxChlMap_.MakeReadOnly();
+      parallel_.MakeReadOnly();
+      thermostat_.MakeReadOnly();
+      externalDev_.MakeReadOnly();
+      extAdapter_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoDeviceInfo prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TProtoDeviceInfo, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TProtoDeviceInfo result;
+      public Builder() {
+        result = TProtoDeviceInfo.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoDeviceInfo cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TProtoDeviceInfo PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoDeviceInfo original = result;
+          result = new TProtoDeviceInfo();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoDeviceInfo MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TProtoDeviceInfo.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TProtoDeviceInfo.Descriptor; }
+      }
+      
+      public override TProtoDeviceInfo DefaultInstanceForType {
+        get { return global::BTSPLUS.TProtoDeviceInfo.DefaultInstance; }
+      }
+      
+      public override TProtoDeviceInfo BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoDeviceInfo) {
+          return MergeFrom((TProtoDeviceInfo) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoDeviceInfo other) {
+        if (other == global::BTSPLUS.TProtoDeviceInfo.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasGuidNo) {
+          GuidNo = other.GuidNo;
+        }
+        if (other.HasSoftVersion) {
+          SoftVersion = other.SoftVersion;
+        }
+        if (other.zwjFunc_.Count != 0) {
+          result.zwjFunc_.Add(other.zwjFunc_);
+        }
+        if (other.xwjInfo_.Count != 0) {
+          result.xwjInfo_.Add(other.xwjInfo_);
+        }
+        if (other.auxChlMap_.Count != 0) {
+          result.auxChlMap_.Add(other.auxChlMap_);
+        }
+        if (other.parallel_.Count != 0) {
+          result.parallel_.Add(other.parallel_);
+        }
+        if (other.thermostat_.Count != 0) {
+          result.thermostat_.Add(other.thermostat_);
+        }
+        if (other.externalDev_.Count != 0) {
+          result.externalDev_.Add(other.externalDev_);
+        }
+        if (other.extAdapter_.Count != 0) {
+          result.extAdapter_.Add(other.extAdapter_);
+        }
+        if (other.HasExtDevConfigInfo) {
+          MergeExtDevConfigInfo(other.ExtDevConfigInfo);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoDeviceInfoFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoDeviceInfoFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              result.hasGuidNo = input.ReadBytes(ref result.guidNo_);
+              break;
+            }
+            case 18: {
+              result.hasSoftVersion = input.ReadBytes(ref result.softVersion_);
+              break;
+            }
+            case 26:
+            case 24: {
+              input.ReadUInt32Array(tag, field_name, result.zwjFunc_);
+              break;
+            }
+            case 34: {
+              input.ReadMessageArray(tag, field_name, result.xwjInfo_, global::BTSPLUS.TProtoXwjInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 42: {
+              input.ReadMessageArray(tag, field_name, result.auxChlMap_, global::BTSPLUS.TProtoAuxChlMap.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 50: {
+              input.ReadMessageArray(tag, field_name, result.parallel_, global::BTSPLUS.TParallelMap.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 58: {
+              input.ReadMessageArray(tag, field_name, result.thermostat_, global::BTSPLUS.TThermostatMap.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 66: {
+              input.ReadMessageArray(tag, field_name, result.externalDev_, global::BTSPLUS.TThermostatMap.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 74: {
+              input.ReadMessageArray(tag, field_name, result.extAdapter_, global::BTSPLUS.TProtoExtAdapter.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 82: {
+              global::BTSPLUS.TProtoExtDevConfigInfo.Builder subBuilder = global::BTSPLUS.TProtoExtDevConfigInfo.CreateBuilder();
+              if (result.hasExtDevConfigInfo) {
+                subBuilder.MergeFrom(ExtDevConfigInfo);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              ExtDevConfigInfo = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasGuidNo {
+        get { return result.hasGuidNo; }
+      }
+      public pb::ByteString GuidNo {
+        get { return result.GuidNo; }
+        set { SetGuidNo(value); }
+      }
+      public Builder SetGuidNo(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGuidNo = true;
+        result.guidNo_ = value;
+        return this;
+      }
+      public Builder ClearGuidNo() {
+        PrepareBuilder();
+        result.hasGuidNo = false;
+        result.guidNo_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      public bool HasSoftVersion {
+        get { return result.hasSoftVersion; }
+      }
+      public pb::ByteString SoftVersion {
+        get { return result.SoftVersion; }
+        set { SetSoftVersion(value); }
+      }
+      public Builder SetSoftVersion(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSoftVersion = true;
+        result.softVersion_ = value;
+        return this;
+      }
+      public Builder ClearSoftVersion() {
+        PrepareBuilder();
+        result.hasSoftVersion = false;
+        result.softVersion_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> ZwjFuncList {
+        get { return PrepareBuilder().zwjFunc_; }
+      }
+      public int ZwjFuncCount {
+        get { return result.ZwjFuncCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetZwjFunc(int index) {
+        return result.GetZwjFunc(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetZwjFunc(int index, uint value) {
+        PrepareBuilder();
+        result.zwjFunc_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddZwjFunc(uint value) {
+        PrepareBuilder();
+        result.zwjFunc_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeZwjFunc(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.zwjFunc_.Add(values);
+        return this;
+      }
+      public Builder ClearZwjFunc() {
+        PrepareBuilder();
+        result.zwjFunc_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoXwjInfo> XwjInfoList {
+        get { return PrepareBuilder().xwjInfo_; }
+      }
+      public int XwjInfoCount {
+        get { return result.XwjInfoCount; }
+      }
+      public global::BTSPLUS.TProtoXwjInfo GetXwjInfo(int index) {
+        return result.GetXwjInfo(index);
+      }
+      public Builder SetXwjInfo(int index, global::BTSPLUS.TProtoXwjInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.xwjInfo_[index] = value;
+        return this;
+      }
+      public Builder SetXwjInfo(int index, global::BTSPLUS.TProtoXwjInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.xwjInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddXwjInfo(global::BTSPLUS.TProtoXwjInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.xwjInfo_.Add(value);
+        return this;
+      }
+      public Builder AddXwjInfo(global::BTSPLUS.TProtoXwjInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.xwjInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeXwjInfo(scg::IEnumerable<global::BTSPLUS.TProtoXwjInfo> values) {
+        PrepareBuilder();
+        result.xwjInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearXwjInfo() {
+        PrepareBuilder();
+        result.xwjInfo_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoAuxChlMap> AuxChlMapList {
+        get { return PrepareBuilder().auxChlMap_; }
+      }
+      public int AuxChlMapCount {
+        get { return result.AuxChlMapCount; }
+      }
+      public global::BTSPLUS.TProtoAuxChlMap GetAuxChlMap(int index) {
+        return result.GetAuxChlMap(index);
+      }
+      public Builder SetAuxChlMap(int index, global::BTSPLUS.TProtoAuxChlMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.auxChlMap_[index] = value;
+        return this;
+      }
+      public Builder SetAuxChlMap(int index, global::BTSPLUS.TProtoAuxChlMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.auxChlMap_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddAuxChlMap(global::BTSPLUS.TProtoAuxChlMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.auxChlMap_.Add(value);
+        return this;
+      }
+      public Builder AddAuxChlMap(global::BTSPLUS.TProtoAuxChlMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.auxChlMap_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeAuxChlMap(scg::IEnumerable<global::BTSPLUS.TProtoAuxChlMap> values) {
+        PrepareBuilder();
+        result.auxChlMap_.Add(values);
+        return this;
+      }
+      public Builder ClearAuxChlMap() {
+        PrepareBuilder();
+        result.auxChlMap_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TParallelMap> ParallelList {
+        get { return PrepareBuilder().parallel_; }
+      }
+      public int ParallelCount {
+        get { return result.ParallelCount; }
+      }
+      public global::BTSPLUS.TParallelMap GetParallel(int index) {
+        return result.GetParallel(index);
+      }
+      public Builder SetParallel(int index, global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.parallel_[index] = value;
+        return this;
+      }
+      public Builder SetParallel(int index, global::BTSPLUS.TParallelMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.parallel_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddParallel(global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.parallel_.Add(value);
+        return this;
+      }
+      public Builder AddParallel(global::BTSPLUS.TParallelMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.parallel_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeParallel(scg::IEnumerable<global::BTSPLUS.TParallelMap> values) {
+        PrepareBuilder();
+        result.parallel_.Add(values);
+        return this;
+      }
+      public Builder ClearParallel() {
+        PrepareBuilder();
+        result.parallel_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TThermostatMap> ThermostatList {
+        get { return PrepareBuilder().thermostat_; }
+      }
+      public int ThermostatCount {
+        get { return result.ThermostatCount; }
+      }
+      public global::BTSPLUS.TThermostatMap GetThermostat(int index) {
+        return result.GetThermostat(index);
+      }
+      public Builder SetThermostat(int index, global::BTSPLUS.TThermostatMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.thermostat_[index] = value;
+        return this;
+      }
+      public Builder SetThermostat(int index, global::BTSPLUS.TThermostatMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.thermostat_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddThermostat(global::BTSPLUS.TThermostatMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.thermostat_.Add(value);
+        return this;
+      }
+      public Builder AddThermostat(global::BTSPLUS.TThermostatMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.thermostat_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeThermostat(scg::IEnumerable<global::BTSPLUS.TThermostatMap> values) {
+        PrepareBuilder();
+        result.thermostat_.Add(values);
+        return this;
+      }
+      public Builder ClearThermostat() {
+        PrepareBuilder();
+        result.thermostat_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TThermostatMap> ExternalDevList {
+        get { return PrepareBuilder().externalDev_; }
+      }
+      public int ExternalDevCount {
+        get { return result.ExternalDevCount; }
+      }
+      public global::BTSPLUS.TThermostatMap GetExternalDev(int index) {
+        return result.GetExternalDev(index);
+      }
+      public Builder SetExternalDev(int index, global::BTSPLUS.TThermostatMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.externalDev_[index] = value;
+        return this;
+      }
+      public Builder SetExternalDev(int index, global::BTSPLUS.TThermostatMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.externalDev_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddExternalDev(global::BTSPLUS.TThermostatMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.externalDev_.Add(value);
+        return this;
+      }
+      public Builder AddExternalDev(global::BTSPLUS.TThermostatMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.externalDev_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeExternalDev(scg::IEnumerable<global::BTSPLUS.TThermostatMap> values) {
+        PrepareBuilder();
+        result.externalDev_.Add(values);
+        return this;
+      }
+      public Builder ClearExternalDev() {
+        PrepareBuilder();
+        result.externalDev_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoExtAdapter> ExtAdapterList {
+        get { return PrepareBuilder().extAdapter_; }
+      }
+      public int ExtAdapterCount {
+        get { return result.ExtAdapterCount; }
+      }
+      public global::BTSPLUS.TProtoExtAdapter GetExtAdapter(int index) {
+        return result.GetExtAdapter(index);
+      }
+      public Builder SetExtAdapter(int index, global::BTSPLUS.TProtoExtAdapter value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.extAdapter_[index] = value;
+        return this;
+      }
+      public Builder SetExtAdapter(int index, global::BTSPLUS.TProtoExtAdapter.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.extAdapter_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddExtAdapter(global::BTSPLUS.TProtoExtAdapter value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.extAdapter_.Add(value);
+        return this;
+      }
+      public Builder AddExtAdapter(global::BTSPLUS.TProtoExtAdapter.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.extAdapter_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeExtAdapter(scg::IEnumerable<global::BTSPLUS.TProtoExtAdapter> values) {
+        PrepareBuilder();
+        result.extAdapter_.Add(values);
+        return this;
+      }
+      public Builder ClearExtAdapter() {
+        PrepareBuilder();
+        result.extAdapter_.Clear();
+        return this;
+      }
+      
+      public bool HasExtDevConfigInfo {
+        get { return result.hasExtDevConfigInfo; }
+      }
+      public global::BTSPLUS.TProtoExtDevConfigInfo ExtDevConfigInfo {
+        get { return result.ExtDevConfigInfo; }
+        set { SetExtDevConfigInfo(value); }
+      }
+      public Builder SetExtDevConfigInfo(global::BTSPLUS.TProtoExtDevConfigInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasExtDevConfigInfo = true;
+        result.extDevConfigInfo_ = value;
+        return this;
+      }
+      public Builder SetExtDevConfigInfo(global::BTSPLUS.TProtoExtDevConfigInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasExtDevConfigInfo = true;
+        result.extDevConfigInfo_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeExtDevConfigInfo(global::BTSPLUS.TProtoExtDevConfigInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasExtDevConfigInfo &&
+            result.extDevConfigInfo_ != global::BTSPLUS.TProtoExtDevConfigInfo.DefaultInstance) {
+            result.extDevConfigInfo_ = global::BTSPLUS.TProtoExtDevConfigInfo.CreateBuilder(result.extDevConfigInfo_).MergeFrom(value).BuildPartial();
+        } else {
+          result.extDevConfigInfo_ = value;
+        }
+        result.hasExtDevConfigInfo = true;
+        return this;
+      }
+      public Builder ClearExtDevConfigInfo() {
+        PrepareBuilder();
+        result.hasExtDevConfigInfo = false;
+        result.extDevConfigInfo_ = null;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

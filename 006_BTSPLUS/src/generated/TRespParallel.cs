@@ -1,0 +1,366 @@
+// Generated from ChlCtrl.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TRespParallel : pb::GeneratedMessage<TRespParallel, TRespParallel.Builder>, ProtoInterface {
+    private static readonly TRespParallel defaultInstance = new TRespParallel().MakeReadOnly();
+    private static readonly string[] _tRespParallelFieldNames = new string[] { "Operation", "Parallel" };
+    private static readonly uint[] _tRespParallelFieldTags = new uint[] { 8, 18 };
+    
+    static TRespParallel() {
+      object.ReferenceEquals(global::BTSPLUS.ChlCtrl.Descriptor, null);
+    }
+    
+    public const int OperationFieldNumber = 1;
+    private bool hasOperation;
+    private uint operation_;
+    public const int ParallelFieldNumber = 2;
+    private bool hasParallel;
+    private global::BTSPLUS.TParallelMap parallel_;
+    private int memoizedSerializedSize = -1;
+
+    private TRespParallel() { }
+    
+    public static TRespParallel DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TRespParallel DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TRespParallel ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TRespParallel__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TRespParallel, TRespParallel.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.ChlCtrl.internal__static_BTSPLUS_TRespParallel__FieldAccessorTable; }
+    }
+    
+    public bool HasOperation {
+      get { return hasOperation; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint Operation {
+      get { return operation_; }
+    }
+    
+    public bool HasParallel {
+      get { return hasParallel; }
+    }
+    public global::BTSPLUS.TParallelMap Parallel {
+      get { return parallel_ ?? global::BTSPLUS.TParallelMap.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tRespParallelFieldNames;
+      if (hasOperation) {
+        output.WriteUInt32(1, field_names[0], Operation);
+      }
+      if (hasParallel) {
+        output.WriteMessage(2, field_names[1], Parallel);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasOperation) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Operation);
+      }
+      if (hasParallel) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, Parallel);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TRespParallel ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespParallel ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TRespParallel ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespParallel ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TRespParallel MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TRespParallel prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TRespParallel, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TRespParallel result;
+      public Builder() {
+        result = TRespParallel.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TRespParallel cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TRespParallel PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TRespParallel original = result;
+          result = new TRespParallel();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TRespParallel MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TRespParallel.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TRespParallel.Descriptor; }
+      }
+      
+      public override TRespParallel DefaultInstanceForType {
+        get { return global::BTSPLUS.TRespParallel.DefaultInstance; }
+      }
+      
+      public override TRespParallel BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TRespParallel) {
+          return MergeFrom((TRespParallel) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TRespParallel other) {
+        if (other == global::BTSPLUS.TRespParallel.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasOperation) {
+          Operation = other.Operation;
+        }
+        if (other.HasParallel) {
+          MergeParallel(other.Parallel);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tRespParallelFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tRespParallelFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasOperation = input.ReadUInt32(ref result.operation_);
+              break;
+            }
+            case 18: {
+              global::BTSPLUS.TParallelMap.Builder subBuilder = global::BTSPLUS.TParallelMap.CreateBuilder();
+              if (result.hasParallel) {
+                subBuilder.MergeFrom(Parallel);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Parallel = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasOperation {
+        get { return result.hasOperation; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint Operation {
+        get { return result.Operation; }
+        set { SetOperation(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetOperation(uint value) {
+        PrepareBuilder();
+        result.hasOperation = true;
+        result.operation_ = value;
+        return this;
+      }
+      public Builder ClearOperation() {
+        PrepareBuilder();
+        result.hasOperation = false;
+        result.operation_ = 0;
+        return this;
+      }
+      
+      public bool HasParallel {
+        get { return result.hasParallel; }
+      }
+      public global::BTSPLUS.TParallelMap Parallel {
+        get { return result.Parallel; }
+        set { SetParallel(value); }
+      }
+      public Builder SetParallel(global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasParallel = true;
+        result.parallel_ = value;
+        return this;
+      }
+      public Builder SetParallel(global::BTSPLUS.TParallelMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasParallel = true;
+        result.parallel_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeParallel(global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasParallel &&
+            result.parallel_ != global::BTSPLUS.TParallelMap.DefaultInstance) {
+            result.parallel_ = global::BTSPLUS.TParallelMap.CreateBuilder(result.parallel_).MergeFrom(value).BuildPartial();
+        } else {
+          result.parallel_ = value;
+        }
+        result.hasParallel = true;
+        return this;
+      }
+      public Builder ClearParallel() {
+        PrepareBuilder();
+        result.hasParallel = false;
+        result.parallel_ = null;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

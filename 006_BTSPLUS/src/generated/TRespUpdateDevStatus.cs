@@ -1,0 +1,298 @@
+// Generated from DeviceInfo.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TRespUpdateDevStatus : pb::GeneratedMessage<TRespUpdateDevStatus, TRespUpdateDevStatus.Builder>, ProtoInterface {
+    private static readonly TRespUpdateDevStatus defaultInstance = new TRespUpdateDevStatus().MakeReadOnly();
+    private static readonly string[] _tRespUpdateDevStatusFieldNames = new string[] { "Status" };
+    private static readonly uint[] _tRespUpdateDevStatusFieldTags = new uint[] { 8 };
+    
+    static TRespUpdateDevStatus() {
+      object.ReferenceEquals(global::BTSPLUS.DeviceInfo.Descriptor, null);
+    }
+    
+    public const int StatusFieldNumber = 1;
+    private bool hasStatus;
+    private uint status_;
+    private int memoizedSerializedSize = -1;
+
+    private TRespUpdateDevStatus() { }
+    
+    public static TRespUpdateDevStatus DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TRespUpdateDevStatus DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TRespUpdateDevStatus ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TRespUpdateDevStatus__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TRespUpdateDevStatus, TRespUpdateDevStatus.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.DeviceInfo.internal__static_BTSPLUS_TRespUpdateDevStatus__FieldAccessorTable; }
+    }
+    
+    public bool HasStatus {
+      get { return hasStatus; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint Status {
+      get { return status_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tRespUpdateDevStatusFieldNames;
+      if (hasStatus) {
+        output.WriteUInt32(1, field_names[0], Status);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasStatus) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Status);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static TRespUpdateDevStatus ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TRespUpdateDevStatus ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private TRespUpdateDevStatus MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TRespUpdateDevStatus prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<TRespUpdateDevStatus, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private TRespUpdateDevStatus result;
+      public Builder() {
+        result = TRespUpdateDevStatus.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TRespUpdateDevStatus cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TRespUpdateDevStatus PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TRespUpdateDevStatus original = result;
+          result = new TRespUpdateDevStatus();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TRespUpdateDevStatus MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TRespUpdateDevStatus.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TRespUpdateDevStatus.Descriptor; }
+      }
+      
+      public override TRespUpdateDevStatus DefaultInstanceForType {
+        get { return global::BTSPLUS.TRespUpdateDevStatus.DefaultInstance; }
+      }
+      
+      public override TRespUpdateDevStatus BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TRespUpdateDevStatus) {
+          return MergeFrom((TRespUpdateDevStatus) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TRespUpdateDevStatus other) {
+        if (other == global::BTSPLUS.TRespUpdateDevStatus.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasStatus) {
+          Status = other.Status;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tRespUpdateDevStatusFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tRespUpdateDevStatusFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasStatus = input.ReadUInt32(ref result.status_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasStatus {
+        get { return result.hasStatus; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint Status {
+        get { return result.Status; }
+        set { SetStatus(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetStatus(uint value) {
+        PrepareBuilder();
+        result.hasStatus = true;
+        result.status_ = value;
+        return this;
+      }
+      public Builder ClearStatus() {
+        PrepareBuilder();
+        result.hasStatus = false;
+        result.status_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code
