@@ -258,7 +258,7 @@ namespace Network
         void OnRespAlnormalDevStatus(List<byte> data)
         {
             PacketPlusResp p = new PacketPlusResp(0, null);
-            p.ParseProto += TRespAbnormalDevStatus.ParseFrom;
+            p.ParseProto += BTSPLUS.TRespAbnormalDevStatus.ParseFrom;
             if (p.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("温箱回应解包失败"));
