@@ -8,6 +8,23 @@ namespace Common
     public static class BTS
     {
         /// <summary>
+        /// What a party on a 9-series server connection is (1 byte in the connect packet).
+        /// </summary>
+        public enum eMIDDLETYPE : byte
+        {
+            Client = 1,
+        }
+
+        /// <summary>
+        /// Whether a channel in a 9-series device tree is a main or an aux channel (1 byte).
+        /// </summary>
+        public enum EnumChlType : byte
+        {
+            Chl = 0,
+            Aux = 1,
+        }
+
+        /// <summary>
         /// The folder of the program's settings files: Config beside the program, created when missing.
         /// </summary>
         public static string ConfigDir()

@@ -25,6 +25,11 @@ namespace Common
             AddBytes(data, Number(BitConverter.GetBytes(value)), bReverse);
         }
 
+        public static void EncodeValue(List<byte> data, ulong value, bool bReverse)
+        {
+            AddBytes(data, Number(BitConverter.GetBytes(value)), bReverse);
+        }
+
         public static void EncodeValue(List<byte> data, int value, bool bReverse)
         {
             AddBytes(data, Number(BitConverter.GetBytes(value)), bReverse);
@@ -82,6 +87,12 @@ namespace Common
         {
             value = BitConverter.ToUInt32(Number(GetBytes(data, nPos, 4, bReverse)), 0);
             return 4;
+        }
+
+        public static int DecodeValue(byte[] data, int nPos, ref ulong value, bool bReverse)
+        {
+            value = BitConverter.ToUInt64(Number(GetBytes(data, nPos, 8, bReverse)), 0);
+            return 8;
         }
 
         public static int DecodeValue(byte[] data, int nPos, ref int value, bool bReverse)
