@@ -24,6 +24,12 @@ namespace BTS9
 
         public List<PackHeadChl> ListChl { get; set; } = new List<PackHeadChl>();
 
+        /// <summary>
+        /// The version of the device the packet tells about, in the packets that carry one
+        /// (PacketSelectZwjResp); not part of the head.
+        /// </summary>
+        public ushort DevVer { get; set; }
+
         public abstract void Encode(List<byte> data);
 
         /// <summary>
@@ -39,6 +45,14 @@ namespace BTS9
         {
             ListChl = listChl.Select(chl => new PackHeadChl { UnitID = chl.UnitIDDisplay, ChlID = (ushort)chl.RealChlID }).ToList();
             return string.Join(",", listChl.Select(chl => chl.ToString()));
+        }
+
+        /// <summary>
+        /// The channels of the head as text for the log: unit-channel of each.
+        /// </summary>
+        public string ChlStr()
+        {
+            return string.Join(",", ListChl.Select(chl => string.Format("{0}-{1}", chl.UnitID, chl.ChlID)));
         }
 
         protected void EncodeHead(List<byte> data)
