@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using Common;
 
-namespace Common
+namespace BTS9.Business
 {
     /// <summary>
     /// A temperature chamber controller of a 9-series server, kept up to date from the controller
-    /// list (PackTempBoxCtrlInfo), with its chambers.
+    /// list (PackTempBoxCtrlInfo), with its chambers. The 9-series client's own model of the
+    /// chambers (BTS9.Business), beside the packets' Pack* parts.
     /// </summary>
     public class TempBoxController
     {
