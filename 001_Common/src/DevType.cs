@@ -10,6 +10,10 @@ namespace Common
         public enum type : byte
         {
             None = 0,
+            /// <summary>
+            /// No device: what commands to the server itself (login) are queued under.
+            /// </summary>
+            DevTypeBase = None,
             Bts4 = 1,
             Bts8 = 2,
             PELVITO = 3,
@@ -40,6 +44,11 @@ namespace Common
             BTSChlMap = 28,
             MixToStart = 29,
             CH_BTSCH_11 = 30,
+            /// <summary>
+            /// The first of the newer families that describe themselves with the 83 device
+            /// information reply; the client tests "FCT or later" with &gt;=.
+            /// </summary>
+            FCT = 31,
             BTS8600 = 40,
             BTS3000Plus = 41,
             SD20A = 42,
@@ -52,6 +61,18 @@ namespace Common
             unknow = 0xFE,
             UNKNOW = unknow,
             Undefine = 0xFF,
+        }
+
+        /// <summary>
+        /// How a device reaches its external device converter (the device information's
+        /// AdapterType byte): none, shared with the other devices on the same IP (one talks at a
+        /// time), or through a middle machine (AdapterZwjIp).
+        /// </summary>
+        public enum AdapterTypes : byte
+        {
+            None = 0,
+            Share = 1,
+            ZWJ = 3,
         }
 
         /// <summary>

@@ -27,5 +27,31 @@ namespace Common
         {
             return (ushort)(nDevUid % DevUidTypeFactor);
         }
+
+        /// <summary>
+        /// Two bytes as one word, btHigh in the high byte.
+        /// </summary>
+        public static ushort MakeUint16(byte btHigh, byte btLow)
+        {
+            return (ushort)((btHigh << 8) | btLow);
+        }
+
+        /// <summary>
+        /// Two words as one 32-bit value, sHigh in the high word: the key the temporary barcode and
+        /// channel lock files give a channel, MakeUint32(unit, channel).
+        /// </summary>
+        public static uint MakeUint32(ushort sHigh, ushort sLow)
+        {
+            return ((uint)sHigh << 16) | sLow;
+        }
+
+        /// <summary>
+        /// The key of a channel within its device: the unit in the top byte, the channel number in
+        /// the 24 bits below (unit 1 channel 5 is 0x01000005). Not the packing of MakeUint32.
+        /// </summary>
+        public static uint MakeUnitChl(uint nUnitID, uint nChlID)
+        {
+            return (nUnitID << 24) | (nChlID & 0xFFFFFF);
+        }
     }
 }

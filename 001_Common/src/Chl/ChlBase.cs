@@ -30,11 +30,34 @@ namespace Common
         }
 
         /// <summary>
+        /// Whether the board (下位机) the channel sits on answers; set from the device reports.
+        /// </summary>
+        public bool IsXwjOnline { get; set; }
+
+        /// <summary>
         /// "device-unit-channel", the form the readers of MySql name a channel in.
         /// </summary>
         public override string ToString()
         {
             return string.Format("{0}-{1}-{2}", DevID, UnitID, ChlID);
+        }
+
+        /// <summary>
+        /// The channel's name in log texts: "device-unit-channel", headed by the device type
+        /// ("BTS8600-1-0-5") when bWithDevType.
+        /// </summary>
+        public string ToString(bool bWithDevType)
+        {
+            return bWithDevType ? string.Format("{0}-{1}", DevType, ToString()) : ToString();
+        }
+
+        /// <summary>
+        /// "dev_uid-unit-channel" ("400001-0-5"): the key a channel has across devices of all
+        /// types, the form the export keys its per-channel tables by.
+        /// </summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevUid, UnitID, ChlID);
         }
     }
 }
