@@ -32,6 +32,18 @@ namespace Common
         }
 
         /// <summary>
+        /// The IPv4 address of its first four bytes, as "a.b.c.d"; empty for fewer bytes.
+        /// </summary>
+        public static string BytesToIp(List<byte> listData)
+        {
+            if (listData == null || listData.Count < 4)
+            {
+                return string.Empty;
+            }
+            return string.Format("{0}.{1}.{2}.{3}", listData[0], listData[1], listData[2], listData[3]);
+        }
+
+        /// <summary>
         /// The hex text of bytes, pairs apart by a space when bSpace (HexStrToBytes' inverse).
         /// </summary>
         public static string BytesToHexStr(List<byte> listData, bool bSpace, AdapterEnum.DataContentTypes contentType, AdapterEnum.InputTypes inputType)

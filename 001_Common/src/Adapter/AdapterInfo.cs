@@ -8,6 +8,12 @@ namespace Common
     /// </summary>
     public class AdapterInfo
     {
+        /// <summary>
+        /// The GUID of the configuration, as text; the channel maps name the configuration they
+        /// were made for by it.
+        /// </summary>
+        public string GUID { get; set; } = string.Empty;
+
         public List<AdapterPlcComm> ListPlcComm { get; set; } = new List<AdapterPlcComm>();
 
         /// <summary>

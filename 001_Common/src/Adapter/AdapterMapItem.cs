@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Common
 {
@@ -17,5 +19,27 @@ namespace Common
         public string GUID { get; set; } = string.Empty;
 
         public List<AdapterReadElement> ListSignalItem { get; set; } = new List<AdapterReadElement>();
+
+        /// <summary>
+        /// Whether the channel uses any signal.
+        /// </summary>
+        public bool HasValue()
+        {
+            return ListSignalItem.Count > 0;
+        }
+
+        /// <summary>
+        /// Whether the configuration allPlc no longer holds every signal the channel uses: it is
+        /// another configuration (GUID), or a used signal lies beyond its signals.
+        /// </summary>
+        public bool JudgeMapSigChange(AdapterInfo allPlc)
+        {
+            if (!string.Equals(GUID, allPlc.GUID, StringComparison.OrdinalIgnoreCase))
+            {
+                return true;
+            }
+            allPlc.GetElement();
+            return ListSignalItem.Any(p => p.GloIndex < 0 || p.GloIndex >= allPlc.ListReadElement.Count);
+        }
     }
 }

@@ -11,5 +11,17 @@ namespace Common
         public uint Nuid { get; set; }
 
         public uint UnitNuid { get; set; }
+
+        public bool IsOnline { get; set; }
+
+        public string ZwjName { get; set; } = string.Empty;
+
+        public string ZwjSn { get; set; } = string.Empty;
+
+        public string ZwjIP { get; set; } = string.Empty;
+
+        public string FirewareVer { get; set; } = string.Empty;
+
+        public string HardwareVer { get; set; } = string.Empty;
     }
 }

@@ -15,6 +15,22 @@ namespace Common
 
         public int ChlID { get; set; }
 
+        /// <summary>
+        /// The unit as the user sees it: the unit itself.
+        /// </summary>
+        public byte UnitIDDisplay
+        {
+            get { return UnitID; }
+        }
+
+        /// <summary>
+        /// "dev_uid-unit-channel", as ChlBase names a channel.
+        /// </summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevUid, UnitID, ChlID);
+        }
+
         public List<int> ListCanBusIndex { get; set; } = new List<int>();
 
         /// <summary>

@@ -13,6 +13,19 @@ namespace Common
 
         public int ChlID { get; set; }
 
+        /// <summary>
+        /// The unit and channel as the user sees them: the unit and channel themselves.
+        /// </summary>
+        public byte UnitIDDisplay
+        {
+            get { return UnitID; }
+        }
+
+        public int ChlIDDisplay
+        {
+            get { return ChlID; }
+        }
+
         public List<byte> ListCanBusIndex { get; set; } = new List<byte>();
 
         public List<byte> ListRs485BusIndex { get; set; } = new List<byte>();
