@@ -17,6 +17,8 @@ namespace Common
 
         public ushort Version { get; set; }
 
+        public BTSPLUS.TRespGetDeviceInfo DevInfoPlus { get; set; }
+
         /// <summary>
         /// The state the server reports: 1 online, 2 offline.
         /// </summary>

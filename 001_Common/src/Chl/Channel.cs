@@ -365,6 +365,12 @@ namespace Common
 
         public uint UnitNuid { get; set; }
 
+        public ChlRtParam ChlRtParam9 { get; set; }
+
+        public WorkStatus WorkStatus { get; set; }
+
+        public List<float> ListRtValue9 { get; set; } = new List<float>();
+
         public int AuxIndex { get; set; }
 
         public int AuxMapUnitID { get; set; }
