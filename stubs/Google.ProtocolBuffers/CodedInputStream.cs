@@ -14,6 +14,7 @@ namespace Google.ProtocolBuffers
         bool ReadTag(out uint fieldTag, out string fieldName);
         bool ReadUInt32(ref uint value);
         bool ReadUInt64(ref ulong value);
+        bool ReadInt64(ref long value);
         bool ReadInt32(ref int value);
         bool ReadBool(ref bool value);
         bool ReadFloat(ref float value);
@@ -28,6 +29,7 @@ namespace Google.ProtocolBuffers
         void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
         void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list);
         void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list);
+        void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list);
     }
 
     internal sealed class CodedInputAdapter : ICodedInputStream
@@ -45,6 +47,7 @@ namespace Google.ProtocolBuffers
 
         public bool ReadUInt32(ref uint value) { value = Gp.ReadUInt32(); return true; }
         public bool ReadUInt64(ref ulong value) { value = Gp.ReadUInt64(); return true; }
+        public bool ReadInt64(ref long value) { value = Gp.ReadInt64(); return true; }
         public bool ReadInt32(ref int value) { value = Gp.ReadInt32(); return true; }
         public bool ReadBool(ref bool value) { value = Gp.ReadBool(); return true; }
         public bool ReadFloat(ref float value) { value = Gp.ReadFloat(); return true; }
@@ -87,6 +90,8 @@ namespace Google.ProtocolBuffers
             values.AddEntriesFrom(Gp, GP.FieldCodec.ForBytes(fieldTag));
             foreach (GP.ByteString value in values) list.Add(new ByteString(value));
         }
+
+        public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list) { ReadArray(list, GP.FieldCodec.ForString(fieldTag)); }
 
         /// <summary>Reads the field whose tag was just read, packed or not, with any directly following repeats.</summary>
         private void ReadArray<T>(ICollection<T> list, GP.FieldCodec<T> codec)

@@ -12,6 +12,7 @@ namespace Google.ProtocolBuffers
     {
         void WriteUInt32(int fieldNumber, string fieldName, uint value);
         void WriteUInt64(int fieldNumber, string fieldName, ulong value);
+        void WriteInt64(int fieldNumber, string fieldName, long value);
         void WriteInt32(int fieldNumber, string fieldName, int value);
         void WriteBool(int fieldNumber, string fieldName, bool value);
         void WriteFloat(int fieldNumber, string fieldName, float value);
@@ -25,6 +26,7 @@ namespace Google.ProtocolBuffers
         void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
         void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list);
         void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list);
+        void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
     }
 
     /// <summary>Sizes as the generated code counts them: "Size(n, v)" includes the tag, "SizeNoTag" does not.</summary>
@@ -34,6 +36,7 @@ namespace Google.ProtocolBuffers
 
         public static int ComputeUInt32Size(int fieldNumber, uint value) { return Tag(fieldNumber) + ComputeUInt32SizeNoTag(value); }
         public static int ComputeUInt64Size(int fieldNumber, ulong value) { return Tag(fieldNumber) + GP.CodedOutputStream.ComputeUInt64Size(value); }
+        public static int ComputeInt64Size(int fieldNumber, long value) { return Tag(fieldNumber) + GP.CodedOutputStream.ComputeInt64Size(value); }
         public static int ComputeInt32Size(int fieldNumber, int value) { return Tag(fieldNumber) + ComputeInt32SizeNoTag(value); }
         public static int ComputeBoolSize(int fieldNumber, bool value) { return Tag(fieldNumber) + GP.CodedOutputStream.ComputeBoolSize(value); }
         public static int ComputeFloatSize(int fieldNumber, float value) { return Tag(fieldNumber) + GP.CodedOutputStream.ComputeFloatSize(value); }
@@ -51,6 +54,7 @@ namespace Google.ProtocolBuffers
         public static int ComputeUInt32SizeNoTag(uint value) { return GP.CodedOutputStream.ComputeUInt32Size(value); }
         public static int ComputeInt32SizeNoTag(int value) { return GP.CodedOutputStream.ComputeInt32Size(value); }
         public static int ComputeBytesSizeNoTag(ByteString value) { return GP.CodedOutputStream.ComputeBytesSize(value.Gp); }
+        public static int ComputeStringSizeNoTag(string value) { return GP.CodedOutputStream.ComputeStringSize(value); }
     }
 
     internal sealed class CodedOutputAdapter : ICodedOutputStream
@@ -61,6 +65,7 @@ namespace Google.ProtocolBuffers
 
         public void WriteUInt32(int fieldNumber, string fieldName, uint value) { Gp.WriteTag(fieldNumber, WireType.Varint); Gp.WriteUInt32(value); }
         public void WriteUInt64(int fieldNumber, string fieldName, ulong value) { Gp.WriteTag(fieldNumber, WireType.Varint); Gp.WriteUInt64(value); }
+        public void WriteInt64(int fieldNumber, string fieldName, long value) { Gp.WriteTag(fieldNumber, WireType.Varint); Gp.WriteInt64(value); }
         public void WriteInt32(int fieldNumber, string fieldName, int value) { Gp.WriteTag(fieldNumber, WireType.Varint); Gp.WriteInt32(value); }
         public void WriteBool(int fieldNumber, string fieldName, bool value) { Gp.WriteTag(fieldNumber, WireType.Varint); Gp.WriteBool(value); }
         public void WriteFloat(int fieldNumber, string fieldName, float value) { Gp.WriteTag(fieldNumber, WireType.Fixed32); Gp.WriteFloat(value); }
@@ -99,6 +104,11 @@ namespace Google.ProtocolBuffers
         public void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list)
         {
             foreach (ByteString value in list) WriteBytes(fieldNumber, fieldName, value);
+        }
+
+        public void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list)
+        {
+            foreach (string value in list) WriteString(fieldNumber, fieldName, value);
         }
     }
 }

@@ -8,7 +8,16 @@ namespace Google.ProtocolBuffers.Descriptors
 {
     public sealed class MessageDescriptor
     {
-        internal MessageDescriptor() { }
+        private readonly List<MessageDescriptor> nestedTypes = new List<MessageDescriptor>();
+
+        internal MessageDescriptor(GPR.DescriptorProto proto)
+        {
+            foreach (GPR.DescriptorProto nested in proto.NestedType)
+                nestedTypes.Add(new MessageDescriptor(nested));
+        }
+
+        /// <summary>The messages declared inside this one, in the order of the .proto file.</summary>
+        public IList<MessageDescriptor> NestedTypes { get { return nestedTypes.AsReadOnly(); } }
     }
 
     public sealed class FileDescriptor
@@ -29,7 +38,7 @@ namespace Google.ProtocolBuffers.Descriptors
                     + " files; the descriptors of all of them must be given.", "dependencies");
             FileDescriptor file = new FileDescriptor();
             foreach (GPR.DescriptorProto message in proto.MessageType)
-                file.messageTypes.Add(new MessageDescriptor());
+                file.messageTypes.Add(new MessageDescriptor(message));
             descriptorAssigner(file);
         }
     }

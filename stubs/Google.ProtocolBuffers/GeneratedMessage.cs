@@ -11,6 +11,8 @@ namespace Google.ProtocolBuffers
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
         IBuilder CreateBuilderForType();
+        /// <summary>003 makes a builder from a BTSCS.PacketProto's message and casts it to the message's Builder.</summary>
+        IBuilder ToBuilder();
         /// <summary>004's BTSCS.PacketProto carries the message's bytes.</summary>
         byte[] ToByteArray();
     }
@@ -31,6 +33,7 @@ namespace Google.ProtocolBuffers
         public abstract TBuilder CreateBuilderForType();
 
         IBuilder IMessage.CreateBuilderForType() { return CreateBuilderForType(); }
+        IBuilder IMessage.ToBuilder() { return ToBuilder(); }
 
         public UnknownFieldSet UnknownFields
         {

@@ -1,0 +1,382 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocCali : pb::GeneratedMessage<ProtocCali, ProtocCali.Builder> {
+    private static readonly ProtocCali defaultInstance = new ProtocCali().MakeReadOnly();
+    private static readonly string[] _protocCaliFieldNames = new string[] { "CaliValue", "DevID", "DevType" };
+    private static readonly uint[] _protocCaliFieldTags = new uint[] { 26, 16, 8 };
+    
+    static ProtocCali() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int DevTypeFieldNumber = 1;
+    private bool hasDevType;
+    private int devType_;
+    public const int DevIDFieldNumber = 2;
+    private bool hasDevID;
+    private int devID_;
+    public const int CaliValueFieldNumber = 3;
+    private bool hasCaliValue;
+    private pb::ByteString caliValue_ = pb::ByteString.Empty;
+    private int memoizedSerializedSize = -1;
+
+    private ProtocCali() { }
+    
+    public static ProtocCali DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocCali DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocCali ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocCali__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocCali, ProtocCali.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocCali__FieldAccessorTable; }
+    }
+    
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+    public int DevType {
+      get { return devType_; }
+    }
+    
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+    public int DevID {
+      get { return devID_; }
+    }
+    
+    public bool HasCaliValue {
+      get { return hasCaliValue; }
+    }
+    public pb::ByteString CaliValue {
+      get { return caliValue_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocCaliFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[2], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[1], DevID);
+      }
+      if (hasCaliValue) {
+        output.WriteBytes(3, field_names[0], CaliValue);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      if (hasCaliValue) {
+        size += pb::CodedOutputStream.ComputeBytesSize(3, CaliValue);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocCali ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocCali ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocCali ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocCali ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocCali MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocCali prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocCali, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocCali result;
+      public Builder() {
+        result = ProtocCali.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocCali cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocCali PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocCali original = result;
+          result = new ProtocCali();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocCali MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocCali.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocCali.Descriptor; }
+      }
+      
+      public override ProtocCali DefaultInstanceForType {
+        get { return global::BTSCS.ProtocCali.DefaultInstance; }
+      }
+      
+      public override ProtocCali BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocCali) {
+          return MergeFrom((ProtocCali) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocCali other) {
+        if (other == global::BTSCS.ProtocCali.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.HasCaliValue) {
+          CaliValue = other.CaliValue;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocCaliFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocCaliFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 26: {
+              result.hasCaliValue = input.ReadBytes(ref result.caliValue_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+      
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+      
+      public bool HasCaliValue {
+        get { return result.hasCaliValue; }
+      }
+      public pb::ByteString CaliValue {
+        get { return result.CaliValue; }
+        set { SetCaliValue(value); }
+      }
+      public Builder SetCaliValue(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCaliValue = true;
+        result.caliValue_ = value;
+        return this;
+      }
+      public Builder ClearCaliValue() {
+        PrepareBuilder();
+        result.hasCaliValue = false;
+        result.caliValue_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

@@ -1,0 +1,338 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocGetTempMap : pb::GeneratedMessage<ProtocGetTempMap, ProtocGetTempMap.Builder> {
+    private static readonly ProtocGetTempMap defaultInstance = new ProtocGetTempMap().MakeReadOnly();
+    private static readonly string[] _protocGetTempMapFieldNames = new string[] { "DevID", "DevType" };
+    private static readonly uint[] _protocGetTempMapFieldTags = new uint[] { 16, 8 };
+    
+    static ProtocGetTempMap() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int DevTypeFieldNumber = 1;
+    private bool hasDevType;
+    private int devType_;
+    public const int DevIDFieldNumber = 2;
+    private bool hasDevID;
+    private int devID_;
+    private int memoizedSerializedSize = -1;
+
+    private ProtocGetTempMap() { }
+    
+    public static ProtocGetTempMap DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocGetTempMap DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocGetTempMap ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocGetTempMap__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocGetTempMap, ProtocGetTempMap.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocGetTempMap__FieldAccessorTable; }
+    }
+    
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+    public int DevType {
+      get { return devType_; }
+    }
+    
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+    public int DevID {
+      get { return devID_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocGetTempMapFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[1], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[0], DevID);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocGetTempMap ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocGetTempMap ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocGetTempMap MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocGetTempMap prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocGetTempMap, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocGetTempMap result;
+      public Builder() {
+        result = ProtocGetTempMap.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocGetTempMap cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocGetTempMap PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocGetTempMap original = result;
+          result = new ProtocGetTempMap();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocGetTempMap MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocGetTempMap.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocGetTempMap.Descriptor; }
+      }
+      
+      public override ProtocGetTempMap DefaultInstanceForType {
+        get { return global::BTSCS.ProtocGetTempMap.DefaultInstance; }
+      }
+      
+      public override ProtocGetTempMap BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocGetTempMap) {
+          return MergeFrom((ProtocGetTempMap) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocGetTempMap other) {
+        if (other == global::BTSCS.ProtocGetTempMap.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocGetTempMapFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocGetTempMapFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+      
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

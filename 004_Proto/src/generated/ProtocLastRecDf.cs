@@ -1,0 +1,408 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocLastRecDf : pb::GeneratedMessage<ProtocLastRecDf, ProtocLastRecDf.Builder> {
+    private static readonly ProtocLastRecDf defaultInstance = new ProtocLastRecDf().MakeReadOnly();
+    private static readonly string[] _protocLastRecDfFieldNames = new string[] { "DevID", "DevType", "Devs" };
+    private static readonly uint[] _protocLastRecDfFieldTags = new uint[] { 16, 8, 26 };
+    
+    static ProtocLastRecDf() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int DevTypeFieldNumber = 1;
+    private bool hasDevType;
+    private int devType_;
+    public const int DevIDFieldNumber = 2;
+    private bool hasDevID;
+    private int devID_;
+    public const int DevsFieldNumber = 3;
+    private pbc::PopsicleList<global::BTSCS.TZwjLastDfTime> devs_ = new pbc::PopsicleList<global::BTSCS.TZwjLastDfTime>();
+    private int memoizedSerializedSize = -1;
+
+    private ProtocLastRecDf() { }
+    
+    public static ProtocLastRecDf DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocLastRecDf DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocLastRecDf ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocLastRecDf__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocLastRecDf, ProtocLastRecDf.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocLastRecDf__FieldAccessorTable; }
+    }
+    
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+    public int DevType {
+      get { return devType_; }
+    }
+    
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+    public int DevID {
+      get { return devID_; }
+    }
+    
+    public scg::IList<global::BTSCS.TZwjLastDfTime> DevsList {
+      get { return devs_; }
+    }
+    public int DevsCount {
+      get { return devs_.Count; }
+    }
+    public global::BTSCS.TZwjLastDfTime GetDevs(int index) {
+      return devs_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocLastRecDfFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[1], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[0], DevID);
+      }
+      if (devs_.Count > 0) {
+        output.WriteMessageArray<global::BTSCS.TZwjLastDfTime>(3, field_names[2], devs_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      foreach (global::BTSCS.TZwjLastDfTime element in DevsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(3, element);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocLastRecDf ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocLastRecDf ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocLastRecDf MakeReadOnly() {
+      devs_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocLastRecDf prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocLastRecDf, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocLastRecDf result;
+      public Builder() {
+        result = ProtocLastRecDf.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocLastRecDf cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocLastRecDf PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocLastRecDf original = result;
+          result = new ProtocLastRecDf();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocLastRecDf MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocLastRecDf.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocLastRecDf.Descriptor; }
+      }
+      
+      public override ProtocLastRecDf DefaultInstanceForType {
+        get { return global::BTSCS.ProtocLastRecDf.DefaultInstance; }
+      }
+      
+      public override ProtocLastRecDf BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocLastRecDf) {
+          return MergeFrom((ProtocLastRecDf) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocLastRecDf other) {
+        if (other == global::BTSCS.ProtocLastRecDf.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.devs_.Count != 0) {
+          result.devs_.Add(other.devs_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocLastRecDfFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocLastRecDfFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 26: {
+              input.ReadMessageArray(tag, field_name, result.devs_, global::BTSCS.TZwjLastDfTime.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+      
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSCS.TZwjLastDfTime> DevsList {
+        get { return PrepareBuilder().devs_; }
+      }
+      public int DevsCount {
+        get { return result.DevsCount; }
+      }
+      public global::BTSCS.TZwjLastDfTime GetDevs(int index) {
+        return result.GetDevs(index);
+      }
+      public Builder SetDevs(int index, global::BTSCS.TZwjLastDfTime value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.devs_[index] = value;
+        return this;
+      }
+      public Builder SetDevs(int index, global::BTSCS.TZwjLastDfTime.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.devs_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddDevs(global::BTSCS.TZwjLastDfTime value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.devs_.Add(value);
+        return this;
+      }
+      public Builder AddDevs(global::BTSCS.TZwjLastDfTime.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.devs_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeDevs(scg::IEnumerable<global::BTSCS.TZwjLastDfTime> values) {
+        PrepareBuilder();
+        result.devs_.Add(values);
+        return this;
+      }
+      public Builder ClearDevs() {
+        PrepareBuilder();
+        result.devs_.Clear();
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

@@ -1,0 +1,252 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocLighten81Resp : pb::GeneratedMessage<ProtocLighten81Resp, ProtocLighten81Resp.Builder> {
+    private static readonly ProtocLighten81Resp defaultInstance = new ProtocLighten81Resp().MakeReadOnly();
+    private static readonly string[] _protocLighten81RespFieldNames = new string[] {  };
+    private static readonly uint[] _protocLighten81RespFieldTags = new uint[] {  };
+    
+    static ProtocLighten81Resp() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    private int memoizedSerializedSize = -1;
+
+    private ProtocLighten81Resp() { }
+    
+    public static ProtocLighten81Resp DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocLighten81Resp DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocLighten81Resp ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocLighten81Resp__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocLighten81Resp, ProtocLighten81Resp.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocLighten81Resp__FieldAccessorTable; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocLighten81RespFieldNames;
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocLighten81Resp ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocLighten81Resp ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocLighten81Resp MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocLighten81Resp prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocLighten81Resp, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocLighten81Resp result;
+      public Builder() {
+        result = ProtocLighten81Resp.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocLighten81Resp cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocLighten81Resp PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocLighten81Resp original = result;
+          result = new ProtocLighten81Resp();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocLighten81Resp MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocLighten81Resp.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocLighten81Resp.Descriptor; }
+      }
+      
+      public override ProtocLighten81Resp DefaultInstanceForType {
+        get { return global::BTSCS.ProtocLighten81Resp.DefaultInstance; }
+      }
+      
+      public override ProtocLighten81Resp BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocLighten81Resp) {
+          return MergeFrom((ProtocLighten81Resp) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocLighten81Resp other) {
+        if (other == global::BTSCS.ProtocLighten81Resp.DefaultInstance) return this;
+        PrepareBuilder();
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocLighten81RespFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocLighten81RespFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

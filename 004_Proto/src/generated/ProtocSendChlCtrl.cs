@@ -1,0 +1,467 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocSendChlCtrl : pb::GeneratedMessage<ProtocSendChlCtrl, ProtocSendChlCtrl.Builder> {
+    private static readonly ProtocSendChlCtrl defaultInstance = new ProtocSendChlCtrl().MakeReadOnly();
+    private static readonly string[] _protocSendChlCtrlFieldNames = new string[] { "ChlID", "CtrlType", "DevID", "DevType", "UnitID" };
+    private static readonly uint[] _protocSendChlCtrlFieldTags = new uint[] { 32, 40, 16, 8, 24 };
+    
+    static ProtocSendChlCtrl() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int DevTypeFieldNumber = 1;
+    private bool hasDevType;
+    private int devType_;
+    public const int DevIDFieldNumber = 2;
+    private bool hasDevID;
+    private int devID_;
+    public const int UnitIDFieldNumber = 3;
+    private bool hasUnitID;
+    private int unitID_;
+    public const int ChlIDFieldNumber = 4;
+    private bool hasChlID;
+    private int chlID_;
+    public const int CtrlTypeFieldNumber = 5;
+    private bool hasCtrlType;
+    private int ctrlType_;
+    private int memoizedSerializedSize = -1;
+
+    private ProtocSendChlCtrl() { }
+    
+    public static ProtocSendChlCtrl DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocSendChlCtrl DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocSendChlCtrl ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocSendChlCtrl__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocSendChlCtrl, ProtocSendChlCtrl.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocSendChlCtrl__FieldAccessorTable; }
+    }
+    
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+    public int DevType {
+      get { return devType_; }
+    }
+    
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+    public int DevID {
+      get { return devID_; }
+    }
+    
+    public bool HasUnitID {
+      get { return hasUnitID; }
+    }
+    public int UnitID {
+      get { return unitID_; }
+    }
+    
+    public bool HasChlID {
+      get { return hasChlID; }
+    }
+    public int ChlID {
+      get { return chlID_; }
+    }
+    
+    public bool HasCtrlType {
+      get { return hasCtrlType; }
+    }
+    public int CtrlType {
+      get { return ctrlType_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocSendChlCtrlFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[3], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[2], DevID);
+      }
+      if (hasUnitID) {
+        output.WriteInt32(3, field_names[4], UnitID);
+      }
+      if (hasChlID) {
+        output.WriteInt32(4, field_names[0], ChlID);
+      }
+      if (hasCtrlType) {
+        output.WriteInt32(5, field_names[1], CtrlType);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      if (hasUnitID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(3, UnitID);
+      }
+      if (hasChlID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(4, ChlID);
+      }
+      if (hasCtrlType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(5, CtrlType);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocSendChlCtrl ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocSendChlCtrl ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocSendChlCtrl MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocSendChlCtrl prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocSendChlCtrl, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocSendChlCtrl result;
+      public Builder() {
+        result = ProtocSendChlCtrl.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocSendChlCtrl cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocSendChlCtrl PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocSendChlCtrl original = result;
+          result = new ProtocSendChlCtrl();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocSendChlCtrl MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocSendChlCtrl.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocSendChlCtrl.Descriptor; }
+      }
+      
+      public override ProtocSendChlCtrl DefaultInstanceForType {
+        get { return global::BTSCS.ProtocSendChlCtrl.DefaultInstance; }
+      }
+      
+      public override ProtocSendChlCtrl BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocSendChlCtrl) {
+          return MergeFrom((ProtocSendChlCtrl) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocSendChlCtrl other) {
+        if (other == global::BTSCS.ProtocSendChlCtrl.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.HasUnitID) {
+          UnitID = other.UnitID;
+        }
+        if (other.HasChlID) {
+          ChlID = other.ChlID;
+        }
+        if (other.HasCtrlType) {
+          CtrlType = other.CtrlType;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocSendChlCtrlFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocSendChlCtrlFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 24: {
+              result.hasUnitID = input.ReadInt32(ref result.unitID_);
+              break;
+            }
+            case 32: {
+              result.hasChlID = input.ReadInt32(ref result.chlID_);
+              break;
+            }
+            case 40: {
+              result.hasCtrlType = input.ReadInt32(ref result.ctrlType_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+      
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+      
+      public bool HasUnitID {
+        get { return result.hasUnitID; }
+      }
+      public int UnitID {
+        get { return result.UnitID; }
+        set { SetUnitID(value); }
+      }
+      public Builder SetUnitID(int value) {
+        PrepareBuilder();
+        result.hasUnitID = true;
+        result.unitID_ = value;
+        return this;
+      }
+      public Builder ClearUnitID() {
+        PrepareBuilder();
+        result.hasUnitID = false;
+        result.unitID_ = 0;
+        return this;
+      }
+      
+      public bool HasChlID {
+        get { return result.hasChlID; }
+      }
+      public int ChlID {
+        get { return result.ChlID; }
+        set { SetChlID(value); }
+      }
+      public Builder SetChlID(int value) {
+        PrepareBuilder();
+        result.hasChlID = true;
+        result.chlID_ = value;
+        return this;
+      }
+      public Builder ClearChlID() {
+        PrepareBuilder();
+        result.hasChlID = false;
+        result.chlID_ = 0;
+        return this;
+      }
+      
+      public bool HasCtrlType {
+        get { return result.hasCtrlType; }
+      }
+      public int CtrlType {
+        get { return result.CtrlType; }
+        set { SetCtrlType(value); }
+      }
+      public Builder SetCtrlType(int value) {
+        PrepareBuilder();
+        result.hasCtrlType = true;
+        result.ctrlType_ = value;
+        return this;
+      }
+      public Builder ClearCtrlType() {
+        PrepareBuilder();
+        result.hasCtrlType = false;
+        result.ctrlType_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

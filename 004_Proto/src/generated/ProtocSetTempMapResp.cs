@@ -1,0 +1,338 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocSetTempMapResp : pb::GeneratedMessage<ProtocSetTempMapResp, ProtocSetTempMapResp.Builder> {
+    private static readonly ProtocSetTempMapResp defaultInstance = new ProtocSetTempMapResp().MakeReadOnly();
+    private static readonly string[] _protocSetTempMapRespFieldNames = new string[] { "OtherDevType", "Type" };
+    private static readonly uint[] _protocSetTempMapRespFieldTags = new uint[] { 16, 8 };
+    
+    static ProtocSetTempMapResp() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int TypeFieldNumber = 1;
+    private bool hasType;
+    private int type_;
+    public const int OtherDevTypeFieldNumber = 2;
+    private bool hasOtherDevType;
+    private int otherDevType_;
+    private int memoizedSerializedSize = -1;
+
+    private ProtocSetTempMapResp() { }
+    
+    public static ProtocSetTempMapResp DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocSetTempMapResp DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocSetTempMapResp ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocSetTempMapResp__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocSetTempMapResp, ProtocSetTempMapResp.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocSetTempMapResp__FieldAccessorTable; }
+    }
+    
+    public bool HasType {
+      get { return hasType; }
+    }
+    public int Type {
+      get { return type_; }
+    }
+    
+    public bool HasOtherDevType {
+      get { return hasOtherDevType; }
+    }
+    public int OtherDevType {
+      get { return otherDevType_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocSetTempMapRespFieldNames;
+      if (hasType) {
+        output.WriteInt32(1, field_names[1], Type);
+      }
+      if (hasOtherDevType) {
+        output.WriteInt32(2, field_names[0], OtherDevType);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Type);
+      }
+      if (hasOtherDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, OtherDevType);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocSetTempMapResp ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocSetTempMapResp ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocSetTempMapResp MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocSetTempMapResp prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocSetTempMapResp, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocSetTempMapResp result;
+      public Builder() {
+        result = ProtocSetTempMapResp.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocSetTempMapResp cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocSetTempMapResp PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocSetTempMapResp original = result;
+          result = new ProtocSetTempMapResp();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocSetTempMapResp MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocSetTempMapResp.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocSetTempMapResp.Descriptor; }
+      }
+      
+      public override ProtocSetTempMapResp DefaultInstanceForType {
+        get { return global::BTSCS.ProtocSetTempMapResp.DefaultInstance; }
+      }
+      
+      public override ProtocSetTempMapResp BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocSetTempMapResp) {
+          return MergeFrom((ProtocSetTempMapResp) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocSetTempMapResp other) {
+        if (other == global::BTSCS.ProtocSetTempMapResp.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
+        if (other.HasOtherDevType) {
+          OtherDevType = other.OtherDevType;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocSetTempMapRespFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocSetTempMapRespFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasType = input.ReadInt32(ref result.type_);
+              break;
+            }
+            case 16: {
+              result.hasOtherDevType = input.ReadInt32(ref result.otherDevType_);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasType {
+        get { return result.hasType; }
+      }
+      public int Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+      public Builder SetType(int value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
+        return this;
+      }
+      
+      public bool HasOtherDevType {
+        get { return result.hasOtherDevType; }
+      }
+      public int OtherDevType {
+        get { return result.OtherDevType; }
+        set { SetOtherDevType(value); }
+      }
+      public Builder SetOtherDevType(int value) {
+        PrepareBuilder();
+        result.hasOtherDevType = true;
+        result.otherDevType_ = value;
+        return this;
+      }
+      public Builder ClearOtherDevType() {
+        PrepareBuilder();
+        result.hasOtherDevType = false;
+        result.otherDevType_ = 0;
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code

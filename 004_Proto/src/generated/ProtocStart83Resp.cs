@@ -1,0 +1,366 @@
+// Generated from Btscs.proto. DO NOT EDIT!
+#pragma warning disable 1591, 0612, 3021
+
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class ProtocStart83Resp : pb::GeneratedMessage<ProtocStart83Resp, ProtocStart83Resp.Builder> {
+    private static readonly ProtocStart83Resp defaultInstance = new ProtocStart83Resp().MakeReadOnly();
+    private static readonly string[] _protocStart83RespFieldNames = new string[] { "Guid", "StartChlInfo" };
+    private static readonly uint[] _protocStart83RespFieldTags = new uint[] { 10, 18 };
+    
+    static ProtocStart83Resp() {
+      object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
+    }
+    
+    public const int GuidFieldNumber = 1;
+    private bool hasGuid;
+    private pb::ByteString guid_ = pb::ByteString.Empty;
+    public const int StartChlInfoFieldNumber = 2;
+    private pbc::PopsicleList<global::BTSCS.StartChlInfo> startChlInfo_ = new pbc::PopsicleList<global::BTSCS.StartChlInfo>();
+    private int memoizedSerializedSize = -1;
+
+    private ProtocStart83Resp() { }
+    
+    public static ProtocStart83Resp DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override ProtocStart83Resp DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override ProtocStart83Resp ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocStart83Resp__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocStart83Resp, ProtocStart83Resp.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Btscs.internal__static_BTSCS_ProtocStart83Resp__FieldAccessorTable; }
+    }
+    
+    public bool HasGuid {
+      get { return hasGuid; }
+    }
+    public pb::ByteString Guid {
+      get { return guid_; }
+    }
+    
+    public scg::IList<global::BTSCS.StartChlInfo> StartChlInfoList {
+      get { return startChlInfo_; }
+    }
+    public int StartChlInfoCount {
+      get { return startChlInfo_.Count; }
+    }
+    public global::BTSCS.StartChlInfo GetStartChlInfo(int index) {
+      return startChlInfo_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocStart83RespFieldNames;
+      if (hasGuid) {
+        output.WriteBytes(1, field_names[0], Guid);
+      }
+      if (startChlInfo_.Count > 0) {
+        output.WriteMessageArray<global::BTSCS.StartChlInfo>(2, field_names[1], startChlInfo_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasGuid) {
+        size += pb::CodedOutputStream.ComputeBytesSize(1, Guid);
+      }
+      foreach (global::BTSCS.StartChlInfo element in StartChlInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public static ProtocStart83Resp ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseDelimitedFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeDelimitedFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static ProtocStart83Resp ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    
+    private ProtocStart83Resp MakeReadOnly() {
+      startChlInfo_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(ProtocStart83Resp prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilder<ProtocStart83Resp, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      private bool resultIsReadOnly;
+      private ProtocStart83Resp result;
+      public Builder() {
+        result = ProtocStart83Resp.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(ProtocStart83Resp cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private ProtocStart83Resp PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocStart83Resp original = result;
+          result = new ProtocStart83Resp();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override ProtocStart83Resp MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = ProtocStart83Resp.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocStart83Resp.Descriptor; }
+      }
+      
+      public override ProtocStart83Resp DefaultInstanceForType {
+        get { return global::BTSCS.ProtocStart83Resp.DefaultInstance; }
+      }
+      
+      public override ProtocStart83Resp BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocStart83Resp) {
+          return MergeFrom((ProtocStart83Resp) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(ProtocStart83Resp other) {
+        if (other == global::BTSCS.ProtocStart83Resp.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasGuid) {
+          Guid = other.Guid;
+        }
+        if (other.startChlInfo_.Count != 0) {
+          result.startChlInfo_.Add(other.startChlInfo_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocStart83RespFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocStart83RespFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              result.hasGuid = input.ReadBytes(ref result.guid_);
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.startChlInfo_, global::BTSCS.StartChlInfo.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      
+      public bool HasGuid {
+        get { return result.hasGuid; }
+      }
+      public pb::ByteString Guid {
+        get { return result.Guid; }
+        set { SetGuid(value); }
+      }
+      public Builder SetGuid(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGuid = true;
+        result.guid_ = value;
+        return this;
+      }
+      public Builder ClearGuid() {
+        PrepareBuilder();
+        result.hasGuid = false;
+        result.guid_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSCS.StartChlInfo> StartChlInfoList {
+        get { return PrepareBuilder().startChlInfo_; }
+      }
+      public int StartChlInfoCount {
+        get { return result.StartChlInfoCount; }
+      }
+      public global::BTSCS.StartChlInfo GetStartChlInfo(int index) {
+        return result.GetStartChlInfo(index);
+      }
+      public Builder SetStartChlInfo(int index, global::BTSCS.StartChlInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.startChlInfo_[index] = value;
+        return this;
+      }
+      public Builder SetStartChlInfo(int index, global::BTSCS.StartChlInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.startChlInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddStartChlInfo(global::BTSCS.StartChlInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.startChlInfo_.Add(value);
+        return this;
+      }
+      public Builder AddStartChlInfo(global::BTSCS.StartChlInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.startChlInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeStartChlInfo(scg::IEnumerable<global::BTSCS.StartChlInfo> values) {
+        PrepareBuilder();
+        result.startChlInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearStartChlInfo() {
+        PrepareBuilder();
+        result.startChlInfo_.Clear();
+        return this;
+      }
+      
+    }
+  }
+  
+}
+
+#endregion Designer generated code
