@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using BTSCS.PacketGBCAN86;
-using BTSCS.PacketSendStep80;
+using static BTSCS.PacketSendStep80;
 using Common;
 using NetEvent;
 using NetEvent.Event;

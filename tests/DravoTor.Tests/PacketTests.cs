@@ -74,7 +74,7 @@ namespace DravoTor.Tests
             // A Plus device's 16-bit id: low byte as the device id, high byte in the unit's place.
             Assert.Equal(new byte[] { plus, 0x05, 0x03 }, cmd.Skip(1 + PacketDefine.LEN_COPYRIGHT).Take(3));
 
-            PacketGetZwjSnResp reply = new PacketGetZwjSnResp { DevType = plus, DevID = 0x0305, SN = new byte[] { 0x41, 0x42 } };
+            UPGRADE_ZWJ.PacketGetZwjSnResp reply = new UPGRADE_ZWJ.PacketGetZwjSnResp { DevType = plus, DevID = 0x0305, SN = new byte[] { 0x41, 0x42 } };
             reply.Result = PacketDefine.RESULT_FAILED;
             List<byte> resp = Encode(reply);
 
@@ -82,7 +82,7 @@ namespace DravoTor.Tests
             Assert.Equal(PacketDefine.RESULT_FAILED, resp[PacketDefine.LOC_CMD + 1]);
             Assert.Equal(PacketDefine.LEN_RESP_HEAD + 32 + PacketDefine.LEN_TAIL, resp.Count);
 
-            PacketGetZwjSnResp got = new PacketGetZwjSnResp();
+            UPGRADE_ZWJ.PacketGetZwjSnResp got = new UPGRADE_ZWJ.PacketGetZwjSnResp();
             Assert.Equal(resp.Count, got.Decode(resp.ToArray()));
             Assert.Equal((ushort)0x0305, got.DevID);
             Assert.Equal(PacketDefine.RESULT_FAILED, got.Result);

@@ -10,6 +10,14 @@ namespace BTSCS
     /// </summary>
     public class PacketProto : Packet
     {
+        /// <summary>
+        /// The commands of proto requests named after the events their answers raise.
+        /// </summary>
+        public enum Type : ushort
+        {
+            NET_EVENT_XWJ_VER_EX = CMD_ID_BTSCS.GET_XWJVER_REQUESTEX,
+        }
+
         private readonly IMessage _defaultInstance;
 
         public IMessage Proto { get; set; }

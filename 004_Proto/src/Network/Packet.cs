@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using Common;
 
-namespace Network
+namespace UPGRADE_ZWJ
 {
     /// <summary>
-    /// How the packets of namespace Network (the ZWJ upgrade protocol) write and read their values:
-    /// EncodeDecodeBase's rules. Internal, so that in 003's files the name Packet stays BTSCS.Packet
-    /// (or BTS9.Packet) as they import it.
+    /// How the packets of the ZWJ upgrade protocol write and read their values: EncodeDecodeBase's
+    /// rules. In namespace UPGRADE_ZWJ (not Network, where 003's Client lives), so that in 003's files
+    /// the name Packet stays BTSCS.Packet (or BTS9.Packet) as they import it.
     /// </summary>
     internal static class Packet
     {
