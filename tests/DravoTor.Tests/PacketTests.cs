@@ -30,6 +30,44 @@ namespace DravoTor.Tests
         }
 
         [Fact]
+        public void RtDataPackets_EachVersionHasItsRecordLayout_AndDecodesWhatItEncodes()
+        {
+            // One record each: 1-byte ids in 70/76, 2-byte ids from the Ex kinds on; one capacity
+            // in 70, charge/discharge capacity and energy from 76 on; test id, sequence id and total
+            // time from 79 on; the data-file sequence id in 80.
+            Assert.Equal(36, RtRecordLength(new PacketRtData70 { ListRtData = { new PacketRtData70.RtData() } }));
+            Assert.Equal(38, RtRecordLength(new PacketRtData70Ex { ListRtData = { new PacketRtData70Ex.RtData() } }));
+            Assert.Equal(48, RtRecordLength(new PacketRtData76 { ListRtData = { new PacketRtData76.RtData() } }));
+            Assert.Equal(50, RtRecordLength(new PacketRtData76Ex { ListRtData = { new PacketRtData76Ex.RtData() } }));
+            Assert.Equal(62, RtRecordLength(new PacketRtData79 { ListRtData = { new PacketRtData79.RtData() } }));
+            Assert.Equal(66, RtRecordLength(new PacketRtData80 { ListRtData = { new PacketRtData80.RtData() } }));
+
+            PacketRtData80 sent = new PacketRtData80 { DevType = 0x13, DevID = 4, UnitID = 2 };
+            sent.ListRtData.Add(new PacketRtData80.RtData
+            {
+                ChlID = 300, AuxChlID = 0, DataFlag = 1, Cycle = 7, StepID = 3, StepType = 2, WorkType = 1,
+                TestTime = 3600, Volt = 3.65f, Curr = -1.5f, IR = 12, Temp = -25, CCap = 1.25f, DCap = 0.5f,
+                CEng = 4000, DEng = 2000, CurrStepRange = 2, PrtCode = 0x10, TestID = 99, SeqID = 123456,
+                TotalTime = 7200, DfCurrSeqID = 123450,
+            });
+            List<byte> data = Encode(sent);
+            Assert.Equal((ushort)CMD_ID_BTSCS.RT_DATA80_RESPONSE, data[PacketDefine.LOC_CMD_EX] | (data[PacketDefine.LOC_CMD_EX + 1] << 8));
+
+            PacketRtData80 got = new PacketRtData80();
+            Assert.Equal(data.Count, got.Decode(data.ToArray()));
+            PacketRtData80.RtData rt = Assert.Single(got.ListRtData);
+            Assert.Equal(new object[] { (byte)0x13, (ushort)4, (byte)2 }, new object[] { got.DevType, got.DevID, got.UnitID });
+            Assert.Equal(new object[] { (ushort)300, 3.65f, -1.5f, (short)-25, 1.25f, 4000u, 0x10u, 99u, 123456u, 7200u, 123450u },
+                new object[] { rt.ChlID, rt.Volt, rt.Curr, rt.Temp, rt.CCap, rt.CEng, rt.PrtCode, rt.TestID, rt.SeqID, rt.TotalTime, rt.DfCurrSeqID });
+            Assert.True(new PacketRtData80().Decode(data.Take(data.Count - 3).ToArray()) < 0);
+        }
+
+        private static int RtRecordLength(BTSCS.Packet packet)
+        {
+            return Encode(packet).Count - PacketDefine.LEN_RESP_EX_HEAD - 2 - PacketDefine.LEN_TAIL;
+        }
+
+        [Fact]
         public void ZwjFilePacket_EncodeThenDecode_GivesItsFieldsInThePacketDefineFrame()
         {
             PacketSendZwjFile sent = new PacketSendZwjFile

@@ -29,7 +29,7 @@ namespace BTSCS
         /// <summary>
         /// An answer with command sCmd carrying proto (what a server sends); decoding sets both.
         /// </summary>
-        public PacketProtoResp(ushort sCmd, IMessage proto)
+        public PacketProtoResp(ushort sCmd, IMessage proto = null)
         {
             Cmd = PacketDefine.RESP_EX;
             CmdEx = sCmd;
