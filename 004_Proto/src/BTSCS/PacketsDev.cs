@@ -934,6 +934,18 @@ namespace BTSCS
     public class PacketSetAlarm : PacketSendEx
     {
         public PacketSetAlarm() : base(CMD_ID_BTSCS.SET_ALARM_REQUEST) { }
+
+        public List<AlarmChl> ListChl { get; set; } = new List<AlarmChl>();
+
+        protected override void Body(PacketCodec c)
+        {
+            ListChl = c.Items(ListChl, a =>
+            {
+                a.UnitID = c.U8(a.UnitID);
+                a.ChlID = c.I32(a.ChlID);
+                a.Alarm = c.U32(a.Alarm);
+            });
+        }
     }
 
     public class PacketSetAlarmResp : PacketRespEx
@@ -944,6 +956,18 @@ namespace BTSCS
     public class PacketGetAlarmResp : PacketRespEx
     {
         public PacketGetAlarmResp() : base(CMD_ID_BTSCS.GET_ALARM_RESPONSE) { }
+
+        public List<AlarmChl> ListChl { get; set; } = new List<AlarmChl>();
+
+        protected override void Body(PacketCodec c)
+        {
+            ListChl = c.Items(ListChl, a =>
+            {
+                a.UnitID = c.U8(a.UnitID);
+                a.ChlID = c.I32(a.ChlID);
+                a.Alarm = c.U32(a.Alarm);
+            });
+        }
     }
 
     /// <summary>
