@@ -144,6 +144,11 @@ namespace Network
                 }
                 return false;
             }
+            if (!_bRunning)
+            {
+                tcp.Close();
+                return false;
+            }
             _connectCount = 0;
             lock (_lockProcess)
             {
