@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using Common;
+
+namespace BtsServer
+{
+    /// <summary>
+    /// The stand-in's own channel states; the real-time data handler maps them onto the client's
+    /// work types.
+    /// </summary>
+    public enum ChlRunState
+    {
+        Idle,
+        Running,
+        Finished,
+    }
+
+    /// <summary>
+    /// One main channel as the server sees it: where it is and what its test shows now. The values
+    /// the real-time data pushes every second, and the data file's records, are read from here.
+    /// </summary>
+    public class ChlState
+    {
+        public DevType.type DevType { get; set; }
+        public ushort DevID { get; set; }
+        public byte UnitID { get; set; }
+        public int ChlID { get; set; }
+
+        /// <summary>
+        /// The channel's number across the device's units, from 1.
+        /// </summary>
+        public int RealChlID { get; set; }
+
+        public List<AuxState> ListAux { get; } = new List<AuxState>();
+
+        public ChlRunState State { get; set; } = ChlRunState.Idle;
+
+        /// <summary>
+        /// The test running or last run on the channel, 0 for none.
+        /// </summary>
+        public uint TestID { get; set; }
+
+        public uint Cycle { get; set; }
+        public uint StepID { get; set; }
+        public StepType.type StepType { get; set; } = Common.StepType.type.Rest;
+
+        /// <summary>
+        /// Seconds since the step and since the test started.
+        /// </summary>
+        public double StepTime { get; set; }
+        public double TotalTime { get; set; }
+
+        public double Volt { get; set; }
+        public double Curr { get; set; }
+
+        /// <summary>
+        /// Capacities (Ah) and energies (Wh) of the step now, and the test's totals.
+        /// </summary>
+        public double CCap { get; set; }
+        public double DCap { get; set; }
+        public double CEng { get; set; }
+        public double DEng { get; set; }
+        public double TotalCCap { get; set; }
+        public double TotalDCap { get; set; }
+        public double TotalCEng { get; set; }
+        public double TotalDEng { get; set; }
+
+        public double Temp { get; set; } = 25;
+
+        public double Cap
+        {
+            get { return CCap + DCap; }
+        }
+
+        public double Eng
+        {
+            get { return CEng + DEng; }
+        }
+
+        public double Power
+        {
+            get { return Volt * Curr; }
+        }
+
+        public uint DevUid
+        {
+            get { return ValueValidate.MakeDevUid((byte)DevType, DevID); }
+        }
+    }
+
+    /// <summary>
+    /// An aux channel of a main channel and its value now, in the unit its kind is recorded in.
+    /// </summary>
+    public class AuxState
+    {
+        public int AuxID { get; set; }
+        public DataFlag.type Kind { get; set; }
+        public double Value { get; set; }
+
+        /// <summary>
+        /// The aux channel's record key in the data file (Common.Ndc.AuxKey): its kind in the high
+        /// 32 bits, its number in the low 32 bits.
+        /// </summary>
+        public long Key
+        {
+            get { return ((long)(int)Kind << 32) | (uint)AuxID; }
+        }
+    }
+}

@@ -1,0 +1,154 @@
+// BtsServer: a stand-in for the BTS server, the host program on the test machine that commands the
+// battery-test devices and that DravoTor's client library (003_Network) and export program
+// (005_DravoTor) talk to. That server is not rebuilt here; this plain console program takes its place
+// so that the project's code can run: it listens on 127.0.0.1, speaks the BTSCS frame through the
+// project's own packet classes (004_Proto), serves the devices, units and channels of its settings
+// file (BtsServer.json beside it), runs the tests the settings start with a simulated cell, records
+// them in the bts63 database as the BTS server does and writes their data files in the layout
+// Common.Ndc.NdcFile reads. It stands for no device firmware and checks no rights.
+//
+// Usage: mono BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin]
+// Stops on Ctrl+C, SIGTERM, or the end of its standard input (unless --ignore-stdin).
+using System;
+using System.IO;
+using System.Threading;
+
+namespace BtsServer
+{
+    internal static class Program
+    {
+        private static readonly ManualResetEvent _stop = new ManualResetEvent(false);
+
+        private static int Main(string[] args)
+        {
+            string strSettings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BtsServer.json");
+            int nPort = 0;
+            bool bIgnoreStdin = false;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--port" && i + 1 < args.Length && int.TryParse(args[i + 1], out nPort) && nPort > 0 && nPort < 65536)
+                {
+                    i++;
+                }
+                else if (args[i] == "--settings" && i + 1 < args.Length)
+                {
+                    strSettings = args[++i];
+                }
+                else if (args[i] == "--ignore-stdin")
+                {
+                    bIgnoreStdin = true;
+                }
+                else
+                {
+                    Console.Error.WriteLine("usage: BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin]");
+                    return 2;
+                }
+            }
+
+            Settings settings;
+            ServerState state;
+            try
+            {
+                settings = Settings.Load(strSettings);
+                if (nPort > 0)
+                {
+                    settings.Port = nPort;
+                }
+                state = new ServerState(settings);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("BtsServer: settings {0}: {1}", strSettings, ex.Message);
+                return 1;
+            }
+
+            Handlers handlers = new Handlers(state);
+            Listener listener = new Listener(settings.Port, handlers);
+            try
+            {
+                listener.Start();
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("BtsServer: cannot listen on 127.0.0.1:{0}: {1}", settings.Port, ex.Message);
+                return 1;
+            }
+            Console.WriteLine("BtsServer: listening on 127.0.0.1:{0}", settings.Port);
+
+            Console.CancelKeyPress += (s, e) =>
+            {
+                e.Cancel = true;
+                _stop.Set();
+            };
+            WatchSigterm();
+            if (!bIgnoreStdin)
+            {
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (Console.In.ReadLine() != null)
+                        {
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    _stop.Set();
+                }) { IsBackground = true, Name = "stdin" }.Start();
+            }
+
+            // The second: tests move on; the real-time data push goes here too.
+            Thread tick = new Thread(() =>
+            {
+                while (!_stop.WaitOne(1000))
+                {
+                    state.Tick();
+                }
+            }) { IsBackground = true, Name = "tick" };
+            tick.Start();
+
+            _stop.WaitOne();
+            Console.WriteLine("BtsServer: stopping");
+            listener.Stop();
+            tick.Join(2000);
+            state.Flush(true);
+            return 0;
+        }
+
+        /// <summary>
+        /// Under Mono, SIGTERM sets a Mono.Posix UnixSignal that a thread polls (through reflection, so
+        /// that the program builds without Mono); elsewhere the default SIGTERM action stays.
+        /// </summary>
+        private static void WatchSigterm()
+        {
+            const string strPosix = ", Mono.Posix, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756";
+            Type tSignal = Type.GetType("Mono.Unix.UnixSignal" + strPosix, false);
+            Type tSignum = Type.GetType("Mono.Unix.Native.Signum" + strPosix, false);
+            if (tSignal == null || tSignum == null)
+            {
+                return;
+            }
+            object signal;
+            try
+            {
+                signal = Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGTERM"));
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            System.Reflection.PropertyInfo isSet = tSignal.GetProperty("IsSet");
+            new Thread(() =>
+            {
+                while (!_stop.WaitOne(200))
+                {
+                    if ((bool)isSet.GetValue(signal))
+                    {
+                        _stop.Set();
+                    }
+                }
+            }) { IsBackground = true, Name = "sigterm" }.Start();
+        }
+    }
+}

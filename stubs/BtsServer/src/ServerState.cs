@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+
+namespace BtsServer
+{
+    /// <summary>
+    /// A device of the settings file: its units' channels and whether it is online.
+    /// </summary>
+    public class DevState
+    {
+        public DevType.type DevType { get; set; }
+        public ushort DevID { get; set; }
+        public ushort Version { get; set; }
+
+        /// <summary>
+        /// 1 online, as the device list reports it.
+        /// </summary>
+        public byte Status { get; set; } = 1;
+
+        public List<ChlState> ListChl { get; } = new List<ChlState>();
+
+        public IEnumerable<byte> Units
+        {
+            get { return ListChl.Select(p => p.UnitID).Distinct(); }
+        }
+    }
+
+    /// <summary>
+    /// What the stand-in serves: the devices, units and channels of the settings file and the tests
+    /// running on them. Tick advances every running test by one second. All access goes under Lock.
+    /// </summary>
+    public class ServerState
+    {
+        private readonly Settings _settings;
+        private readonly List<TestRun> _listTest = new List<TestRun>();
+        private readonly List<Tuple<DateTime, TestSettings>> _listPending = new List<Tuple<DateTime, TestSettings>>();
+
+        public object Lock { get; } = new object();
+
+        public List<DevState> ListDev { get; } = new List<DevState>();
+
+        public Settings Settings
+        {
+            get { return _settings; }
+        }
+
+        public ServerState(Settings settings)
+        {
+            _settings = settings;
+            foreach (DevSettings devSet in settings.Devices)
+            {
+                DevState dev = new DevState
+                {
+                    DevType = ParseDevType(devSet.Type),
+                    DevID = devSet.Id,
+                    Version = devSet.Version,
+                };
+                int nRealChl = 0;
+                foreach (UnitSettings unit in devSet.Units)
+                {
+                    foreach (int nChl in unit.Channels)
+                    {
+                        dev.ListChl.Add(new ChlState
+                        {
+                            DevType = dev.DevType,
+                            DevID = dev.DevID,
+                            UnitID = unit.Id,
+                            ChlID = nChl,
+                            RealChlID = ++nRealChl,
+                        });
+                    }
+                }
+                foreach (AuxSettings aux in devSet.Aux)
+                {
+                    ChlState chl = dev.ListChl.FirstOrDefault(p => p.UnitID == aux.Unit && p.ChlID == aux.Chl);
+                    if (chl == null)
+                    {
+                        throw new ArgumentException(string.Format("aux channel {0} of {1}-{2}: no channel {3}-{4}",
+                            aux.AuxId, dev.DevType, dev.DevID, aux.Unit, aux.Chl));
+                    }
+                    DataFlag.type kind = (DataFlag.type)Enum.Parse(typeof(DataFlag.type), aux.Kind, true);
+                    chl.ListAux.Add(new AuxState { AuxID = aux.AuxId, Kind = kind, Value = kind == DataFlag.type.Temp ? chl.Temp : 0 });
+                }
+                ListDev.Add(dev);
+            }
+            DateTime now = DateTime.Now;
+            foreach (TestSettings test in settings.Tests)
+            {
+                _listPending.Add(Tuple.Create(now.AddSeconds(test.StartAfter), test));
+            }
+        }
+
+        public static DevType.type ParseDevType(string strType)
+        {
+            return (DevType.type)Enum.Parse(typeof(DevType.type), strType, true);
+        }
+
+        public IEnumerable<DevState> LookForDevs(byte btDevType)
+        {
+            return ListDev.Where(p => (byte)p.DevType == btDevType);
+        }
+
+        public DevState LookForDev(byte btDevType, ushort sDevID)
+        {
+            return ListDev.FirstOrDefault(p => (byte)p.DevType == btDevType && p.DevID == sDevID);
+        }
+
+        public ChlState LookForChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID)
+        {
+            DevState dev = LookForDev((byte)devType, sDevID);
+            return dev?.ListChl.FirstOrDefault(p => p.UnitID == btUnitID && p.ChlID == nChlID);
+        }
+
+        public IEnumerable<ChlState> AllChls
+        {
+            get { return ListDev.SelectMany(p => p.ListChl); }
+        }
+
+        /// <summary>
+        /// Starts a test on its channel: records it in bts63, opens its data file and runs it from
+        /// the next tick on. The channel must be known and not running.
+        /// </summary>
+        public TestRun StartTest(TestSettings test)
+        {
+            lock (Lock)
+            {
+                ChlState chl = LookForChl(ParseDevType(test.Type), test.DevId, test.Unit, test.Chl);
+                if (chl == null)
+                {
+                    throw new ArgumentException(string.Format("test on {0}-{1}-{2}-{3}: no such channel", test.Type, test.DevId, test.Unit, test.Chl));
+                }
+                if (chl.State == ChlRunState.Running)
+                {
+                    throw new InvalidOperationException(string.Format("channel {0}-{1}-{2}-{3} runs a test already", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID));
+                }
+                TestRun run = new TestRun(chl, test, new TestRecorder(_settings.Database), _settings.DataDir);
+                run.Start(DateTime.Now);
+                _listTest.Add(run);
+                return run;
+            }
+        }
+
+        /// <summary>
+        /// One second on: pending tests whose time has come start, running tests advance.
+        /// </summary>
+        public void Tick()
+        {
+            lock (Lock)
+            {
+                DateTime now = DateTime.Now;
+                foreach (var pending in _listPending.Where(p => p.Item1 <= now).ToList())
+                {
+                    _listPending.Remove(pending);
+                    try
+                    {
+                        StartTest(pending.Item2);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine("BtsServer: test not started: " + ex.Message);
+                    }
+                }
+                foreach (TestRun run in _listTest.ToList())
+                {
+                    try
+                    {
+                        run.Tick(now);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine("BtsServer: test {0} stopped: {1}", run.Chl.TestID, ex.Message);
+                        run.Close();
+                        _listTest.Remove(run);
+                        continue;
+                    }
+                    if (run.Chl.State != ChlRunState.Running)
+                    {
+                        _listTest.Remove(run);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes out and closes the data files of the tests still running (FLUSH_DF does the first
+        /// half while they run).
+        /// </summary>
+        public void Flush(bool bClose)
+        {
+            lock (Lock)
+            {
+                foreach (TestRun run in _listTest)
+                {
+                    if (bClose)
+                    {
+                        run.Close();
+                    }
+                    else
+                    {
+                        run.Flush();
+                    }
+                }
+            }
+        }
+    }
+}

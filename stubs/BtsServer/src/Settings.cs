@@ -1,0 +1,129 @@
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace BtsServer
+{
+    /// <summary>
+    /// The stand-in's settings file (BtsServer.json beside the program): the port, the version it
+    /// pushes, the bts63 account, where the data files go, the devices and the tests to run.
+    /// </summary>
+    public class Settings
+    {
+        public int Port { get; set; } = 6000;
+
+        /// <summary>
+        /// The server version pushed after login: a name of the client's ServerVersion enum.
+        /// </summary>
+        public string ServerVersion { get; set; } = "ver1888";
+
+        public string ServerVersionText { get; set; } = "BtsServer stand-in";
+
+        public DbSettings Database { get; set; } = new DbSettings();
+
+        /// <summary>
+        /// Folder of the tests' data files; a relative path is taken beside the settings file.
+        /// </summary>
+        public string DataDir { get; set; } = "NdcData";
+
+        public List<DevSettings> Devices { get; set; } = new List<DevSettings>();
+
+        public List<TestSettings> Tests { get; set; } = new List<TestSettings>();
+
+        public static Settings Load(string strPath)
+        {
+            Settings settings = JsonConvert.DeserializeObject<Settings>(File.ReadAllText(strPath));
+            if (!Path.IsPathRooted(settings.DataDir))
+            {
+                settings.DataDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(strPath)), settings.DataDir);
+            }
+            return settings;
+        }
+    }
+
+    public class DbSettings
+    {
+        public string Host { get; set; } = "127.0.0.1";
+        public int Port { get; set; } = 3306;
+        public string User { get; set; } = "BtsClient";
+        public string Password { get; set; } = "<mysql-password>";
+        public string Name { get; set; } = "bts63";
+
+        public string ConnectionString
+        {
+            get
+            {
+                return string.Format("Server={0};Port={1};Database={2};User Id={3};Password={4};CharSet=utf8;SslMode=None",
+                    Host, Port, Name, User, Password);
+            }
+        }
+    }
+
+    public class DevSettings
+    {
+        /// <summary>
+        /// A Common.DevType.type name.
+        /// </summary>
+        public string Type { get; set; }
+        public ushort Id { get; set; }
+        public ushort Version { get; set; } = 1;
+        public List<UnitSettings> Units { get; set; } = new List<UnitSettings>();
+        public List<AuxSettings> Aux { get; set; } = new List<AuxSettings>();
+    }
+
+    public class UnitSettings
+    {
+        public byte Id { get; set; }
+        public List<int> Channels { get; set; } = new List<int>();
+    }
+
+    public class AuxSettings
+    {
+        public byte Unit { get; set; }
+        public int Chl { get; set; }
+        public int AuxId { get; set; }
+
+        /// <summary>
+        /// A Common.DataFlag.type name (Temp, Volt ...).
+        /// </summary>
+        public string Kind { get; set; } = "Temp";
+    }
+
+    public class TestSettings
+    {
+        public string Type { get; set; }
+        public ushort DevId { get; set; }
+        public byte Unit { get; set; }
+        public int Chl { get; set; }
+        public string StepName { get; set; } = string.Empty;
+        public string TestName { get; set; } = string.Empty;
+        public string Creator { get; set; } = string.Empty;
+        public string Barcode { get; set; } = string.Empty;
+        public int Cycles { get; set; } = 1;
+
+        /// <summary>
+        /// The simulated cell's capacity: 0 % state of charge is 3.0 V open circuit, 100 % is 4.2 V.
+        /// </summary>
+        public double CapacityAh { get; set; } = 1;
+
+        /// <summary>
+        /// Seconds after the stand-in starts.
+        /// </summary>
+        public int StartAfter { get; set; }
+
+        public List<StepSettings> Steps { get; set; } = new List<StepSettings>();
+    }
+
+    public class StepSettings
+    {
+        /// <summary>
+        /// Rest, CC_Chg, CC_DChg or CCCV_Chg (Common.StepType.type names).
+        /// </summary>
+        public string Type { get; set; }
+        public double Curr { get; set; }
+        public double Volt { get; set; }
+        public double CutoffCurr { get; set; }
+        public int Time { get; set; }
+        public int RecordTime { get; set; } = 10;
+    }
+}
