@@ -80,7 +80,7 @@ namespace BtsServer
                 e.Cancel = true;
                 _stop.Set();
             };
-            WatchSigterm();
+            WatchSignals();
             if (!bIgnoreStdin)
             {
                 new Thread(() =>
@@ -117,10 +117,11 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Under Mono, SIGTERM sets a Mono.Posix UnixSignal that a thread polls (through reflection, so
-        /// that the program builds without Mono); elsewhere the default SIGTERM action stays.
+        /// Under Mono, SIGTERM and SIGINT (which Console.CancelKeyPress misses without a terminal) set
+        /// Mono.Posix UnixSignals that a thread polls (through reflection, so that the program builds
+        /// without Mono); elsewhere the default SIGTERM action stays.
         /// </summary>
-        private static void WatchSigterm()
+        private static void WatchSignals()
         {
             const string strPosix = ", Mono.Posix, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756";
             Type tSignal = Type.GetType("Mono.Unix.UnixSignal" + strPosix, false);
@@ -129,10 +130,14 @@ namespace BtsServer
             {
                 return;
             }
-            object signal;
+            object[] signals;
             try
             {
-                signal = Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGTERM"));
+                signals = new[]
+                {
+                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGTERM")),
+                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGINT")),
+                };
             }
             catch (Exception)
             {
@@ -143,9 +148,12 @@ namespace BtsServer
             {
                 while (!_stop.WaitOne(200))
                 {
-                    if ((bool)isSet.GetValue(signal))
+                    foreach (object signal in signals)
                     {
-                        _stop.Set();
+                        if ((bool)isSet.GetValue(signal))
+                        {
+                            _stop.Set();
+                        }
                     }
                 }
             }) { IsBackground = true, Name = "sigterm" }.Start();
