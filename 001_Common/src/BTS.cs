@@ -18,6 +18,47 @@ namespace Common
         }
 
         /// <summary>
+        /// What a 9-series connection's far end is (the connect packet's device and client type).
+        /// </summary>
+        public enum eMIDDLETYPE : byte
+        {
+            /// <summary>
+            /// A client program such as this one.
+            /// </summary>
+            Client = 1,
+        }
+
+        /// <summary>
+        /// Kind of a 9-series channel: a main channel or an auxiliary one.
+        /// </summary>
+        public enum EnumChlType : byte
+        {
+            Chl = 0,
+            Aux = 1,
+        }
+
+        /// <summary>
+        /// The folder of the program, without a separator at the end.
+        /// </summary>
+        public static string ExePath()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// A 9-series device's step type code as a step type: the codes 0 to 5 are the record step
+        /// types BTS_REC_REST to BTS_REC_STEP_CCCV_CHARGE in their order; any other code is a rest.
+        /// </summary>
+        public static StepType.type ChangeStepType(long nStepType)
+        {
+            if (nStepType < 0 || nStepType > StepType.type.BTS_REC_STEP_CCCV_CHARGE - StepType.type.BTS_REC_REST)
+            {
+                return StepType.type.BTS_REC_REST;
+            }
+            return StepType.type.BTS_REC_REST + (int)nStepType;
+        }
+
+        /// <summary>
         /// The language last set by RefreshLanguage.
         /// </summary>
         public static SysConfigParam.Language_Tpye Language { get; private set; }

@@ -69,6 +69,64 @@ namespace Common
         }
 
         /// <summary>
+        /// Bytes as hex text, two upper-case characters a byte ("0A1F"), with bSpace a blank
+        /// between bytes ("0A 1F"); Str16ToBuf reads the text without blanks back. null gives empty.
+        /// </summary>
+        public static string BufToStr16(byte[] buf, bool bSpace = false)
+        {
+            if (buf == null)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder(buf.Length * 3);
+            for (int i = 0; i < buf.Length; i++)
+            {
+                if (bSpace && i > 0)
+                {
+                    sb.Append(' ');
+                }
+                sb.Append(buf[i].ToString("X2"));
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// An IPv4 address sent as a little-endian uint32 (the first byte first): 0x0100A8C0 gives
+        /// "192.168.0.1".
+        /// </summary>
+        public static string GetIpFromUint32(uint nIP)
+        {
+            return string.Format("{0}.{1}.{2}.{3}", nIP & 0xFF, (nIP >> 8) & 0xFF, (nIP >> 16) & 0xFF, (nIP >> 24) & 0xFF);
+        }
+
+        /// <summary>
+        /// The bytes of a fixed-size text field without its NUL padding at the end.
+        /// </summary>
+        public static byte[] TrimByte(byte[] buf)
+        {
+            if (buf == null)
+            {
+                return new byte[0];
+            }
+            int nLen = buf.Length;
+            while (nLen > 0 && buf[nLen - 1] == 0)
+            {
+                nLen--;
+            }
+            byte[] result = new byte[nLen];
+            Array.Copy(buf, result, nLen);
+            return result;
+        }
+
+        /// <summary>
+        /// Text as UTF-8 bytes (how the Plus protocol carries text); null gives none.
+        /// </summary>
+        public static byte[] UnicodeToUtf8(string str)
+        {
+            return Encoding.UTF8.GetBytes(str ?? string.Empty);
+        }
+
+        /// <summary>
         /// GBK text read over a latin1 connection, decoded; text that is already decoded is returned
         /// as it is.
         /// </summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace Common
 {
     /// <summary>
@@ -55,6 +57,20 @@ namespace Common
         public static double ToDisplayValue(string value, Unit.UnitIndex unit)
         {
             return ToDisplayValue(Parse(value), unit);
+        }
+
+        /// <summary>
+        /// A current range in mA as a device codes it: whole mA as they are, a range with a part of
+        /// a mA in uA with Unit.CurrRangeMicroFlag (Unit.GetCurrRange reads both back).
+        /// </summary>
+        public static int GetZwjCurrRange(double dmA)
+        {
+            double dRound = Math.Round(dmA);
+            if (Math.Abs(dmA - dRound) < 1e-9 || dmA < 0)
+            {
+                return (int)dRound;
+            }
+            return (int)Math.Round(dmA * 1000) | Unit.CurrRangeMicroFlag;
         }
 
         private static double Parse(string value)

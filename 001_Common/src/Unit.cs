@@ -14,6 +14,11 @@ namespace Common
     /// so a step goes out and comes back unchanged. A group with a resolution name is in that
     /// resolution (vol_1mV, cur_1uA, temp_0p1C, cap_1mAh, eng_1uWh, pow_1mW, press_1kPa), the times
     /// (second, tim_1mS, TimeSecond, ...) are in s, the other groups in their plain unit.
+    /// The network client names units by where a value comes from: the Plus real-time data and
+    /// global protections (VOLT, CURR, CAP, EGY, VoltIndex, TempIndex, PressIndex, AirIndex) in the
+    /// units of the step protocol, the 9-series real-time data (Vot, Cur) in V and A, the
+    /// calibration tool's readings (kv, a, c, uohm) in uV, uA, 0.1 ℃ and uΩ and its set values
+    /// (BV_V, UI_Volt, UI_Ampere, I_UF) in mV, mA and mΩ.
     /// </summary>
     public static class Unit
     {
@@ -88,6 +93,7 @@ namespace Common
             TIME_SECOND = s,
             Unit_S = s,
             TimeIndex = s,
+            IntervalIndex = s,
             StepTime1 = s,
             TsLmtSec = s,
             CurStepTime = s,
@@ -115,28 +121,39 @@ namespace Common
             VoltageIndex = mV,
             StepPower = mV,
             LimitVolt = mV,
+            VOLT = mV,
+            VoltIndex = mV,
+            BV_V = mV,
+            UI_Volt = mV,
             V = 0x12,
             Unit18_Voltage_V = V,
             Voltage = V,
             BCUUnit_V = V,
+            Vot = V,
             kV = 0x13,
             pU_V = 0x14,
+            kv = pU_V,
             mA = 0x21,
+            UI_Ampere = mA,
             A = 0x22,
             Unit34_Current_Amp = A,
             ampere = A,
             CURRcur = A,
             BCUUnit_A = A,
+            Cur = A,
             kA = 0x23,
             uA = 0x24,
             cur_1uA = uA,
             Current = uA,
             CurrentIndex = uA,
             StepCurr = uA,
+            CURR = uA,
+            a = uA,
             mAh = 0x31,
             mAH = mAh,
             cap_1mAh = mAh,
             CurrentHour = mAh,
+            CAP = mAh,
             Ah = 0x32,
             Unit50_Capacity_ASH = Ah,
             AmpHour = Ah,
@@ -158,6 +175,7 @@ namespace Common
             uWh = 0x45,
             eng_1uWh = uWh,
             Whp = uWh,
+            EGY = uWh,
             mW = 0x51,
             pow_1mW = mW,
             Power = mW,
@@ -174,11 +192,17 @@ namespace Common
             temp_0p1C = 0x63,
             degreeCelsius = temp_0p1C,
             LimitTemp = temp_0p1C,
+            TempIndex = temp_0p1C,
+            c = temp_0p1C,
             mOhm = 0x71,
             milliohm = mOhm,
             CycleIR = mOhm,
+            I_UF = mOhm,
             R = 0x72,
             Resistance = R,
+            OHM = R,
+            uOhm = 0x73,
+            uohm = uOhm,
             CRatePercent = 0x81,
             percent = 0x91,
             Percent_Application = percent,
@@ -195,6 +219,8 @@ namespace Common
             LimitPress = kPa,
             PPMPress = kPa,
             BCUUnit_PaGauge = kPa,
+            PressIndex = kPa,
+            AirIndex = kPa,
             MPa = 0xA2,
             MpaIndex = MPa,
             StempPress = MPa,
@@ -256,6 +282,7 @@ namespace Common
             { UnitIndex.temp_0p1C, Tuple.Create("0.1℃", 0.1) },
             { UnitIndex.mOhm, Tuple.Create("mΩ", 0.001) },
             { UnitIndex.R, Tuple.Create("Ω", 1d) },
+            { UnitIndex.uOhm, Tuple.Create("uΩ", 1e-6) },
             { UnitIndex.CRatePercent, Tuple.Create("C", 1d) },
             { UnitIndex.percent, Tuple.Create("%", 1d) },
             { UnitIndex.kPa, Tuple.Create("kPa", 1d) },
@@ -308,6 +335,39 @@ namespace Common
                 }
             }
             return UnitIndex.None;
+        }
+
+        /// <summary>
+        /// Flag of a current range code (GetCurrRange) whose value is in uA rather than mA.
+        /// </summary>
+        public const int CurrRangeMicroFlag = 0x40000000;
+
+        /// <summary>
+        /// A current range as a device codes it (SystemUnit.GetZwjCurrRange), in mA: the code is mA,
+        /// or, with CurrRangeMicroFlag, uA.
+        /// </summary>
+        public static double GetCurrRange(int nCode)
+        {
+            if ((nCode & CurrRangeMicroFlag) != 0 && nCode > 0)
+            {
+                return (nCode & ~CurrRangeMicroFlag) / 1000d;
+            }
+            return nCode;
+        }
+
+        /// <summary>
+        /// How many times finer than its ordinary count (1 mA) a device counts the current of a
+        /// channel whose current range is fCurrRange (A): 1000 (uA counts) for a range below 1 A, 1
+        /// for a range of 1 A or more and for a range that is not known (0). Plus devices send every
+        /// current in uA (the step protocol), so their channels are 1.
+        /// </summary>
+        public static double GetCurrScale(float fCurrRange, DevType.type devType)
+        {
+            if (DevType.IsPlus(devType) || fCurrRange <= 0 || fCurrRange >= 1)
+            {
+                return 1d;
+            }
+            return 1000d;
         }
 
         /// <summary>

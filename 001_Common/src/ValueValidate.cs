@@ -2,7 +2,8 @@ namespace Common
 {
     /// <summary>
     /// The device key of the BTS database: dev_uid = device type * 10000 + device id (the export
-    /// reads it back as dev_uid / 10000 and dev_uid % 10000).
+    /// reads it back as dev_uid / 10000 and dev_uid % 10000); the unit-and-channel keys and the
+    /// packed numbers of the packets.
     /// </summary>
     public static class ValueValidate
     {
@@ -16,6 +17,61 @@ namespace Common
         public static uint MakeDevUid(DevType.type devType, int nDevID)
         {
             return MakeDevUid((byte)devType, nDevID);
+        }
+
+        /// <summary>
+        /// Unit and channel in one key: the unit in the high 16 bits, the channel in the low 16.
+        /// </summary>
+        public static uint MakeUnitChl(uint nUnitID, uint nChlID)
+        {
+            return MakeUint32((ushort)nUnitID, (ushort)nChlID);
+        }
+
+        /// <summary>
+        /// Two halves in one uint32: sHigh in the high 16 bits, sLow in the low 16.
+        /// </summary>
+        public static uint MakeUint32(ushort sHigh, ushort sLow)
+        {
+            return ((uint)sHigh << 16) | sLow;
+        }
+
+        /// <summary>
+        /// Two bytes in one uint16: btHigh in the high byte, btLow in the low byte.
+        /// </summary>
+        public static ushort MakeUint16(byte btHigh, byte btLow)
+        {
+            return (ushort)((btHigh << 8) | btLow);
+        }
+
+        /// <summary>
+        /// Whether two byte arrays hold the same bytes; two nulls are equal, null and an array not.
+        /// </summary>
+        public static bool ArrayEquals(byte[] a, byte[] b)
+        {
+            if (a == null || b == null)
+            {
+                return a == b;
+            }
+            if (a.Length != b.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (a[i] != b[i])
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The local clock's offset from UTC now, in minutes (UTC+8 gives 480).
+        /// </summary>
+        public static double GetCurrTimeZone()
+        {
+            return System.TimeZoneInfo.Local.GetUtcOffset(System.DateTime.Now).TotalMinutes;
         }
 
         public static byte GetDevTypeFromDevUid(uint nDevUid)

@@ -9,6 +9,7 @@ using System.Text;
 
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx, IClient
     {
 

@@ -7,6 +7,7 @@ using System.Linq;
 
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx, IClient
     {
         #region 总线序号映射以及临时变量

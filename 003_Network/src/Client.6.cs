@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Log;
 using Common;
+using ServerVer = Common.Version.ServerVersion;
+using ClientVersion = Common.Version.ClientVersion;
 using System.Linq;
 using BTSCS;
 using CommonMySql;

@@ -8,6 +8,7 @@ using System.Linq;
 
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx, IClient
     {
         /// <summary>

@@ -9,6 +9,7 @@ using Google.ProtocolBuffers.Collections;
 using Newtonsoft.Json;
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx
     {
         /// <summary>

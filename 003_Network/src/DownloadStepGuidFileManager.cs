@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Common;
 using Common.Nda;
+using Nda = Common.Nda;
 using MISC;
 using GuidFile = Common.Nda.NdaFile.GuidFile;
 

@@ -466,6 +466,95 @@ namespace Common.Ndc
         }
 
         /// <summary>
+        /// The test's total capacity at the current data record: its total charge and total
+        /// discharge capacity together (Ah).
+        /// </summary>
+        public double TotalCap()
+        {
+            return _rec.TotalCCap + _rec.TotalDCap;
+        }
+
+        /// <summary>
+        /// The test's total energy at the current data record: its total charge and total discharge
+        /// energy together (Wh).
+        /// </summary>
+        public double TotalEng()
+        {
+            return _rec.TotalCEng + _rec.TotalDEng;
+        }
+
+        /// <summary>
+        /// How often the test went on to another step (another cycle or step id) from its first data
+        /// record up to the current one; 0 when no data record is current. The records are read
+        /// again for it; the current record stays current.
+        /// </summary>
+        public uint StepChgCount()
+        {
+            if (!_ok || _rec.SeqID == 0)
+            {
+                return 0;
+            }
+            Record current = _rec;
+            uint nCount = 0;
+            try
+            {
+                bool bFirst = true;
+                uint nCycle = 0, nStep = 0;
+                List<uint> listSeq = new List<uint>(_dicDataPos.Keys);
+                listSeq.Sort();
+                foreach (uint nSeq in listSeq)
+                {
+                    if (nSeq > current.SeqID)
+                    {
+                        break;
+                    }
+                    _rec = new Record();
+                    ReadData(_dicDataPos[nSeq]);
+                    if (!bFirst && (_rec.CycleID != nCycle || _rec.StepID != nStep))
+                    {
+                        nCount++;
+                    }
+                    bFirst = false;
+                    nCycle = _rec.CycleID;
+                    nStep = _rec.StepID;
+                }
+            }
+            finally
+            {
+                _rec = current;
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// The place of the current data record's step among the steps the test ran, from 1
+        /// (StepChgCount + 1); 0 when no data record is current.
+        /// </summary>
+        public uint StepIndex()
+        {
+            if (!_ok || _rec.SeqID == 0)
+            {
+                return 0;
+            }
+            return StepChgCount() + 1;
+        }
+
+        /// <summary>
+        /// The step numbers from the outer program down to the step of the current data record
+        /// (SubStepID 0 up to SubStepCount - 1). A data file keeps the step id alone, so that is the
+        /// one number; none when no data record is current.
+        /// </summary>
+        public int SubStepCount()
+        {
+            return (_ok && _rec.SeqID != 0) ? 1 : 0;
+        }
+
+        public uint SubStepID(int nIndex)
+        {
+            return (nIndex == 0 && SubStepCount() > 0) ? _rec.StepID : 0;
+        }
+
+        /// <summary>
         /// Value of DBC signal strName at data record nSeqID (the file's position moves there); 0
         /// when the file has no such signal or record.
         /// </summary>

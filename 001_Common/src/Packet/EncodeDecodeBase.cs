@@ -121,6 +121,43 @@ namespace Common
         }
 
         /// <summary>
+        /// Reads one byte at nPos and moves nPos past it.
+        /// </summary>
+        public static byte DecodeByte(IList<byte> data, ref int nPos)
+        {
+            byte value = data[nPos];
+            nPos++;
+            return value;
+        }
+
+        /// <summary>
+        /// Reads a little-endian float at nPos and moves nPos past it.
+        /// </summary>
+        public static float DecodeFloat(IList<byte> data, ref int nPos)
+        {
+            float value = BitConverter.ToSingle(Number(DecodeBuf(data, ref nPos, 4)), 0);
+            return value;
+        }
+
+        /// <summary>
+        /// Reads nLen bytes at nPos, as they are, and moves nPos past them.
+        /// </summary>
+        public static byte[] DecodeBuf(IList<byte> data, ref int nPos, int nLen)
+        {
+            if (nPos < 0 || nLen < 0 || nPos + nLen > data.Count)
+            {
+                throw new ArgumentOutOfRangeException(nameof(nLen));
+            }
+            byte[] buf = new byte[nLen];
+            for (int i = 0; i < nLen; i++)
+            {
+                buf[i] = data[nPos + i];
+            }
+            nPos += nLen;
+            return buf;
+        }
+
+        /// <summary>
         /// Turns a number's bytes between the machine's order and little-endian.
         /// </summary>
         private static byte[] Number(byte[] bytes)
