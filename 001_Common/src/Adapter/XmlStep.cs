@@ -12,5 +12,18 @@ namespace Common
         {
             return XmlAdapter.Deserialize<AdapterRtDf>(strXml) ?? new AdapterRtDf();
         }
+
+        /// <summary>
+        /// The converter data of a program (its StepGlobalPrt.AdapterRtDf) as adapter_df text, which
+        /// LoadStepAdapterRtDf reads back; empty when the program has none.
+        /// </summary>
+        public static string GetStepAdapterRtDfXmlStr(Step step)
+        {
+            if (step == null || step.StepGlobalPrt == null || step.StepGlobalPrt.AdapterRtDf == null)
+            {
+                return string.Empty;
+            }
+            return XmlAdapter.Serialize(step.StepGlobalPrt.AdapterRtDf);
+        }
     }
 }

@@ -103,6 +103,12 @@ namespace Common
 
         public RecordStep record3 { get; set; }
 
+        /// <summary>
+        /// Whether the channel the step runs on works to 1/10000 of its range rather than 1/1000, so
+        /// that the step's values go out with one more digit.
+        /// </summary>
+        public bool Is10000Accuracy { get; set; }
+
         public List<ConditionStep> ListCondition { get; set; } = new List<ConditionStep>();
 
         public List<DBCcndStep> ListDBC { get; set; } = new List<DBCcndStep>();
