@@ -109,6 +109,16 @@ namespace Common
             Random = 1,
         }
 
+        /// <summary>
+        /// Length of one condition record of a condition (Cmd) file the server keeps for a step.
+        /// </summary>
+        public const int CndLength = 33;
+
+        /// <summary>
+        /// The file (expression or condition file) the condition takes its text from.
+        /// </summary>
+        public System.Guid GUID { get; set; }
+
         public type ConditionType { get; set; }
 
         public BTSPLUS.TCndOperator CompareType { get; set; }
@@ -160,6 +170,56 @@ namespace Common
         public PlcStatusCond PlcCnd { get; set; }
 
         public List<ExpressionN2Group.GotoType> ListN2Goto { get; set; } = new List<ExpressionN2Group.GotoType>();
+
+        /// <summary>
+        /// Reads one condition record at nPos (CndLength bytes; nPos moves past it). The record:
+        /// type, compare operator (a byte each), the value (int32 counts, Value = counts *
+        /// dValueScale, and a capacity condition's further / dCurrScale, as the device counts its
+        /// current finer), jump line (uint16), set type (byte), GUID (16 bytes), aux id (uint16),
+        /// function and limit type (a byte each), then reserved bytes; little-endian.
+        /// </summary>
+        public void DecodeCondition(IList<byte> data, double dCurrScale, double dValueScale, ref int nPos)
+        {
+            int nStart = nPos;
+            DecodeHead(data, ref nPos);
+            int nRaw = System.BitConverter.ToInt32(EncodeDecodeBase.DecodeBuf(data, ref nPos, 4), 0);
+            Value = nRaw * dValueScale;
+            if (ConditionType == type.CapacityAhCnd || ConditionType == type.CapacityCnd)
+            {
+                Value /= dCurrScale;
+            }
+            DecodeTail(data, ref nPos);
+            nPos = nStart + CndLength;
+        }
+
+        /// <summary>
+        /// Reads one condition record of the newer devices: as DecodeCondition, but the value is a
+        /// float already in the unit Value is kept in.
+        /// </summary>
+        public void DecodeConditionF(IList<byte> data, ref int nPos)
+        {
+            int nStart = nPos;
+            DecodeHead(data, ref nPos);
+            Value = EncodeDecodeBase.DecodeFloat(data, ref nPos);
+            DecodeTail(data, ref nPos);
+            nPos = nStart + CndLength;
+        }
+
+        private void DecodeHead(IList<byte> data, ref int nPos)
+        {
+            ConditionType = (type)EncodeDecodeBase.DecodeByte(data, ref nPos);
+            CompareType = (BTSPLUS.TCndOperator)EncodeDecodeBase.DecodeByte(data, ref nPos);
+        }
+
+        private void DecodeTail(IList<byte> data, ref int nPos)
+        {
+            JumpLine = (jumpType)System.BitConverter.ToUInt16(EncodeDecodeBase.DecodeBuf(data, ref nPos, 2), 0);
+            GlobleType = (SetType)EncodeDecodeBase.DecodeByte(data, ref nPos);
+            GUID = new System.Guid(EncodeDecodeBase.DecodeBuf(data, ref nPos, 16));
+            AuxID = System.BitConverter.ToUInt16(EncodeDecodeBase.DecodeBuf(data, ref nPos, 2), 0);
+            Function = (FuncType)EncodeDecodeBase.DecodeByte(data, ref nPos);
+            LimitExpressionType = (LimitConditionType)EncodeDecodeBase.DecodeByte(data, ref nPos);
+        }
 
         /// <summary>
         /// The unit a condition's Value travels in, for the types whose value is a quantity (time in
