@@ -17,5 +17,14 @@ namespace Common
         public string GUID { get; set; } = string.Empty;
 
         public List<AdapterReadElement> ListSignalItem { get; set; } = new List<AdapterReadElement>();
+
+        /// <summary>
+        /// The channel as "device-unit-channel", the device as its dev_uid with bDevUid, else as its
+        /// device id (the form ChlBase.ToString gives).
+        /// </summary>
+        public string ToString(bool bDevUid)
+        {
+            return string.Format("{0}-{1}-{2}", bDevUid ? DevUid : ValueValidate.GetDevIDFromDevUid(DevUid), UnitID, ChlID);
+        }
     }
 }

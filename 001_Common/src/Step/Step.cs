@@ -83,6 +83,11 @@ namespace Common
         public string StepNoCycleEnd { get; set; } = string.Empty;
 
         /// <summary>
+        /// The program's GUID, which the start command sends with it.
+        /// </summary>
+        public System.Guid GUID { get; set; }
+
+        /// <summary>
         /// 测试名称 (test name) the program runs under.
         /// </summary>
         public string TestName { get; set; } = string.Empty;
