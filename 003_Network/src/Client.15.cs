@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BTSCS;
 using Common;
-using Common.Constant;
 using Google.ProtocolBuffers;
 
 namespace Network

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using BTSPLUS;
 using Common;
-using Common.item;
 using Network.App;
 using Proto;
 

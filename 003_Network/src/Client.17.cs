@@ -7,7 +7,6 @@ using BTSPLUS;
 using Google.ProtocolBuffers;
 using Common;
 using Common.Version;
-using CommonMySqlLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;

@@ -1,6 +1,5 @@
 using BTSPLUS;
 using Common;
-using CommonMySql;
 using Log;
 using System;
 using System.Collections.Generic;

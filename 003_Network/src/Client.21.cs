@@ -7,10 +7,8 @@ using Common;
 using NetEvent;
 using NetEvent.Event;
 using BTSCS;
-using Logic;
 using Protocol;
 using Google.ProtocolBuffers;
-using PacketTestOnline;
 
 #pragma warning disable 414,1591
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using Common;
 using Common.Log;
-using Config;
 using System.Linq;
 using Newtonsoft.Json;
 using Proto;

@@ -6,7 +6,6 @@ using ServerVer = Common.Version.ServerVersion;
 using ClientVersion = Common.Version.ClientVersion;
 using System.Linq;
 using BTSCS;
-using CommonMySql;
 using Google.ProtocolBuffers;
 
 namespace Network

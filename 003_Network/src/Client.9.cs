@@ -3,14 +3,12 @@ using System;
 using System.Net.Sockets;
 using System.Collections.Generic;
 using Common;
-using BTSLOG;
 using Newtonsoft.Json;
 using Log;
 using System.Linq;
 using BTSCS;
 using Google.ProtocolBuffers;
 using Common.Nda;
-using Common.GlobalStr;
 using static BTSCS.PacketGetXwjSnResp;
 
 namespace Network

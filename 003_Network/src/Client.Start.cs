@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Network.BTSServer;
-using Config;
 using Common;
 using BTSCS;
 using System.Linq;

@@ -5,7 +5,6 @@ using NetworkBase;
 using Common;
 using BTSCS;
 using BTSPLUS;
-using BTDMS;
 
 namespace Network
 {

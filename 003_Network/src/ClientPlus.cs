@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Common;
 using System.Linq;
 using System;
-using TcpClient;
 using Google.ProtocolBuffers;
 using BTSPLUS;
 using Google.ProtocolBuffers.Collections;

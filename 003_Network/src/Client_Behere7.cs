@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.DevState;
 using Common.OtherDev;
 
-using Common.TempSensCaliInfo;
 using BTSPLUS;
 
 using Google.ProtocolBuffers;

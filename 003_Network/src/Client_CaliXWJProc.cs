@@ -4,22 +4,8 @@ using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
 using Common.Cail.CailEnum;
-using Common.Chl;
-using Common.EnumBase;
-using Common.Equipment;
-using Common.IFace;
 using Common.Log;
-using Common.Rcd;
-using Common.Recipe;
-using Common.Step___;
-using Common.Step___.MultiStep___;
-using Common.Table___;
 using static Common.Unit;
-using Common.ViewStyle;
-using GoOpenReport.Component;
-using GoOpenReport.NetDefine;
-using MCS;
-using MultiFileTrans;
 using NetworkBase;
 using System;
 using System.Collections.Concurrent;
@@ -28,7 +14,6 @@ using System.Data;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using XXZNRY;
 
 namespace Network
 {
