@@ -57,9 +57,9 @@ namespace Common
         /// <summary>
         /// The first and the last row of the data (from 1).
         /// </summary>
-        public uint StartRow { get; set; }
+        public int StartRow { get; set; }
 
-        public uint EndRow { get; set; }
+        public int EndRow { get; set; }
 
         /// <summary>
         /// Byte lengths of a row's index, time and value on the server.
