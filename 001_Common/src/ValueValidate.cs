@@ -2,7 +2,8 @@ namespace Common
 {
     /// <summary>
     /// The device key of the BTS database: dev_uid = device type * 10000 + device id (the export
-    /// reads it back as dev_uid / 10000 and dev_uid % 10000).
+    /// reads it back as dev_uid / 10000 and dev_uid % 10000); the unit-and-channel keys and the
+    /// packed numbers of the packets.
     /// </summary>
     public static class ValueValidate
     {
@@ -16,6 +17,37 @@ namespace Common
         public static uint MakeDevUid(DevType.type devType, int nDevID)
         {
             return MakeDevUid((byte)devType, nDevID);
+        }
+
+        /// <summary>
+        /// Whether two byte arrays hold the same bytes; two nulls are equal, null and an array not.
+        /// </summary>
+        public static bool ArrayEquals(byte[] a, byte[] b)
+        {
+            if (a == null || b == null)
+            {
+                return a == b;
+            }
+            if (a.Length != b.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (a[i] != b[i])
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The local clock's offset from UTC now, in minutes (UTC+8 gives 480).
+        /// </summary>
+        public static double GetCurrTimeZone()
+        {
+            return System.TimeZoneInfo.Local.GetUtcOffset(System.DateTime.Now).TotalMinutes;
         }
 
         public static byte GetDevTypeFromDevUid(uint nDevUid)

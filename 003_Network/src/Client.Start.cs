@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Network.BTSServer;
-using Config;
 using Common;
 using BTSCS;
 using System.Linq;
 
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx, IClient
     {
         /// <summary>

@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using Common;
 using System.Linq;
 using System;
-using TcpClient;
 using Google.ProtocolBuffers;
 using BTSPLUS;
 using Google.ProtocolBuffers.Collections;
 using Newtonsoft.Json;
 namespace Network
 {
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx
     {
         /// <summary>

@@ -41,5 +41,14 @@ namespace Common
             allPlc.GetElement();
             return ListSignalItem.Any(p => p.GloIndex < 0 || p.GloIndex >= allPlc.ListReadElement.Count);
         }
+
+        /// <summary>
+        /// The channel as "device-unit-channel", the device as its dev_uid with bDevUid, else as its
+        /// device id (the form ChlBase.ToString gives).
+        /// </summary>
+        public string ToString(bool bDevUid)
+        {
+            return string.Format("{0}-{1}-{2}", bDevUid ? DevUid : ValueValidate.GetDevIDFromDevUid(DevUid), UnitID, ChlID);
+        }
     }
 }
