@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BTSCS;
 using LogFile = Common.LogFile;
-using PlatTypeAdapter = Common.PlatTypeAdapter;
 
 namespace Network
 {

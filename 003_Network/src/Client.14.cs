@@ -573,7 +573,7 @@ namespace Network
                 temp.Cmd.Proto = dataBuilder.Build();
                 // The command is stored per device type and ID. OnRespFormationResult later passes
                 // the FormationResult reply to SendNextCmd for that same device.
-                base.SaveCmd(devType, sDevID, temp);
+                SaveCmd(devType, sDevID, temp);
             }
             base.LogHit("发送化成结果");
         }
@@ -598,7 +598,7 @@ namespace Network
                 dataBuilder.ZWJInteralJigID = btFixID;
                 dataBuilder.AllNg = bFinish ? 1 : 0;
                 temp.Cmd.Proto = dataBuilder.Build();
-                base.SaveCmd(devType, sDevID, temp);
+                SaveCmd(devType, sDevID, temp);
             }
             base.LogHit($"设备{sDevID}, 夹具{btFixID}发送放货完成状态");
         }

@@ -4,9 +4,6 @@ using Log;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using static Common.ChlInfo;
-using static Common.ChlStateManage;
-using static Common.Fun;
 using static Common.MySql;
 
 namespace Network

@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using BTSCS.PacketGBCAN86;
 using static BTSCS.PacketSendStep80;
 using Common;
-using NetEvent;
-using NetEvent.Event;
+using static Network.NetEvent;
 using BTSCS;
-using Protocol;
 using Google.ProtocolBuffers;
 
 #pragma warning disable 414,1591

@@ -228,7 +228,7 @@ namespace Network
 
             // Queued under DevTypeBase with device ID 0. The login reply then calls SendNextCmd
             // for its device with CmdType.no.
-            base.SaveCmd(type.DevTypeBase, 0, cmd);
+            SaveCmd(type.DevTypeBase, 0, cmd);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Network.BTSServer;
 using Common;
 using BTSCS;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using Common;
-using Common.IDC;
 using Common.Nda;
 using Common.Ndc;
 using BTSPLUS;
@@ -12,8 +11,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Google.ProtocolBuffers;
 using System.Net.NetworkInformation;
-using MySql.Data;
-using MySql.Data.MySqlClient;
 
 
 namespace Network

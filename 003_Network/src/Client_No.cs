@@ -12,10 +12,6 @@ namespace Network
 {
     public partial class Client : OnLineEx, IClient
     {
-        private bool HasConfirm
-        {
-            get;
-        }
         #region 响应处理
         /// <summary>
         /// Every step-reply handler follows the same order: decode, log, advance the command queue,

@@ -105,20 +105,6 @@ namespace Network
             SendData(data.ToArray());
         }
 
-        /// <summary>
-        /// Sends the command at once; this connection keeps no queue of its own (Client queues per
-        /// device in its own SaveCmd).
-        /// </summary>
-        protected void SaveCmd(DevType.type devType, int nDevID, CmdToSvr cmd)
-        {
-            if (cmd == null)
-            {
-                LogErr("发送命令为空");
-                return;
-            }
-            cmd.SendCmd();
-        }
-
         protected override void ProcessRecBuf(List<byte> listRecBuf)
         {
             while (listRecBuf.Count > 0)
@@ -224,6 +210,13 @@ namespace Network
         public virtual bool AllowSimRealUnit()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Sets or updates the chamber map of a device; this connection has no such command.
+        /// </summary>
+        public virtual void SendTempMap(byte btDevType, ushort sDevID, List<TempBoxMapItem> listMap, TempBoxMap.Action action, OtherDev.type otherDevType)
+        {
         }
         #endregion
     }
