@@ -150,6 +150,28 @@ namespace BTSCS
         UPDATE_MAP_TO_DB_RESPONSE = 4601,
         UPDATE_RTC_REQUEST = 4102,
         UPDATE_RTC_RESPONSE = 4602,
+        // CmdA: the requests of the queued commands (CmdLogin .. CmdGetVersionInfo, CmdId), each 4000 + n
+        // beside its answer 4500 + n; the extended serial number's answer is the raw 0x80C2, so its
+        // request is 0x00C2.
+        CONTINUE_CHL_REQUEST = 4005, // CmdA
+        GET_ALARM_REQUEST = 4015, // CmdA
+        GET_CHLVIEW_REQUEST = 4019, // CmdA
+        GET_FORMING_RESULT_REQUEST = 4024, // CmdA
+        GET_LAST_RECDF_TIME_REQUEST = 4025, // CmdA
+        GET_RESERVE_PAUSE_REQUEST = 4028, // CmdA
+        GET_TEMP_CONFIG_REQUEST = 4029, // CmdA
+        GET_XWJSN_REQUEST = 4032, // CmdA
+        GET_XWJVER_REQUEST = 4033, // CmdA
+        GET_ZWJIP_REQUEST = 4035, // CmdA
+        GET_ZWJSN_REQUEST = 4036, // CmdA
+        GET_ZWJVER_REQUEST = 4037, // CmdA
+        RESET_CHL_TEST_REQUEST = 4043, // CmdA
+        SAVE_DEV_VERSION_REQUEST = 4052, // CmdA
+        SEND_JUMP_REQUEST = 4066, // CmdA
+        SEND_OTHERDEV_CTRL_REQUEST = 4071, // CmdA
+        SEND_TEMP_CONFIG_REQUEST = 4083, // CmdA
+        SET_KEY_TFTP_REQUEST = 4090, // CmdA
+        GET_ZWJ_SN_EX_REQUEST = 0x00C2, // CmdA
     }
 
     /// <summary>
