@@ -115,10 +115,11 @@ namespace BTSCS
 
     /// <summary>
     /// Asks for the lower machine's serial number; PacketGetZwjSnResp answers it.
+    /// (UPGRADE_ZWJ has a PacketGetZwjSn of its own, hence the suffix.)
     /// </summary>
-    public class PacketGetZwjSn : PacketSendEx
+    public class PacketGetZwjSnReq : PacketSendEx
     {
-        public PacketGetZwjSn() : base(CMD_ID_BTSCS.GET_ZWJSN_REQUEST) { }
+        public PacketGetZwjSnReq() : base(CMD_ID_BTSCS.GET_ZWJSN_REQUEST) { }
     }
 
     /// <summary>

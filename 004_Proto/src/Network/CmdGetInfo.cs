@@ -80,7 +80,7 @@ namespace Network
     /// </summary>
     public class CmdGetZwjSn : CmdSingle
     {
-        public PacketGetZwjSn Cmd { get; } = new PacketGetZwjSn();
+        public PacketGetZwjSnReq Cmd { get; } = new PacketGetZwjSnReq();
 
         public object Parent { get; set; }
 
