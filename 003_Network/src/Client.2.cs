@@ -8,7 +8,7 @@ using NetworkBase;
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.CailEnum;   
+using static Common.Cail.CailEnum;   
 
 namespace Network
 {

@@ -3,7 +3,7 @@ using BTSPLUS;
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 using Common.Chl;
 using Common.EnumBase;
 using Common.Equipment;

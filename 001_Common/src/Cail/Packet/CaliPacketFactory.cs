@@ -1,4 +1,4 @@
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 
 namespace Common
 {

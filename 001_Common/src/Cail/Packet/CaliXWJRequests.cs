@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 
 namespace Common
 {

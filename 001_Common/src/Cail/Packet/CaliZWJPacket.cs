@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 
 namespace Common
 {
