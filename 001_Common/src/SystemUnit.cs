@@ -1,5 +1,3 @@
-using System;
-
 namespace Common
 {
     /// <summary>
@@ -57,26 +55,6 @@ namespace Common
         public static double ToDisplayValue(string value, Unit.UnitIndex unit)
         {
             return ToDisplayValue(Parse(value), unit);
-        }
-
-        /// <summary>
-        /// A current limit in mA as the calibration packets of high-precision boxes send it: in µA with
-        /// bit 30 of its size set (Unit.ZwjCurrRangeUA), or in whole mA when the µA do not fit in 30
-        /// bits. Unit.GetCurrRange reads it back.
-        /// </summary>
-        public static int GetZwjCurrRange(double dMilliAmpere)
-        {
-            double dMicroAmpere = Math.Round(Math.Abs(dMilliAmpere) * 1000);
-            int nSize;
-            if (dMicroAmpere < Unit.ZwjCurrRangeUA)
-            {
-                nSize = (int)dMicroAmpere | Unit.ZwjCurrRangeUA;
-            }
-            else
-            {
-                nSize = (int)Math.Min(Math.Round(Math.Abs(dMilliAmpere)), Unit.ZwjCurrRangeUA - 1);
-            }
-            return dMilliAmpere < 0 ? -nSize : nSize;
         }
 
         private static double Parse(string value)

@@ -115,9 +115,6 @@ namespace Common
             VoltageIndex = mV,
             StepPower = mV,
             LimitVolt = mV,
-            kv = mV,
-            BV_V = mV,
-            UI_Volt = mV,
             V = 0x12,
             Unit18_Voltage_V = V,
             Voltage = V,
@@ -125,7 +122,6 @@ namespace Common
             kV = 0x13,
             pU_V = 0x14,
             mA = 0x21,
-            UI_Ampere = mA,
             A = 0x22,
             Unit34_Current_Amp = A,
             ampere = A,
@@ -137,7 +133,6 @@ namespace Common
             Current = uA,
             CurrentIndex = uA,
             StepCurr = uA,
-            a = uA,
             mAh = 0x31,
             mAH = mAh,
             cap_1mAh = mAh,
@@ -179,16 +174,11 @@ namespace Common
             temp_0p1C = 0x63,
             degreeCelsius = temp_0p1C,
             LimitTemp = temp_0p1C,
-            c = temp_0p1C,
             mOhm = 0x71,
             milliohm = mOhm,
             CycleIR = mOhm,
             R = 0x72,
             Resistance = R,
-            OHM = R,
-            uohm = 0x73,
-            // The calibration boxes' shunt setting: 0.01 Ω, so that 10000 of it are a µΩ.
-            I_UF = 0x74,
             CRatePercent = 0x81,
             percent = 0x91,
             Percent_Application = percent,
@@ -266,8 +256,6 @@ namespace Common
             { UnitIndex.temp_0p1C, Tuple.Create("0.1℃", 0.1) },
             { UnitIndex.mOhm, Tuple.Create("mΩ", 0.001) },
             { UnitIndex.R, Tuple.Create("Ω", 1d) },
-            { UnitIndex.uohm, Tuple.Create("uΩ", 1e-6) },
-            { UnitIndex.I_UF, Tuple.Create("10mΩ", 0.01) },
             { UnitIndex.CRatePercent, Tuple.Create("C", 1d) },
             { UnitIndex.percent, Tuple.Create("%", 1d) },
             { UnitIndex.kPa, Tuple.Create("kPa", 1d) },
@@ -320,29 +308,6 @@ namespace Common
                 }
             }
             return UnitIndex.None;
-        }
-
-        /// <summary>
-        /// Bit 30 of a calibration packet's current limit: the limit is in µA (SystemUnit.GetZwjCurrRange).
-        /// </summary>
-        public const int ZwjCurrRangeUA = 0x40000000;
-
-        /// <summary>
-        /// A current limit of the calibration packets, in mA: a whole number of mA as it is, or, with
-        /// bit 30 of its size set, a number of µA (SystemUnit.GetZwjCurrRange). The sign is the
-        /// value's.
-        /// </summary>
-        public static double GetCurrRange(int nValue)
-        {
-            if (nValue < 0)
-            {
-                return -GetCurrRange(-nValue);
-            }
-            if ((nValue & ZwjCurrRangeUA) != 0)
-            {
-                return (nValue & ~ZwjCurrRangeUA) / 1000.0;
-            }
-            return nValue;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ using Common.Recipe;
 using Common.Step___;
 using Common.Step___.MultiStep___;
 using Common.Table___;
-using static Common.Unit;
+using Common.Unit;
 using Common.ViewStyle;
 using GoOpenReport.Component;
 using GoOpenReport.NetDefine;

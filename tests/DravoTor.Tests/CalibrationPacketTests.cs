@@ -7,7 +7,7 @@ namespace DravoTor.Tests
 {
     /// <summary>
     /// The calibration packets: a box message in a middle-machine packet, its CRC-32 and heads in
-    /// both versions, and the current limits of high-precision boxes.
+    /// both versions.
     /// </summary>
     public class CalibrationPacketTests
     {
@@ -85,15 +85,6 @@ namespace DravoTor.Tests
             Assert.Equal(3, occupied.Result);
             Assert.Equal(4u, occupied.SessionID);
             Assert.Equal((byte)0x81, occupied.SubDevChlID[1]);
-        }
-
-        [Fact]
-        public void CurrentLimit_OfAHighPrecisionBox_ComesBackInMilliAmpere_AsAWholeNumberOfMilliAmpereDoes()
-        {
-            Assert.Equal(1.5, Unit.GetCurrRange(SystemUnit.GetZwjCurrRange(1.5)), 9);
-            Assert.Equal(-0.002, Unit.GetCurrRange(SystemUnit.GetZwjCurrRange(-0.002)), 9);
-            Assert.Equal(2000, Unit.GetCurrRange(2000));
-            Assert.Equal(2000000, Unit.GetCurrRange(SystemUnit.GetZwjCurrRange(2000000)), 9);
         }
     }
 }

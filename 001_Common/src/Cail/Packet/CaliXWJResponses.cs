@@ -242,7 +242,7 @@ namespace Common
     }
 
     /// <summary>
-    /// The multimeter's reading (a signed number in mV or µA).
+    /// The multimeter's reading (a signed number in µV or µA).
     /// </summary>
     public class CaliXWJGetMeterValueResp : CaliXWJPacket
     {
@@ -403,7 +403,7 @@ namespace Common
     }
 
     /// <summary>
-    /// An auxiliary channel's voltage (signed, mV) and temperature.
+    /// An auxiliary channel's voltage (signed, µV) and temperature.
     /// </summary>
     public class CaliXWJGetAucChannelValueResp : CaliXWJPacket
     {
@@ -424,7 +424,7 @@ namespace Common
     }
 
     /// <summary>
-    /// A channel's voltage (signed, mV) and current (signed, µA).
+    /// A channel's voltage (signed, µV) and current (signed, µA).
     /// </summary>
     public class CaliXWJGetVoltCurrResp : CaliXWJPacket
     {
@@ -445,7 +445,7 @@ namespace Common
     }
 
     /// <summary>
-    /// A sample of a channel's voltage (signed, mV) and current (signed, µA).
+    /// A sample of a channel's voltage (signed, µV) and current (signed, µA).
     /// </summary>
     public class CaliXWJGetSampleInfoResp : CaliXWJPacket
     {
