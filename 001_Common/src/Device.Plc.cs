@@ -423,7 +423,7 @@ namespace Common
 
         public class Plc432 : PlcBase
         {
-            public int[] PlcStatuss { get; set; } = new int[0];
+            public uint[] PlcStatuss { get; set; } = new uint[0];
         }
 
         public class Plc200Ah

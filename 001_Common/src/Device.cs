@@ -6,13 +6,11 @@ namespace Common
     /// <summary>
     /// A device (middle machine) of a BTS server.
     /// </summary>
-    public partial class Device : ChlBase
+    public partial class Device : Channel
     {
         /// <summary>
-        /// The BTS server the device is on, and the device's own IP.
+        /// The device's own IP (SvrIP, from Channel, is the BTS server it is on).
         /// </summary>
-        public string SvrIP { get; set; } = string.Empty;
-
         public string IP { get; set; } = string.Empty;
 
         public ushort Version { get; set; }
@@ -20,14 +18,19 @@ namespace Common
         public BTSPLUS.TRespGetDeviceInfo DevInfoPlus { get; set; }
 
         /// <summary>
-        /// The state the server reports: 1 online, 2 offline.
+        /// The state the server reports: 1 online, 2 offline; it sets IsOnline (from Channel).
         /// </summary>
-        public byte DevStatus { get; set; }
-
-        public bool IsOnline
+        public byte DevStatus
         {
-            get { return DevStatus == 1; }
+            get { return _devStatus; }
+            set
+            {
+                _devStatus = value;
+                IsOnline = value == 1;
+            }
         }
+
+        private byte _devStatus;
 
         /// <summary>
         /// GUID and software version of the middle machine (中位机).

@@ -225,7 +225,7 @@ namespace BTSCS
 
             public float DChgRange { get; set; }
 
-            public float VoltRange { get; set; }
+            public uint VoltRange { get; set; }
 
             public List<float> CurrStepRange { get; set; } = new List<float>();
 
@@ -247,7 +247,7 @@ namespace BTSCS
                 i.ChlID = c.U16(i.ChlID);
                 i.ChgRange = c.F32(i.ChgRange);
                 i.DChgRange = c.F32(i.DChgRange);
-                i.VoltRange = c.F32(i.VoltRange);
+                i.VoltRange = c.U32(i.VoltRange);
                 i.CurrStepRange = c.List(i.CurrStepRange, c.F32);
             });
         }
@@ -271,11 +271,11 @@ namespace BTSCS
 
             public ushort AuxChlID { get; set; }
 
-            public float VoltRange { get; set; }
+            public uint VoltRange { get; set; }
 
-            public float TempRange { get; set; }
+            public uint TempRange { get; set; }
 
-            public float IrRange { get; set; }
+            public uint IrRange { get; set; }
 
             internal void Code(PacketCodec c)
             {
@@ -284,9 +284,9 @@ namespace BTSCS
                 SubDevID = c.U8(SubDevID);
                 ChlID = c.U16(ChlID);
                 AuxChlID = c.U16(AuxChlID);
-                VoltRange = c.F32(VoltRange);
-                TempRange = c.F32(TempRange);
-                IrRange = c.F32(IrRange);
+                VoltRange = c.U32(VoltRange);
+                TempRange = c.U32(TempRange);
+                IrRange = c.U32(IrRange);
             }
         }
 
