@@ -150,6 +150,21 @@ namespace BTSCS
         UPDATE_MAP_TO_DB_RESPONSE = 4601,
         UPDATE_RTC_REQUEST = 4102,
         UPDATE_RTC_RESPONSE = 4602,
+        // CmdStart: the requests the start, step-change, move and history-continue commands send.
+        SEND_STEP_REQUEST = 4076,
+        SEND_STEP78_REQUEST = 4077,
+        SEND_STEP79_REQUEST = 4078,
+        SEND_STEP81_REQUEST = 4080,
+        SEND_STEP82_REQUEST = 4081,
+        START_CHL_REQUEST = 4097,
+        SEND_START83_REQUEST = 4075,
+        INSTRUCTIONS_CONFIRMATION_REQUEST = 4038,
+        SEND_BARCODE_REQUEST = 4058,
+        SEND_RESETSTEP_REQUEST = 4072,
+        SEND_RESETSTEP83_REQUEST = 4073,
+        COPY_OR_MOVE_MAP_TODB_REQUEST = 4006,
+        MOVE_MAP_TODB_REQUEST = 4039,
+        CHL_CTRL_REQUEST_EX_HIS = 4004,
     }
 
     /// <summary>
