@@ -160,7 +160,7 @@ namespace Network
             return null;
         }
         // 查找
-        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType, uint nTypeID)
+        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType = default(ChlType.type), uint nTypeID = 0)
         {
             try
             {

@@ -354,7 +354,7 @@ namespace Network
         {
             get
             {
-                if (SvrVersion < 0x800)
+                if ((int)SvrVersion < 0x800)
                 {
                     return false;
                 }

@@ -72,7 +72,7 @@ namespace Network
                         chl.StepID = 0;
                     }
                     chl.SubStepID = mainRt.StepNoList.ToArray();
-                    chl.StepType = mainRt.StepType;
+                    chl.StepType = (Common.StepType.type)mainRt.StepType;
                     chl.WorkType = (uint)mainRt.ChStatus;
 
                     chl.TestTime = mainRt.StepRunTime;

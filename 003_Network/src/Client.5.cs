@@ -158,7 +158,7 @@ namespace Network
         /// when the head reports it has no further stage, the head is dropped and the next queued
         /// command is sent. Otherwise the head stays in place for its next stage.
         /// </summary>
-        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult)
+        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult = 0)
         {
             uint uiDevUid = Common.ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (!_dicSendCmdList.ContainsKey(uiDevUid))
@@ -196,7 +196,7 @@ namespace Network
             return cmdCurr;
         }
 
-        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult)
+        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult = 0)
         {
             List<CmdToSvr.CmdType> listCmdType = new List<CmdToSvr.CmdType>();
             listCmdType.Add(cmdType);
@@ -490,7 +490,7 @@ namespace Network
             lock (this._lockListChl)
             {
 
-                List<Channel> listDel = (from chl in _listChl where chl.DevType == btDevType && chl.DevID == sDevID select chl).ToList();
+                List<Channel> listDel = (from chl in _listChl where (byte)chl.DevType == btDevType && chl.DevID == sDevID select chl).ToList();
                 foreach (Channel chl in listDel)
                 {
                     this._listChl.Remove(chl);

@@ -539,7 +539,7 @@ namespace Network
             // the order in the log line.
             base.SendMsgToParent(null, respCMD, NetEvent.type.DiskAlarm, respCMD.AlarmSpace, respCMD.CurrSpace);
         }
-        public void SendGetChlView(DevType.type devType, UInt16 sDevID, object objParent)
+        public void SendGetChlView(DevType.type devType, UInt16 sDevID, object objParent = null)
         {
             // Plus devices get no channel-view request. Nothing is queued for them, so no
             // GetChlView event ever follows.

@@ -547,7 +547,7 @@ namespace Network
             _isUserLogin = false;
         }
 
-        public void SendGetVersionInfo(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID, Object objParent)
+        public void SendGetVersionInfo(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID, Object objParent = null)
         {
             if (DevType.IsPlus(devType))
             {
@@ -624,7 +624,7 @@ namespace Network
             }
         }
 
-        public void SendGetZwjSnEx(DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID, Object objParent)
+        public void SendGetZwjSnEx(DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID, Object objParent = null)
         {
             // Plus devices are ignored here; no command is queued for them.
             if (DevType.IsPlus(devType))

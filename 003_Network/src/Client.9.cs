@@ -63,7 +63,7 @@ namespace Network
 
 
         //获取下位机序列号-----------------------------------
-        public void SendGetXwjSn(DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID, object objParent)
+        public void SendGetXwjSn(DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID, object objParent = null)
         {
             // Plus device types are skipped without storing a command, so no response and no
             // caller message follow.
@@ -165,7 +165,7 @@ namespace Network
         //------------------------------------------------
 
         //获取中位机IP命令
-        public void SendGetZwjIP(DevType.type devType, ushort sDevID, object objParent)
+        public void SendGetZwjIP(DevType.type devType, ushort sDevID, object objParent = null)
         {
             CmdGetIP cmdIP = new CmdGetIP(this);
             cmdIP.Cmd.DevType = (byte)devType;
@@ -281,7 +281,7 @@ namespace Network
         }
 
         //获取下位机版本命令
-        public void SendGetXwjVer(DevType.type devType, ushort sDevID, byte btXwjID, object objParent)
+        public void SendGetXwjVer(DevType.type devType, ushort sDevID, byte btXwjID, object objParent = null)
         {
             if (DevType.IsPlus(devType))
             {

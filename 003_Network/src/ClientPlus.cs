@@ -121,7 +121,7 @@ namespace Network
 
             TRespThermostat i = (TRespThermostat)p.Proto;
 
-            if (!this.ResultSuccess(p.ResultEx))
+            if (!ResultSuccess(p.ResultEx))
             {
                 LogErr(string.Format("温箱回应失败，{0}-{1}，result:{2}", (DevType.type)p.DevType, p.DevID, p.ResultStr));
                 // The failure event depends on which map kind the reply carries. The DevType codes
@@ -504,7 +504,7 @@ namespace Network
                 return;
             }
             TRespSetDbc Resp = (TRespSetDbc)p.Proto;
-            if (this.ResultSuccess((int)p.Result))
+            if (ResultSuccess((int)p.Result))
             {
                 LogDebug(string.Format("写入发送DBC信息回应，{0}-{1}-{2},result:{3}", (DevType.type)p.DevType, p.DevID, p.UnitID, p.Result));
             }
@@ -539,7 +539,7 @@ namespace Network
             }
             TRespGetBmsSearch Resp = (TRespGetBmsSearch)p.Proto;
 
-            if (this.ResultSuccess((int)p.Result))
+            if (ResultSuccess((int)p.Result))
             {
                 LogDebug(string.Format("发送BMS的ID检索命令回应，{0}-{1}-{2},result:{3},检索指令类型:{4}", (DevType.type)p.DevType, p.DevID, p.UnitID, p.Result,Resp.SearchType));
             }

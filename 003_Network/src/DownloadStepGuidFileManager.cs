@@ -805,7 +805,7 @@ namespace Network
                         {
                             // Jump conditions with JumpLine 65525 or 65524 belong to the Atl.Safe
                             // N2 group rather than the limit's condition list.
-                            if (conditionStep.JumpLine == 65525 || conditionStep.JumpLine == 65524)
+                            if ((int)conditionStep.JumpLine == 65525 || (int)conditionStep.JumpLine == 65524)
                             {
                                 stepItem.Atl.Safe.ListN2Group.Add(conditionStep);
                                 // Skips the ListCondition.Add below, so the condition is never

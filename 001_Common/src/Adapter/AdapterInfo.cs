@@ -34,12 +34,15 @@ namespace Common
         public void GetElement()
         {
             ListReadElement = new List<AdapterReadElement>();
-            foreach (AdapterPlcComm plc in ListPlcComm)
+            for (int nPlc = 0; nPlc < ListPlcComm.Count; nPlc++)
             {
-                foreach (AdapterReadElement element in plc.ListReadElement)
+                List<AdapterReadElement> listPlc = ListPlcComm[nPlc].ListReadElement;
+                for (int nLevel = 0; nLevel < listPlc.Count; nLevel++)
                 {
-                    element.GloIndex = ListReadElement.Count;
-                    ListReadElement.Add(element);
+                    listPlc[nLevel].GloIndex = ListReadElement.Count;
+                    listPlc[nLevel].PlcIndex = nPlc;
+                    listPlc[nLevel].LevelIndex = nLevel + 1;
+                    ListReadElement.Add(listPlc[nLevel]);
                 }
             }
         }

@@ -10,6 +10,14 @@ namespace Common
         /// </summary>
         public long GloIndex { get; set; }
 
+        /// <summary>
+        /// The PLC the signal is read from (its position in AdapterInfo.ListPlcComm) and its level
+        /// there (1-based); set by GetElement.
+        /// </summary>
+        public int PlcIndex { get; set; }
+
+        public int LevelIndex { get; set; }
+
         public AdapterReadElement Clone()
         {
             return (AdapterReadElement)MemberwiseClone();

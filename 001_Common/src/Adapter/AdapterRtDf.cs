@@ -13,6 +13,31 @@ namespace Common
 
         public List<AdapterRtDfItem> ListItem { get; set; } = new List<AdapterRtDfItem>();
 
+        public AdapterRtDf()
+        {
+        }
+
+        /// <summary>
+        /// The signals a channel's map uses, recorded as aux channels from startAuxID on, in the
+        /// map's order (DataPos is the place in the record).
+        /// </summary>
+        public AdapterRtDf(uint startAuxID, AdapterMapItem item)
+        {
+            StartAuxID = startAuxID;
+            for (int i = 0; i < item.ListSignalItem.Count; i++)
+            {
+                AdapterReadElement element = item.ListSignalItem[i];
+                ListItem.Add(new AdapterRtDfItem
+                {
+                    AuxID = startAuxID + (uint)i,
+                    GloIndex = (int)element.GloIndex,
+                    DataPos = (uint)i,
+                    PlcIndex = element.PlcIndex,
+                    LevelIndex = element.LevelIndex,
+                });
+            }
+        }
+
         /// <summary>
         /// Whether any signal is recorded.
         /// </summary>

@@ -9,6 +9,11 @@ namespace Common
     /// </summary>
     public class SysGlobalPrt
     {
+        /// <summary>
+        /// Whether the values may also be sent to a BTS server on another machine.
+        /// </summary>
+        public bool RemoteServer { get; set; }
+
         public string FireTempH { get; set; } = string.Empty;
         public string FireTempL { get; set; } = string.Empty;
         public string FixErrVoltH { get; set; } = string.Empty;

@@ -54,6 +54,11 @@ namespace Network
         }
 
         /// <summary>
+        /// The kind of client this connection logs in as (the login packet's client type).
+        /// </summary>
+        public ClientSpecialType ClientSpecialType { get; set; } = ClientSpecialType.ST_SCS;
+
+        /// <summary>
         /// Whether the client's kind was given as a device type (ClientType).
         /// </summary>
         public bool IsDevTypeType
@@ -94,15 +99,20 @@ namespace Network
         /// <summary>
         /// Encodes the packet and sends it.
         /// </summary>
-        public void SendCmd(BTSCS.Packet packet)
+        public bool SendCmd(BTSCS.Packet packet)
         {
             if (packet == null)
             {
-                return;
+                return false;
             }
             List<byte> data = new List<byte>();
             packet.Encode(data);
-            SendData(data.ToArray());
+            return SendData(data.ToArray());
+        }
+
+        void OnLineInterface.SendCmd(BTSCS.Packet packet)
+        {
+            SendCmd(packet);
         }
 
         protected override void ProcessRecBuf(List<byte> listRecBuf)

@@ -187,6 +187,13 @@ namespace BTSCS
         COPY_OR_MOVE_MAP_TODB_REQUEST = 4006,
         MOVE_MAP_TODB_REQUEST = 4039,
         CHL_CTRL_REQUEST_EX_HIS = 4004,
+        // Lead: the calibration requests beside their answers 4561 and 4562.
+        SEND_CALI_MSG_REQUEST = 4061,
+        SEND_CALI_PLUS_REQUEST = 4062,
+        // Lead: the GUID file download (MISC): a simulation file's header and rows, a condition file.
+        GET_SIM_FILE_REQUEST = 4110,
+        GET_ZWJ_FILE_REQUEST = 4111,
+        GUID_FILE_RESPONSE = 4611,
     }
 
     /// <summary>

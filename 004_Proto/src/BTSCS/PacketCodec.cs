@@ -124,6 +124,22 @@ namespace BTSCS
             return Bytes(value, nLen);
         }
 
+        /// <summary>
+        /// A time as its eight 2-byte SYSTEMTIME fields (16 bytes).
+        /// </summary>
+        public SystemTime Time(SystemTime value)
+        {
+            value.wYear = U16(value.wYear);
+            value.wMonth = U16(value.wMonth);
+            value.wDayOfWeek = U16(value.wDayOfWeek);
+            value.wDay = U16(value.wDay);
+            value.wHour = U16(value.wHour);
+            value.wMinute = U16(value.wMinute);
+            value.wSecond = U16(value.wSecond);
+            value.wMilliseconds = U16(value.wMilliseconds);
+            return value;
+        }
+
         public string Str(string value)
         {
             if (IsDecoding) { Pos += EncodeDecodeBase.DecodeValue(_in, Pos, ref value); }

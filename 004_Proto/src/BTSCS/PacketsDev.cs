@@ -656,7 +656,7 @@ namespace BTSCS
 
     /// <summary>
     /// A serial-number record of a lower or sub machine: ids and times as the machine keeps them
-    /// (times as TIME_LEN raw bytes, texts as SN_LEN bytes, NUL-padded).
+    /// (times as SYSTEMTIME, TIME_LEN bytes; texts as SN_LEN bytes, NUL-padded).
     /// </summary>
     public class SnInfo
     {
@@ -666,24 +666,24 @@ namespace BTSCS
 
         public byte[] Guid { get; set; } = new byte[GUID_LEN];
 
-        public byte[] GuidTime { get; set; } = new byte[TIME_LEN];
+        public SystemTime GuidTime { get; set; }
 
         public byte[] SN { get; set; } = new byte[SN_LEN];
 
-        public byte[] ProductionTime { get; set; } = new byte[TIME_LEN];
+        public SystemTime ProductionTime { get; set; }
 
         public uint Cnp { get; set; }
 
-        public byte[] CnpTime { get; set; } = new byte[TIME_LEN];
+        public SystemTime CnpTime { get; set; }
 
         internal void Code(PacketCodec c)
         {
             Guid = c.Bytes(Guid, GUID_LEN);
-            GuidTime = c.Bytes(GuidTime, TIME_LEN);
+            GuidTime = c.Time(GuidTime);
             SN = c.Bytes(SN, SN_LEN);
-            ProductionTime = c.Bytes(ProductionTime, TIME_LEN);
+            ProductionTime = c.Time(ProductionTime);
             Cnp = c.U32(Cnp);
-            CnpTime = c.Bytes(CnpTime, TIME_LEN);
+            CnpTime = c.Time(CnpTime);
         }
     }
 
@@ -731,15 +731,15 @@ namespace BTSCS
         {
             public byte XwjID { get; set; }
 
-            public byte[] EffectiveUserOf { get; set; } = new byte[TIME_LEN];
+            public SystemTime EffectiveUserOf { get; set; }
 
             public uint XwjFuncTion { get; set; }
 
             public uint KbChangeCount { get; set; }
 
-            public byte[] FirstCaliTime { get; set; } = new byte[TIME_LEN];
+            public SystemTime FirstCaliTime { get; set; }
 
-            public byte[] LatestCaliTime { get; set; } = new byte[TIME_LEN];
+            public SystemTime LatestCaliTime { get; set; }
 
             public uint LatestCaliSoftWareVer { get; set; }
 
@@ -764,11 +764,11 @@ namespace BTSCS
             {
                 x.XwjID = c.U8(x.XwjID);
                 x.Code(c);
-                x.EffectiveUserOf = c.Bytes(x.EffectiveUserOf, SnInfo.TIME_LEN);
+                x.EffectiveUserOf = c.Time(x.EffectiveUserOf);
                 x.XwjFuncTion = c.U32(x.XwjFuncTion);
                 x.KbChangeCount = c.U32(x.KbChangeCount);
-                x.FirstCaliTime = c.Bytes(x.FirstCaliTime, SnInfo.TIME_LEN);
-                x.LatestCaliTime = c.Bytes(x.LatestCaliTime, SnInfo.TIME_LEN);
+                x.FirstCaliTime = c.Time(x.FirstCaliTime);
+                x.LatestCaliTime = c.Time(x.LatestCaliTime);
                 x.LatestCaliSoftWareVer = c.U32(x.LatestCaliSoftWareVer);
                 x.LatestCaliToolingVer = c.U32(x.LatestCaliToolingVer);
                 x.LatestCaliWorker = c.Bytes(x.LatestCaliWorker, SnInfo.SN_LEN);
@@ -807,7 +807,7 @@ namespace BTSCS
 
         public List<AuxXwjVersion> ListAuxXwjVersion { get; set; } = new List<AuxXwjVersion>();
 
-        public List<uint> ListZwjFunc { get; set; } = new List<uint>();
+        public List<byte> ListZwjFunc { get; set; } = new List<byte>();
 
         public PacketGetVersionInfoResp() : base(CMD_ID_BTSCS.SAVE_DEV_VERSION_RESPONSE) { }
 
@@ -825,7 +825,7 @@ namespace BTSCS
                 a.XwjID = c.U8(a.XwjID);
                 a.Version = c.Bytes(a.Version, VER_LEN);
             });
-            ListZwjFunc = c.List(ListZwjFunc, c.U32);
+            ListZwjFunc = c.List(ListZwjFunc, c.U8);
         }
     }
 

@@ -12,7 +12,7 @@ namespace BTSCS {
   public sealed class RTData83 : pb::GeneratedMessage<RTData83, RTData83.Builder> {
     private static readonly RTData83 defaultInstance = new RTData83().MakeReadOnly();
     private static readonly string[] _rTData83FieldNames = new string[] { "AuxChlID", "CCap", "CEng", "ChlID", "CurStepRange", "Curr", "Cycle", "DCCap", "DCEng", "DataFlag", "DfSeqIDCurr", "IR", "PrtCode", "ReserveStopCycle", "ReserveStopStep", "ReserveStopType", "SeqID", "StepID", "StepType", "Temp", "TestID", "TestTime", "TotalCap", "TotalEng", "TotalTime", "Volt", "WorkType" };
-    private static readonly uint[] _rTData83FieldTags = new uint[] { 16, 105, 121, 8, 136, 81, 32, 113, 129, 24, 176, 88, 144, 192, 184, 200, 168, 40, 48, 96, 152, 64, 209, 217, 160, 73, 56 };
+    private static readonly uint[] _rTData83FieldTags = new uint[] { 16, 105, 121, 8, 136, 85, 32, 113, 129, 24, 176, 88, 144, 192, 184, 200, 168, 40, 48, 96, 152, 64, 209, 217, 160, 77, 56 };
     
     static RTData83() {
       object.ReferenceEquals(global::BTSCS.Btscs.Descriptor, null);
@@ -44,10 +44,10 @@ namespace BTSCS {
     private uint testTime_;
     public const int VoltFieldNumber = 9;
     private bool hasVolt;
-    private double volt_;
+    private float volt_;
     public const int CurrFieldNumber = 10;
     private bool hasCurr;
-    private double curr_;
+    private float curr_;
     public const int IRFieldNumber = 11;
     private bool hasIR;
     private uint iR_;
@@ -190,14 +190,14 @@ namespace BTSCS {
     public bool HasVolt {
       get { return hasVolt; }
     }
-    public double Volt {
+    public float Volt {
       get { return volt_; }
     }
     
     public bool HasCurr {
       get { return hasCurr; }
     }
-    public double Curr {
+    public float Curr {
       get { return curr_; }
     }
     
@@ -364,10 +364,10 @@ namespace BTSCS {
         output.WriteUInt32(8, field_names[21], TestTime);
       }
       if (hasVolt) {
-        output.WriteDouble(9, field_names[25], Volt);
+        output.WriteFloat(9, field_names[25], Volt);
       }
       if (hasCurr) {
-        output.WriteDouble(10, field_names[5], Curr);
+        output.WriteFloat(10, field_names[5], Curr);
       }
       if (hasIR) {
         output.WriteUInt32(11, field_names[11], IR);
@@ -462,10 +462,10 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeUInt32Size(8, TestTime);
       }
       if (hasVolt) {
-        size += pb::CodedOutputStream.ComputeDoubleSize(9, Volt);
+        size += pb::CodedOutputStream.ComputeFloatSize(9, Volt);
       }
       if (hasCurr) {
-        size += pb::CodedOutputStream.ComputeDoubleSize(10, Curr);
+        size += pb::CodedOutputStream.ComputeFloatSize(10, Curr);
       }
       if (hasIR) {
         size += pb::CodedOutputStream.ComputeUInt32Size(11, IR);
@@ -797,12 +797,12 @@ namespace BTSCS {
               result.hasTestTime = input.ReadUInt32(ref result.testTime_);
               break;
             }
-            case 73: {
-              result.hasVolt = input.ReadDouble(ref result.volt_);
+            case 77: {
+              result.hasVolt = input.ReadFloat(ref result.volt_);
               break;
             }
-            case 81: {
-              result.hasCurr = input.ReadDouble(ref result.curr_);
+            case 85: {
+              result.hasCurr = input.ReadFloat(ref result.curr_);
               break;
             }
             case 88: {
@@ -1062,11 +1062,11 @@ namespace BTSCS {
       public bool HasVolt {
         get { return result.hasVolt; }
       }
-      public double Volt {
+      public float Volt {
         get { return result.Volt; }
         set { SetVolt(value); }
       }
-      public Builder SetVolt(double value) {
+      public Builder SetVolt(float value) {
         PrepareBuilder();
         result.hasVolt = true;
         result.volt_ = value;
@@ -1075,18 +1075,18 @@ namespace BTSCS {
       public Builder ClearVolt() {
         PrepareBuilder();
         result.hasVolt = false;
-        result.volt_ = 0D;
+        result.volt_ = 0F;
         return this;
       }
       
       public bool HasCurr {
         get { return result.hasCurr; }
       }
-      public double Curr {
+      public float Curr {
         get { return result.Curr; }
         set { SetCurr(value); }
       }
-      public Builder SetCurr(double value) {
+      public Builder SetCurr(float value) {
         PrepareBuilder();
         result.hasCurr = true;
         result.curr_ = value;
@@ -1095,7 +1095,7 @@ namespace BTSCS {
       public Builder ClearCurr() {
         PrepareBuilder();
         result.hasCurr = false;
-        result.curr_ = 0D;
+        result.curr_ = 0F;
         return this;
       }
       
