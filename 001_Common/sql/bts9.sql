@@ -28,6 +28,13 @@ CREATE TABLE IF NOT EXISTS bts902_test (
   PRIMARY KEY (dev_nuid, chl_id, test_id)
 );
 
+-- What a channel move takes from a test: the step program as the start sent it (njob middle code,
+-- NjobFile.WriteMidCodeData), the test's start information (the start packet's body) and the
+-- channel's image (a packet, its 4-byte length first).
+ALTER TABLE bts902_test ADD COLUMN IF NOT EXISTS step_data MEDIUMBLOB;
+ALTER TABLE bts902_test ADD COLUMN IF NOT EXISTS test_info BLOB;
+ALTER TABLE bts902_test ADD COLUMN IF NOT EXISTS chl_image MEDIUMBLOB;
+
 -- The step program (XML) each test started with; the greatest modify_id is the newest revision.
 CREATE TABLE IF NOT EXISTS bts902_step_xml (
   dev_nuid INT UNSIGNED NOT NULL,

@@ -101,6 +101,72 @@ namespace Common
         }
 
         /// <summary>
+        /// The test's step program (step_data, njob middle code), start information (test_info) and
+        /// channel image (chl_image); null when there is no such test. Step is null when step_data is
+        /// empty or does not read.
+        /// </summary>
+        public static StepImageTestInfo GetStepImageTestInfo(string strIP, uint nZwjNuid, int nRealChlID, uint nTestID)
+        {
+            DataView dv = Query(strIP, "SELECT step_data, test_info, chl_image FROM bts902_test WHERE dev_nuid = @nuid AND chl_id = @chl AND test_id = @test",
+                ChlParameters(nZwjNuid, nRealChlID, nTestID));
+            if (dv.Count == 0)
+            {
+                return null;
+            }
+            StepImageTestInfo info = new StepImageTestInfo();
+            info.Step = ReadStep9(Sql.ParseBytes(dv, 0, "step_data"));
+            info.TestInfo = Sql.ParseBytes(dv, 0, "test_info");
+            info.ChlImageBuf = Sql.ParseBytes(dv, 0, "chl_image");
+            return info;
+        }
+
+        /// <summary>
+        /// The step program of njob middle code (as NjobFile.WriteMidCodeData writes it): the test
+        /// information, the start step, the step count and each step (length and bytes); null when
+        /// data is empty or cut short.
+        /// </summary>
+        private static Step9 ReadStep9(byte[] data)
+        {
+            if (data == null || data.Length == 0)
+            {
+                return null;
+            }
+            try
+            {
+                BTS9.TestInfoTS testInfo = new BTS9.TestInfoTS();
+                int nPos = testInfo.Decode(data, 0);
+                uint nStartStepID = 0, nCount = 0;
+                nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nStartStepID, false);
+                nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nCount, false);
+                Step9 step = new Step9();
+                step.TestName = testInfo.StepName;
+                step.StepName = testInfo.StepFileName;
+                step.Creator = testInfo.Creator;
+                step.SN = testInfo.Sn;
+                step.BatteryStyle = testInfo.BatteryType;
+                step.StartStepID = nStartStepID;
+                for (uint i = 0; i < nCount; i++)
+                {
+                    uint nLen = 0;
+                    nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nLen, false);
+                    if (nLen > data.Length - nPos)
+                    {
+                        throw new ArgumentException(string.Format("工步{0}长度{1}超出数据", i + 1, nLen));
+                    }
+                    byte[] buf = new byte[nLen];
+                    nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref buf);
+                    step.ListStep.Add(buf);
+                }
+                return step;
+            }
+            catch (ArgumentException ex)
+            {
+                LogFile.LogErr(string.Format("工步数据解析失败:{0}", ex.Message));
+                return null;
+            }
+        }
+
+        /// <summary>
         /// The test's end; 1970-01-01 00:00 (end_time 0) while it runs or when there is no such test.
         /// </summary>
         public static DateTime GetEndTime(string strIP, uint nZwjNuid, int nRealChlID, uint nTestID)
