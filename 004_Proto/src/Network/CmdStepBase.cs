@@ -112,6 +112,14 @@ namespace Network
             GlobalPacketIndex = _globalPacketIndex++;
         }
 
+        /// <summary>
+        /// The next global packet index, for the step-sending Plus commands (CmdStepPlus).
+        /// </summary>
+        internal static uint NextGlobalPacketIndex()
+        {
+            return _globalPacketIndex++;
+        }
+
         public override void SendCmd()
         {
             SendCurr();
