@@ -187,6 +187,8 @@ namespace BTSCS
         COPY_OR_MOVE_MAP_TODB_REQUEST = 4006,
         MOVE_MAP_TODB_REQUEST = 4039,
         CHL_CTRL_REQUEST_EX_HIS = 4004,
+        // CmdMove: the set-DBC request of the start, step-change, move and history-continue commands.
+        SET_KEY_DBC_REQUEST = 4089, // CmdMove
     }
 
     /// <summary>

@@ -67,6 +67,11 @@ namespace Network
 
         private List<byte[]> _blocks;
 
+        /// <summary>
+        /// The set-DBC packets that go before the change (SetSmbusAndDBC).
+        /// </summary>
+        protected List<Packet> _listDbcCmd = new List<Packet>();
+
         private void BuildStages()
         {
             for (int i = 0; i < _blocks.Count; i++)
@@ -78,6 +83,10 @@ namespace Network
                 p.StepData = _blocks[i];
                 SetHead(p);
                 _stages.Add(CmdType.SEND_STEP, p, true);
+            }
+            foreach (Packet p in _listDbcCmd)
+            {
+                _stages.Add(CmdType.SetDBC, p);
             }
             PacketSendStepModify modify = new PacketSendStepModify(ModifyCmd);
             SetHead(modify);
@@ -133,6 +142,15 @@ namespace Network
         protected override List<PacketSendStep80.StartChl> StartChls()
         {
             return ListStartChl.Count > 0 ? ListStartChl : base.StartChls();
+        }
+
+        /// <summary>
+        /// Sets the set-DBC packets of the program's DBC definitions for the channels of ListChl
+        /// (CmdType SetDBC, answered by SET_KEY_DBC_RESPONSE), sent before the change.
+        /// </summary>
+        public void SetSmbusAndDBC(Step step)
+        {
+            _listDbcCmd = EncodeSmbusAndDBC(step, ListChl);
         }
     }
 

@@ -103,6 +103,20 @@ namespace Network
                 }
                 _stages.Add(CmdType.PACKET_DOWNLOAD_ID_RESP, barcode);
             }
+            _startStage = _stages.Count;
+            AddStartStages();
+        }
+
+        /// <summary>
+        /// The stage where the stages that must go before the start (set-DBC) are put.
+        /// </summary>
+        protected int _startStage;
+
+        /// <summary>
+        /// Adds the start and, where the device has one, the start confirmation.
+        /// </summary>
+        protected virtual void AddStartStages()
+        {
             PacketSendStart start = new PacketSendStart(StartCmd);
             SetHead(start);
             start.ChannelID = ChannelID;
@@ -281,6 +295,26 @@ namespace Network
         {
             PacketSendStep80.StartChl startChl = new PacketSendStep80.StartChl { btUnitID = chl.UnitID, nChlID = 1u << (chl.ChlID - 1) };
             return AddStepCmd(step, new List<PacketSendStep80.StartChl> { startChl });
+        }
+
+        /// <summary>
+        /// Adds the set-DBC packets of the program's DBC definitions for each started channel
+        /// (CmdType SetDBC, answered by SET_KEY_DBC_RESPONSE) before the start, after SetBarcodeCmd.
+        /// </summary>
+        public void SetSmbusAndDBC(Step step)
+        {
+            foreach (Packet p in EncodeSmbusAndDBC(step, ListChl))
+            {
+                _stages.Insert(_startStage++, DbcType, p);
+            }
+        }
+
+        /// <summary>
+        /// The CmdType the set-DBC packets' answers pass on.
+        /// </summary>
+        protected virtual CmdType DbcType
+        {
+            get { return CmdType.SetDBC; }
         }
 
         /// <summary>

@@ -33,6 +33,11 @@ namespace Network
             _stages.Add(new Stage { Type = type, Packet = packet, IsStep = bIsStep });
         }
 
+        public void Insert(int nIndex, CmdToSvr.CmdType type, BTSCS.Packet packet)
+        {
+            _stages.Insert(nIndex, new Stage { Type = type, Packet = packet });
+        }
+
         public void Clear()
         {
             _stages.Clear();
@@ -178,6 +183,75 @@ namespace Network
                 build.GlobalParam = Proto.ProtoStep.StepGlobalPrtToProto(step.StepGlobalPrt);
             }
             return build.Build();
+        }
+
+        /// <summary>
+        /// The set-DBC packets (SET_KEY_DBC, answered by SET_KEY_DBC_RESPONSE) of a program's DBC
+        /// definitions, for each channel of listChl: the CAN (BIN) definitions, then the RS485 ones,
+        /// each numbered from 1 within its kind, their messages in packets as DBCEncode groups them
+        /// (CanID the packet's item count). None when the program has no definition with messages.
+        /// </summary>
+        protected static List<BTSCS.Packet> EncodeSmbusAndDBC(Step step, List<Channel> listChl)
+        {
+            List<BTSCS.Packet> listCmd = new List<BTSCS.Packet>();
+            if (step == null || step.ListDbc == null || listChl == null)
+            {
+                return listCmd;
+            }
+            List<Common.DBC> listBin = step.ListDbc.FindAll(p => p != null && p.sendType == Common.DBC.Type.BIN && p.messages.Count > 0);
+            List<Common.DBC> listRs485 = step.ListDbc.FindAll(p => p != null && p.sendType == Common.DBC.Type.RS485BIN && p.messages.Count > 0);
+            List<Tuple<bool, List<BTSCS.DBCItem>>> listGroup = new List<Tuple<bool, List<BTSCS.DBCItem>>>();
+            foreach (List<Common.DBC> listDbc in new[] { listBin, listRs485 })
+            {
+                for (int i = 0; i < listDbc.Count; i++)
+                {
+                    Dictionary<int, List<BTSCS.DBCItem>> dicList = new Dictionary<int, List<BTSCS.DBCItem>>();
+                    uint nCount = 0;
+                    bool bRs485 = listDbc[i].sendType == Common.DBC.Type.RS485BIN;
+                    if (bRs485)
+                    {
+                        DBCEncode.EncodeRs485BinSend(listDbc[i], dicList, i + 1, ref nCount);
+                    }
+                    else
+                    {
+                        DBCEncode.EncodeGeneralSend(listDbc[i], dicList, i + 1, ref nCount);
+                    }
+                    foreach (KeyValuePair<int, List<BTSCS.DBCItem>> item in dicList.OrderBy(p => p.Key))
+                    {
+                        listGroup.Add(Tuple.Create(bRs485, item.Value));
+                    }
+                }
+            }
+            foreach (Channel chl in listChl)
+            {
+                foreach (Tuple<bool, List<BTSCS.DBCItem>> group in listGroup)
+                {
+                    BTSCS.ProtocSendDBC.Builder build = BTSCS.ProtocSendDBC.CreateBuilder();
+                    build.DevType = (int)chl.DevType;
+                    build.DevID = chl.DevID;
+                    build.UnitID = chl.UnitID;
+                    build.RealChl = chl.RealChlID;
+                    build.SnedType = 1;
+                    build.CanDbcCount = (uint)listBin.Count;
+                    build.Rs485DbcCount = (uint)listRs485.Count;
+                    build.CanID = (uint)group.Item2.Count;
+                    if (group.Item1)
+                    {
+                        build.AddRangeRs485BinData(group.Item2);
+                    }
+                    else
+                    {
+                        build.AddRangeDBCData(group.Item2);
+                    }
+                    BTSCS.PacketProto p = new BTSCS.PacketProto((ushort)BTSCS.CMD_ID_BTSCS.SET_KEY_DBC_REQUEST, BTSCS.ProtocSendDBC.DefaultInstance);
+                    p.Proto = build.Build();
+                    p.DevType = (byte)chl.DevType;
+                    p.DevID = chl.DevID;
+                    p.UnitID = chl.UnitID;
+                    listCmd.Add(p);
+                }
+            }
+            return listCmd;
         }
 
         /// <summary>
