@@ -25,6 +25,10 @@ namespace BTSCS
         public enum FileType : byte
         {
             AdapterJsonFile = 1,
+            /// <summary>
+            /// The ES file of a history continue (CmdHisContinue83).
+            /// </summary>
+            EsFile = 2,
         }
 
         public byte[] Guid

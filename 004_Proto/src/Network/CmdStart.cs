@@ -75,7 +75,7 @@ namespace Network
             _stages.Clear();
             foreach (Packet p in _listStepCmd)
             {
-                _stages.Add(CmdType.SEND_STEP, p, true);
+                _stages.Add(StepType, p, true);
             }
             if (ListMap != null && ListMap.Count > 0)
             {
@@ -139,6 +139,14 @@ namespace Network
                 }
                 _stages.Add(CmdType.SEND_STEP, _confirm);
             }
+        }
+
+        /// <summary>
+        /// The CmdType the step packets' answers pass on.
+        /// </summary>
+        protected virtual CmdType StepType
+        {
+            get { return CmdType.SEND_STEP; }
         }
 
         /// <summary>
