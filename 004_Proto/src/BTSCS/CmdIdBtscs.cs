@@ -194,6 +194,8 @@ namespace BTSCS
         GET_SIM_FILE_REQUEST = 4110,
         GET_ZWJ_FILE_REQUEST = 4111,
         GUID_FILE_RESPONSE = 4611,
+        // CmdMove: the set-DBC request of the start, step-change, move and history-continue commands.
+        SET_KEY_DBC_REQUEST = 4089, // CmdMove
     }
 
     /// <summary>
