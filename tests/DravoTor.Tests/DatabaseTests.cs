@@ -83,11 +83,11 @@ namespace DravoTor.Tests
 
             Assert.Equal(ServerVersion.BTS_8600, MySql.GetSvrVersion(SvrIP));
             Assert.Equal(2048, (int)MySql.GetSvrVersion(SvrIP));
-            Assert.Equal("20240517", MySql.LookForTableName(SvrIP, chl, 7));
+            Assert.Equal("20991231", MySql.LookForTableName(SvrIP, chl, 7));
 
             MySqlHelper.ExecuteNonQuery(SvrIP, "INSERT INTO db_ver (version) VALUES ('A00')");
             Assert.Equal(0xA00, (int)MySql.GetSvrVersion(SvrIP, true));
-            Assert.Equal("20240517", MySql.LookForTableName(SvrIP, chl, 7));
+            Assert.Equal("20991231", MySql.LookForTableName(SvrIP, chl, 7));
 
             MySqlHelper.ExecuteNonQuery(SvrIP, "INSERT INTO db_ver (version) VALUES ('7FF')");
             Assert.Equal(0x7FF, (int)MySql.GetSvrVersion(SvrIP, true));
@@ -99,7 +99,7 @@ namespace DravoTor.Tests
         {
             Channel chl = Chl(DevType.type.BTS8000, 1, 1, 2);
 
-            Assert.Equal("20240517", MySql.LookForTableName(SvrIP, chl, 4));
+            Assert.Equal("20991231", MySql.LookForTableName(SvrIP, chl, 4));
             Assert.Equal("20240515", MySql.LookForTableName(SvrIP, chl, 3));
         }
 
