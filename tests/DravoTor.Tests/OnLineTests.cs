@@ -11,6 +11,7 @@ using Xunit;
 namespace DravoTor.Tests
 {
     /// <summary>The BTS server connection (OnLineEx): framing and dispatch of what the server sends.</summary>
+    [Collection("BTS server port")]
     public class OnLineTests
     {
         private class RecordingOnLine : OnLineEx
