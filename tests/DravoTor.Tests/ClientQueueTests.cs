@@ -88,7 +88,7 @@ namespace DravoTor.Tests
                     Assert.NotNull(head);
                     head.LastSendTime = DateTime.Now.AddSeconds(-601);
                     Assert.Equal(sent, NextFrame(stream, buf));
-                    Assert.Equal(1, head.ResendTimes);
+                    WaitFor(() => head.ResendTimes == 1);
                     Assert.Same(head, client.Head(DevType.type.BTS8000, 3));
 
                     head.LastSendTime = DateTime.Now.AddSeconds(-601);
