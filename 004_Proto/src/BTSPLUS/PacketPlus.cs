@@ -164,7 +164,9 @@ namespace BTSPLUS
             {
                 return nLen;
             }
-            if (ParseProto != null && SubFlagg == SubFlag.SubNull)
+            // A whole message is sub-packet 0 flagged SubNull; the last part of a split one is
+            // flagged SubNull too, but its bytes alone are no message (the client joins the parts).
+            if (ParseProto != null && SubFlagg == SubFlag.SubNull && SubIndex == 0)
             {
                 try
                 {
