@@ -1,0 +1,127 @@
+// MongoServer: a stand-in for a MongoDB server, the database that DravoTor's export (DataProcess,
+// through Common.MongoDbHelper over the MongoDB.Driver package) writes to when the export target is
+// MongoDB. MongoDB is not rebuilt here: this plain console program listens on 127.0.0.1 and speaks as
+// much of the MongoDB wire protocol as the driver sends for the helper's calls (the OP_QUERY and
+// OP_MSG handshake, ping, buildInfo, insert, update with upsert, find with filter/sort/skip/limit,
+// count, aggregate with $match/$group/$count/$sort/$skip/$limit, listCollections, listIndexes,
+// createIndexes), and keeps the databases, collections, documents and indexes it is sent in memory
+// (gone when it stops), answering each command from them. Filters match by equality and the
+// comparison operators; unique indexes are enforced. It checks no login and no rights.
+//
+// Usage: mono MongoServer.exe [--port N] [--ignore-stdin]   (port 27017 by default)
+// Stops on Ctrl+C, SIGTERM, or the end of its standard input (unless --ignore-stdin).
+using System;
+using System.Threading;
+
+namespace MongoServer
+{
+    internal static class Program
+    {
+        private static readonly ManualResetEvent _stop = new ManualResetEvent(false);
+
+        private static int Main(string[] args)
+        {
+            int nPort = 27017;
+            bool bIgnoreStdin = false;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--port" && i + 1 < args.Length && int.TryParse(args[i + 1], out nPort) && nPort > 0 && nPort < 65536)
+                {
+                    i++;
+                }
+                else if (args[i] == "--ignore-stdin")
+                {
+                    bIgnoreStdin = true;
+                }
+                else
+                {
+                    Console.Error.WriteLine("usage: MongoServer.exe [--port N] [--ignore-stdin]");
+                    return 2;
+                }
+            }
+
+            Listener listener = new Listener(nPort, new Commands(new Store()));
+            try
+            {
+                listener.Start();
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("MongoServer: cannot listen on 127.0.0.1:{0}: {1}", nPort, ex.Message);
+                return 1;
+            }
+            Console.WriteLine("MongoServer: listening on 127.0.0.1:{0}", nPort);
+
+            Console.CancelKeyPress += (s, e) =>
+            {
+                e.Cancel = true;
+                _stop.Set();
+            };
+            WatchSignals();
+            if (!bIgnoreStdin)
+            {
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (Console.In.ReadLine() != null)
+                        {
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    _stop.Set();
+                }) { IsBackground = true, Name = "stdin" }.Start();
+            }
+
+            _stop.WaitOne();
+            Console.WriteLine("MongoServer: stopping");
+            listener.Stop();
+            return 0;
+        }
+
+        /// <summary>
+        /// Under Mono, SIGTERM and SIGINT (which Console.CancelKeyPress misses without a terminal) set
+        /// Mono.Posix UnixSignals that a thread polls (through reflection, so that the program builds
+        /// without Mono); elsewhere the default SIGTERM action stays.
+        /// </summary>
+        private static void WatchSignals()
+        {
+            const string strPosix = ", Mono.Posix, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756";
+            Type tSignal = Type.GetType("Mono.Unix.UnixSignal" + strPosix, false);
+            Type tSignum = Type.GetType("Mono.Unix.Native.Signum" + strPosix, false);
+            if (tSignal == null || tSignum == null)
+            {
+                return;
+            }
+            object[] signals;
+            try
+            {
+                signals = new[]
+                {
+                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGTERM")),
+                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGINT")),
+                };
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            System.Reflection.PropertyInfo isSet = tSignal.GetProperty("IsSet");
+            new Thread(() =>
+            {
+                while (!_stop.WaitOne(200))
+                {
+                    foreach (object signal in signals)
+                    {
+                        if ((bool)isSet.GetValue(signal))
+                        {
+                            _stop.Set();
+                        }
+                    }
+                }
+            }) { IsBackground = true, Name = "sigterm" }.Start();
+        }
+    }
+}
