@@ -18,10 +18,12 @@ namespace MongoServer
         private const int MaxWireVersion = 21;
 
         private readonly Store _store;
+        private readonly Scram _scram;
 
-        public Commands(Store store)
+        public Commands(Store store, Scram scram)
         {
             _store = store;
+            _scram = scram;
         }
 
         public BsonDocument Run(string strDb, BsonDocument cmd, int nConnectionId)
@@ -35,7 +37,11 @@ namespace MongoServer
                     {
                         case "hello":
                         case "ismaster":
-                            return Hello(strName == "hello", nConnectionId);
+                            return Hello(strName == "hello", nConnectionId, cmd.Contains("saslSupportedMechs"));
+                        case "saslstart":
+                            return _scram.Start(cmd);
+                        case "saslcontinue":
+                            return _scram.Continue(cmd);
                         case "ping":
                         case "endsessions":
                             return Ok();
@@ -89,11 +95,12 @@ namespace MongoServer
 
         /// <summary>
         /// The handshake and monitoring answer of a standalone server (no sessions, no
-        /// topologyVersion, so the driver polls instead of streaming).
+        /// topologyVersion, so the driver polls instead of streaming); a login asked about is told
+        /// SCRAM-SHA-256.
         /// </summary>
-        private static BsonDocument Hello(bool bHello, int nConnectionId)
+        private static BsonDocument Hello(bool bHello, int nConnectionId, bool bMechs)
         {
-            return Ok(new BsonDocument
+            BsonDocument reply = Ok(new BsonDocument
             {
                 { bHello ? "isWritablePrimary" : "ismaster", true },
                 { "helloOk", true },
@@ -106,6 +113,11 @@ namespace MongoServer
                 { "maxWireVersion", MaxWireVersion },
                 { "readOnly", false },
             });
+            if (bMechs)
+            {
+                reply["saslSupportedMechs"] = new BsonArray { "SCRAM-SHA-256" };
+            }
+            return reply;
         }
 
         private static BsonDocument Cursor(string strNs, IEnumerable<BsonDocument> docs)

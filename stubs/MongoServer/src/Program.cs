@@ -6,9 +6,10 @@
 // count, aggregate with $match/$group/$count/$sort/$skip/$limit, listCollections, listIndexes,
 // createIndexes), and keeps the databases, collections, documents and indexes it is sent in memory
 // (gone when it stops), answering each command from them. Filters match by equality and the
-// comparison operators; unique indexes are enforced. It checks no login and no rights.
+// comparison operators; unique indexes are enforced. With --user and --pwd it takes the SCRAM-SHA-256
+// login of that one user (and refuses others); without, it refuses logins. It checks no rights.
 //
-// Usage: mono MongoServer.exe [--port N] [--ignore-stdin]   (port 27017 by default)
+// Usage: mono MongoServer.exe [--port N] [--user NAME --pwd PASSWORD] [--ignore-stdin]   (port 27017 by default)
 // Stops on Ctrl+C, SIGTERM, or the end of its standard input (unless --ignore-stdin).
 using System;
 using System.Threading;
@@ -23,11 +24,21 @@ namespace MongoServer
         {
             int nPort = 27017;
             bool bIgnoreStdin = false;
+            string strUser = null;
+            string strPwd = string.Empty;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--port" && i + 1 < args.Length && int.TryParse(args[i + 1], out nPort) && nPort > 0 && nPort < 65536)
                 {
                     i++;
+                }
+                else if (args[i] == "--user" && i + 1 < args.Length)
+                {
+                    strUser = args[++i];
+                }
+                else if (args[i] == "--pwd" && i + 1 < args.Length)
+                {
+                    strPwd = args[++i];
                 }
                 else if (args[i] == "--ignore-stdin")
                 {
@@ -35,12 +46,12 @@ namespace MongoServer
                 }
                 else
                 {
-                    Console.Error.WriteLine("usage: MongoServer.exe [--port N] [--ignore-stdin]");
+                    Console.Error.WriteLine("usage: MongoServer.exe [--port N] [--user NAME --pwd PASSWORD] [--ignore-stdin]");
                     return 2;
                 }
             }
 
-            Listener listener = new Listener(nPort, new Commands(new Store()));
+            Listener listener = new Listener(nPort, new Commands(new Store(), new Scram(strUser, strPwd)));
             try
             {
                 listener.Start();
