@@ -39,6 +39,11 @@ namespace BtsServer
         /// </summary>
         public uint TestID { get; set; }
 
+        /// <summary>
+        /// The sequence id of the last record written to the test's data file.
+        /// </summary>
+        public uint SeqID { get; set; }
+
         public uint Cycle { get; set; }
         public uint StepID { get; set; }
         public StepType.type StepType { get; set; } = Common.StepType.type.Rest;

@@ -10,15 +10,8 @@ namespace BtsServer
     /// reads the request with the command's packet class and answers from the ServerState. A command
     /// without a handler is answered with RESULT_FAILED.
     /// </summary>
-    public class Handlers
+    public partial class Handlers
     {
-        /// <summary>
-        /// The heartbeat's codes: 004's CMD_ID_BTSCS.SEND_HEARTBEAT_REQUEST / _RESPONSE (their
-        /// draft numbers; name them from CMD_ID_BTSCS once it is merged).
-        /// </summary>
-        public const ushort HeartBeatRequest = 4065;
-        public const ushort HeartBeatResponse = 4565;
-
         public delegate void Handler(Session session, RequestFrame request, byte[] frame);
 
         private readonly Dictionary<uint, Handler> _dicHandler = new Dictionary<uint, Handler>();
@@ -28,7 +21,8 @@ namespace BtsServer
         public Handlers(ServerState state)
         {
             State = state;
-            Register(PacketDefine.CMD_EX, HeartBeatRequest, OnHeartBeat);
+            Register(PacketDefine.CMD_EX, (ushort)BTSCS.CMD_ID_BTSCS.SEND_HEARTBEAT_REQUEST, OnHeartBeat);
+            RegisterAnswers();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
@@ -118,7 +112,32 @@ namespace BtsServer
 
         private void OnHeartBeat(Session session, RequestFrame request, byte[] frame)
         {
-            Answer(session, request, HeartBeatResponse, PacketDefine.RESULT_NO_ERR);
+            session.Send(To(new BTSCS.PacketHeartBeatResp(), Read<BTSCS.PacketHeartBeat>(frame)));
+        }
+
+        /// <summary>
+        /// Pushes every device's real-time data to the logged-in sessions (once a second).
+        /// </summary>
+        public void PushRtData(IEnumerable<Session> sessions)
+        {
+            List<BTSCS.Packet> listPacket = new List<BTSCS.Packet>();
+            lock (State.Lock)
+            {
+                foreach (DevState dev in State.ListDev)
+                {
+                    listPacket.AddRange(RtData.Make(dev));
+                }
+            }
+            foreach (Session session in sessions)
+            {
+                if (session.IsLogined)
+                {
+                    foreach (BTSCS.Packet packet in listPacket)
+                    {
+                        session.Send(packet);
+                    }
+                }
+            }
         }
 
         private void OnUnknown(Session session, RequestFrame request, byte[] frame)

@@ -104,6 +104,7 @@ namespace BtsServer
                 while (!_stop.WaitOne(1000))
                 {
                     state.Tick();
+                    handlers.PushRtData(listener.Sessions);
                 }
             }) { IsBackground = true, Name = "tick" };
             tick.Start();

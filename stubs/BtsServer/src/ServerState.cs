@@ -19,6 +19,12 @@ namespace BtsServer
         /// </summary>
         public byte Status { get; set; } = 1;
 
+        /// <summary>
+        /// The real-time data generation the device reports in (70, 70Ex, 76, 76Ex, 79, 80); empty
+        /// for its family's (RtData.DefaultKind).
+        /// </summary>
+        public string RtData { get; set; }
+
         public List<ChlState> ListChl { get; } = new List<ChlState>();
 
         public IEnumerable<byte> Units
@@ -56,6 +62,7 @@ namespace BtsServer
                     DevType = ParseDevType(devSet.Type),
                     DevID = devSet.Id,
                     Version = devSet.Version,
+                    RtData = devSet.RtData,
                 };
                 int nRealChl = 0;
                 foreach (UnitSettings unit in devSet.Units)
@@ -179,6 +186,20 @@ namespace BtsServer
                     {
                         _listTest.Remove(run);
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes out the data files of the tests running on the device (FLUSH_DF).
+        /// </summary>
+        public void Flush(DevState dev)
+        {
+            lock (Lock)
+            {
+                foreach (TestRun run in _listTest.Where(p => p.Chl.DevType == dev.DevType && p.Chl.DevID == dev.DevID))
+                {
+                    run.Flush();
                 }
             }
         }

@@ -17,7 +17,12 @@ namespace BtsServer
         /// </summary>
         public string ServerVersion { get; set; } = "ver1888";
 
-        public string ServerVersionText { get; set; } = "BtsServer stand-in";
+        /// <summary>
+        /// The server's version text; the client reads a build date in brackets at its end
+        /// ("name(yyyy.M.d)") and turns on what the server has from that date on (FLUSH_DF from
+        /// 2018.9.18, among others).
+        /// </summary>
+        public string ServerVersionText { get; set; } = "BtsServer stand-in(2024.6.1)";
 
         public DbSettings Database { get; set; } = new DbSettings();
 
@@ -67,6 +72,11 @@ namespace BtsServer
         public string Type { get; set; }
         public ushort Id { get; set; }
         public ushort Version { get; set; } = 1;
+
+        /// <summary>
+        /// The real-time data generation (70, 70Ex, 76, 76Ex, 79, 80); empty for the family's.
+        /// </summary>
+        public string RtData { get; set; }
         public List<UnitSettings> Units { get; set; } = new List<UnitSettings>();
         public List<AuxSettings> Aux { get; set; } = new List<AuxSettings>();
     }

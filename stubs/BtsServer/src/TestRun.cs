@@ -103,6 +103,7 @@ namespace BtsServer
             _recorder.RecordStart(Chl, nTestID, _test, Step, NdcPath, now);
 
             Chl.TestID = nTestID;
+            Chl.SeqID = 0;
             Chl.State = ChlRunState.Running;
             Chl.TotalTime = 0;
             Chl.TotalCCap = Chl.TotalDCap = Chl.TotalCEng = Chl.TotalDEng = 0;
@@ -215,6 +216,7 @@ namespace BtsServer
             if (bEnd || (set.RecordTime > 0 && (int)Chl.StepTime % set.RecordTime == 0))
             {
                 _ndc.WriteData(Chl, now);
+                Chl.SeqID = _ndc.SeqID;
             }
             if (!bEnd)
             {
