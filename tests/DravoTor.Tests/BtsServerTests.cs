@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using Network;
+using Xunit;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// The real client (Network.Client) against the BTS server stand-in (stubs/BtsServer), started
+    /// as a process on a free port with settings of its own. Its devices use numbers no other test
+    /// uses (Bts4 241, Bts8 242, BTS8600 243); the bts63 rows a stand-in test makes for them are
+    /// deleted afterwards.
+    /// </summary>
+    [Collection("BtsServer")]
+    public class BtsServerTests
+    {
+        private const string SvrIP = "127.0.0.1";
+
+        /// <summary>
+        /// The stand-in process: its settings in a folder of its own, what it prints collected.
+        /// </summary>
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+            public readonly List<string> Output = new List<string>();
+            public readonly string Dir;
+
+            public int Port { get; }
+
+            public StandIn(string strDevices, string strTests, int nPort = 0)
+            {
+                Port = nPort > 0 ? nPort : FreePort();
+                Dir = Path.Combine(Path.GetTempPath(), "BtsServerTests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Dir);
+                string strSettings = Path.Combine(Dir, "BtsServer.json");
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
+                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
+                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ " + strTests + " ] }");
+
+                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
+                Assert.True(File.Exists(strExe), strExe + " is not built");
+                bool bMono = Type.GetType("Mono.Runtime") != null;
+                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
+                _process = new Process
+                {
+                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        RedirectStandardError = true,
+                        WorkingDirectory = Dir,
+                    },
+                };
+                _process.OutputDataReceived += (s, e) => Add(e.Data);
+                _process.ErrorDataReceived += (s, e) => Add(e.Data);
+                _process.Start();
+                _process.BeginOutputReadLine();
+                _process.BeginErrorReadLine();
+                Assert.True(WaitFor(() => Has("listening on"), 20), "the stand-in does not listen: " + Text);
+            }
+
+            private void Add(string strLine)
+            {
+                if (strLine != null)
+                {
+                    lock (Output)
+                    {
+                        Output.Add(strLine);
+                    }
+                }
+            }
+
+            public bool Has(string strPart)
+            {
+                lock (Output)
+                {
+                    return Output.Any(p => p.Contains(strPart));
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    lock (Output)
+                    {
+                        return string.Join(Environment.NewLine, Output);
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Stops the stand-in as its usage says: the end of its standard input.
+            /// </summary>
+            public void Stop()
+            {
+                if (_process.HasExited)
+                {
+                    return;
+                }
+                try
+                {
+                    _process.StandardInput.Close();
+                }
+                catch (IOException)
+                {
+                }
+                if (!_process.WaitForExit(10000))
+                {
+                    _process.Kill();
+                    _process.WaitForExit(5000);
+                }
+            }
+
+            public void Dispose()
+            {
+                Stop();
+                _process.Dispose();
+                try
+                {
+                    Directory.Delete(Dir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return nPort;
+        }
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(nSeconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A client on the stand-in's port, and the events it sent to its parent.
+        /// </summary>
+        private static Client Connect(int nPort, List<NetEvent.type> listEvent, bool bPlus)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = nPort;
+            try
+            {
+                Client client = new Client(SvrIP, null);
+                client.AllowUndefinedDev = bPlus;
+                client.OnLineMsg += e =>
+                {
+                    lock (listEvent)
+                    {
+                        listEvent.Add(e.MsgType);
+                    }
+                };
+                return client;
+            }
+            finally
+            {
+                OnLineEx.Port = nOldPort;
+            }
+        }
+
+        private static int Count(List<NetEvent.type> listEvent, NetEvent.type t)
+        {
+            lock (listEvent)
+            {
+                return listEvent.Count(p => p == t);
+            }
+        }
+
+        private const string Devices =
+            "{ \"Type\": \"Bts4\", \"Id\": 241, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ], \"Aux\": [ { \"Unit\": 1, \"Chl\": 1, \"AuxId\": 1, \"Kind\": \"Temp\" } ] }, "
+            + "{ \"Type\": \"Bts8\", \"Id\": 242, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] }, { \"Id\": 2, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS8600\", \"Id\": 243, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        [Fact]
+        public void LogsInAndFindsTheSettingsDevicesAndChannels()
+        {
+            using (StandIn server = new StandIn(Devices, string.Empty))
+            {
+                List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                using (Client client = Connect(server.Port, listEvent, true))
+                {
+                    Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOnline) > 0, 10), "no svrOnline");
+                    Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.GetSvrVersion) > 0, 10), "no server version");
+                    Assert.True(client.Connected);
+                    Assert.Equal("BtsServer stand-in(2024.6.1)", client.SvrVerStr);
+
+                    Func<string> chls = () => string.Join(" ", client.LookForAllChls()
+                        .Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID)).OrderBy(p => p, StringComparer.Ordinal));
+                    string strExpected = "BTS8600-243-0-1 BTS8600-243-0-2 Bts4-241-1-1 Bts4-241-1-2 Bts8-242-1-1 Bts8-242-2-1 Bts8-242-2-2";
+                    Assert.True(WaitFor(() => chls() == strExpected, 10), "channels: " + chls());
+
+                    List<Device> listDev = client.LookForAllDev();
+                    Assert.Equal(new[] { "BTS8600-243", "Bts4-241", "Bts8-242" },
+                        listDev.Select(p => p.DevType + "-" + p.DevID).OrderBy(p => p, StringComparer.Ordinal).ToArray());
+                    Assert.All(listDev, p => Assert.True(p.IsOnline));
+                    Channel chl = client.LookForAllChls().Single(p => p.DevType == DevType.type.Bts4 && p.ChlID == 1);
+                    Assert.Equal(new[] { 1 }, chl.ListAuxChl.Select(p => p.AuxID).ToArray());
+
+                    // FLUSH_DF goes out (the version text's date allows it) and is answered.
+                    client.SendFlushDf(DevType.type.Bts4, 241);
+                    Assert.True(WaitFor(() => server.Has("FLUSH_DF Bts4-241"), 10), server.Text);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChannelStatusFollowsTheRealTimeData()
+        {
+            MySqlHelper.DbName = "bts63";
+            MySqlHelper.UserName = "BtsClient";
+            MySqlHelper.Pwd = "<mysql-password>";
+            MySqlHelper.DicCharSet["127.0.0.1-3306"] = "utf8";
+            uint uiDevUid = ValueValidate.MakeDevUid(DevType.type.Bts8, 242);
+            try
+            {
+                // Bts8-242 unit 2 channel 2 starts a short test 3 s after the stand-in starts.
+                string strTest = "{ \"Type\": \"Bts8\", \"DevId\": 242, \"Unit\": 2, \"Chl\": 2, \"StepName\": \"t.xml\", \"TestName\": \"BtsServerTests\", "
+                    + "\"Cycles\": 1, \"CapacityAh\": 0.05, \"StartAfter\": 3, "
+                    + "\"Steps\": [ { \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 4, \"RecordTime\": 1 } ] }";
+                using (StandIn server = new StandIn(Devices, strTest))
+                {
+                    List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                    using (Client client = Connect(server.Port, listEvent, false))
+                    {
+                        Func<Channel> chl = () => client.LookForAllChls().FirstOrDefault(p => p.DevType == DevType.type.Bts8 && p.DevID == 242 && p.UnitID == 2 && p.ChlID == 2);
+                        Assert.True(WaitFor(() => chl() != null && Count(listEvent, NetEvent.type.RecRtData) > 0, 10), "no channel or real-time data");
+                        Assert.True(WaitFor(() => chl().WorkTypee == WorkType.type.WT_CHG, 10), "not running: " + server.Text);
+                        Assert.True(chl().Curr > 0.4);
+                        Assert.Equal(StepType.type.CC_Chg, chl().StepType);
+                        Assert.True(WaitFor(() => chl().WorkTypee == WorkType.type.WT_FINISH, 10), "not finished: " + server.Text);
+                        Assert.True(chl().CCap > 0);
+                        Assert.Equal(WorkType.type.WT_STOP, client.LookForAllChls().Single(p => p.DevType == DevType.type.Bts8 && p.UnitID == 1).WorkTypee);
+                    }
+                }
+            }
+            finally
+            {
+                DeleteRows(uiDevUid);
+            }
+        }
+
+        [Fact]
+        public void StoppedServerIsNoticedAndTheClientReconnects()
+        {
+            List<NetEvent.type> listEvent = new List<NetEvent.type>();
+            StandIn server = new StandIn(Devices, string.Empty);
+            int nPort = server.Port;
+            Client client = null;
+            try
+            {
+                client = Connect(nPort, listEvent, false);
+                Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.GetSvrVersion) > 0, 10), "no login");
+                server.Dispose();
+                Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOffline) > 0, 10), "no svrOffline");
+                Assert.False(client.Connected);
+
+                server = new StandIn(Devices, string.Empty, nPort);
+                Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOnline) > 1 && Count(listEvent, NetEvent.type.GetSvrVersion) > 1, 15), "no login again");
+                Assert.True(client.Connected);
+                Assert.True(WaitFor(() => client.LookForAllChls().Count(p => p.DevType == DevType.type.Bts8) == 3, 10));
+            }
+            finally
+            {
+                client?.Dispose();
+                server.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The rows of the device in every bts63 table that has a dev_uid column.
+        /// </summary>
+        private static void DeleteRows(uint uiDevUid)
+        {
+            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
+            if (tables == null)
+            {
+                return;
+            }
+            foreach (DataRowView row in tables)
+            {
+                MySqlHelper.ExecuteNonQuery(SvrIP, string.Format("DELETE FROM `{0}` WHERE dev_uid = {1}", row[0], uiDevUid));
+            }
+        }
+    }
+}
