@@ -11,6 +11,10 @@ using Common;
 using Network;
 using Xunit;
 
+// Client takes its port from the static OnLineEx.Port when it is made; these tests and OnLineTests
+// set it for the clients they make, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DravoTor.Tests
 {
     /// <summary>
@@ -19,7 +23,6 @@ namespace DravoTor.Tests
     /// uses (Bts4 241, Bts8 242, BTS8600 243); the bts63 rows a stand-in test makes for them are
     /// deleted afterwards.
     /// </summary>
-    [Collection("BtsServer")]
     public class BtsServerTests
     {
         private const string SvrIP = "127.0.0.1";
