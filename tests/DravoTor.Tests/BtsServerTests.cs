@@ -1,3 +1,4 @@
+extern alias mysqldata;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +11,7 @@ using System.Threading;
 using Common;
 using Network;
 using Xunit;
+using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 // Client takes its port from the static OnLineEx.Port when it is made; these tests and OnLineTests
 // set it for the clients they make, so the test classes run one after another.
@@ -308,9 +310,16 @@ namespace DravoTor.Tests
             {
                 return;
             }
-            foreach (DataRowView row in tables)
+            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
             {
-                MySqlHelper.ExecuteNonQuery(SvrIP, string.Format("DELETE FROM `{0}` WHERE dev_uid = {1}", row[0], uiDevUid));
+                conn.Open();
+                foreach (DataRowView row in tables)
+                {
+                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
+                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
     }
