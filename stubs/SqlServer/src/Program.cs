@@ -86,8 +86,15 @@ namespace SqlServer
             }
 
             _stop.WaitOne();
-            Console.WriteLine("SqlServer: stopping");
             listener.Stop();
+            try
+            {
+                Console.WriteLine("SqlServer: stopped");
+            }
+            catch (Exception)
+            {
+                // The output may be gone with the program that started this one.
+            }
             return 0;
         }
 

@@ -707,6 +707,7 @@ namespace SqlServer
             if (!_engine.DatabaseExists(strDb))
             {
                 w.Error(new SqlError(4060, 11, "Cannot open database \"" + strDb + "\" requested by the login. The login failed."));
+                w.Error(new SqlError(18456, 14, "Login failed for user '" + field(40) + "'."));
                 w.Done(0xFD, 0x0002, 0, 0);
                 Send(w.ToArray());
                 return false;
@@ -862,7 +863,7 @@ namespace SqlServer
                     }
                     else if (nToken == 0xFD)
                     {
-                        r.Bytes(12);
+                        // SqlClient ends the rows with a DONE whose count has only 4 bytes.
                         break;
                     }
                     else
