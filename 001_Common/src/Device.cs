@@ -63,11 +63,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The font language of each board (小车机), by board number - 1.
+        /// The font language of each board (小车机), by board number - 1 (a board number is one byte,
+        /// and Client.9.cs indexes it by the raw id).
         /// </summary>
         public SysConfigParam.Language_Tpye[] XwjLanguage { get; private set; } = new SysConfigParam.Language_Tpye[MaxXwjCount];
 
-        private const int MaxXwjCount = 32;
+        private const int MaxXwjCount = 256;
 
         private readonly Dictionary<int, XwjInfo> _dicXwjInfo = new Dictionary<int, XwjInfo>();
 

@@ -322,5 +322,33 @@ namespace DravoTor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PlusMessageLongerThanOnePart_GoesOutSplit_AndComesBackJoined()
+        {
+            // 60 sub machines make the device information longer than one part (3996 bytes).
+            string strUnits = string.Join(", ", Enumerable.Range(1, 60).Select(n => "{ \"Id\": " + n + ", \"Channels\": [ 1 ] }"));
+            using (StandIn server = new StandIn("{ \"Type\": \"BTS8600\", \"Id\": 249, \"Units\": [ " + strUnits + " ] }", string.Empty))
+            {
+                List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                using (Client client = Connect(server.Port, listEvent, true))
+                {
+                    // The stand-in's answer comes in parts; the client joins them into the device's channels.
+                    Assert.True(WaitFor(() => server.Has("sent in 2 parts") && client.LookForAllChls().Count(p => p.DevID == 249) == 60, 15),
+                        "channels: " + client.LookForAllChls().Count + Environment.NewLine + server.Text);
+
+                    // A stop of 2500 channels is longer than one part: it goes out in two, joined by the stand-in.
+                    List<Channel> listChl = Enumerable.Range(1, 2500).Select(n => new Channel
+                    {
+                        DevType = DevType.type.BTS8600,
+                        DevID = 249,
+                        ChlID = n,
+                        WorkType = (uint)WorkType.type.WT_CHG,
+                    }).ToList();
+                    client.SendStop(listChl, false);
+                    Assert.True(WaitFor(() => server.Has("joined from 2 parts"), 10), server.Text);
+                }
+            }
+        }
     }
 }

@@ -517,7 +517,7 @@ namespace BtsServer
                 .SetRemark(string.Format("stand-in {0}-{1}", dev.DevType, dev.DevID))
                 .SetDeviceInfo(info)
                 .Build();
-            session.Send(new PacketPlusResp((ushort)NDCPlusApp.CommandConstPlus.NORESP_DEV_MODEL_INFO, proto)
+            SendPlus(session, new PacketPlusResp((ushort)NDCPlusApp.CommandConstPlus.NORESP_DEV_MODEL_INFO, proto)
             {
                 DevType = req.DevType,
                 DevID = req.DevID,

@@ -51,6 +51,14 @@ namespace BtsServer
                 Console.Error.WriteLine("BtsServer: {0}: undecodable frame", session.Peer);
                 return;
             }
+            if (request.Cmd == PacketDefine.CMD_PLUS_EX)
+            {
+                frame = JoinPlusParts(session, frame);
+                if (frame == null || request.Decode(frame) < 0)
+                {
+                    return;
+                }
+            }
             bool bEx = request.Cmd == PacketDefine.CMD_EX || request.Cmd == PacketDefine.CMD_PLUS_EX;
             Handler handler;
             if (!_dicHandler.TryGetValue(Key(request.Cmd, bEx ? request.CmdEx : (ushort)0), out handler))
