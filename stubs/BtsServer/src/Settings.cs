@@ -13,6 +13,23 @@ namespace BtsServer
         public int Port { get; set; } = 6000;
 
         /// <summary>
+        /// The port of the 9.x mode (--bts9): the 9-series protocol, Client9's default 9003.
+        /// </summary>
+        public int Port9 { get; set; } = 9003;
+
+        /// <summary>
+        /// The 9-series server's database (bts902, 001_Common/sql/bts9.sql) the 9.x mode records in.
+        /// </summary>
+        public DbSettings Database9 { get; set; } = new DbSettings { Name = "bts902" };
+
+        /// <summary>
+        /// Folder of the files served by GUID (GET_SIM_FILE / GET_ZWJ_FILE): &lt;guid&gt;.cnd,
+        /// &lt;guid&gt;.step, &lt;guid&gt;.sim (the GUID as 32 hex digits, Guid "N"); a relative path is
+        /// taken beside the settings file.
+        /// </summary>
+        public string GuidDir { get; set; } = "GuidFiles";
+
+        /// <summary>
         /// The server version pushed after login: a name of the client's ServerVersion enum.
         /// </summary>
         public string ServerVersion { get; set; } = "ver1888";
@@ -41,6 +58,10 @@ namespace BtsServer
             if (!Path.IsPathRooted(settings.DataDir))
             {
                 settings.DataDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(strPath)), settings.DataDir);
+            }
+            if (!Path.IsPathRooted(settings.GuidDir))
+            {
+                settings.GuidDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(strPath)), settings.GuidDir);
             }
             return settings;
         }
