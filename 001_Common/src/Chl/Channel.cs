@@ -367,7 +367,23 @@ namespace Common
 
         public ChlRtParam ChlRtParam9 { get; set; }
 
-        public WorkStatus WorkStatus { get; set; }
+        private WorkStatus _workStatus;
+
+        /// <summary>
+        /// The work state a 9-series server reports (a WorkType number); WorkType follows it.
+        /// </summary>
+        public WorkStatus WorkStatus
+        {
+            get { return _workStatus; }
+            set
+            {
+                _workStatus = value;
+                if (value != null)
+                {
+                    WorkType = value.Value;
+                }
+            }
+        }
 
         public List<float> ListRtValue9 { get; set; } = new List<float>();
 

@@ -7,7 +7,9 @@
 // them in the bts63 database as the BTS server does and writes their data files in the layout
 // Common.Ndc.NdcFile reads. It stands for no device firmware and checks no rights.
 //
-// Usage: mono BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin]
+// Usage: mono BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin] [--bts9 [--port9 N]]
+// With --bts9 it also serves the settings as a 9.x server (the 9-series protocol of Client9, the
+// bts902 database) on Port9 (stubs/BtsServer/src/Bts9).
 // Stops on Ctrl+C, SIGTERM, or the end of its standard input (unless --ignore-stdin).
 using System;
 using System.IO;
@@ -24,6 +26,8 @@ namespace BtsServer
             string strSettings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BtsServer.json");
             int nPort = 0;
             bool bIgnoreStdin = false;
+            bool bBts9 = false;
+            int nPort9 = 0;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--port" && i + 1 < args.Length && int.TryParse(args[i + 1], out nPort) && nPort > 0 && nPort < 65536)
@@ -38,9 +42,17 @@ namespace BtsServer
                 {
                     bIgnoreStdin = true;
                 }
+                else if (args[i] == "--bts9")
+                {
+                    bBts9 = true;
+                }
+                else if (args[i] == "--port9" && i + 1 < args.Length && int.TryParse(args[i + 1], out nPort9) && nPort9 > 0 && nPort9 < 65536)
+                {
+                    i++;
+                }
                 else
                 {
-                    Console.Error.WriteLine("usage: BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin]");
+                    Console.Error.WriteLine("usage: BtsServer.exe [--port N] [--settings PATH] [--ignore-stdin] [--bts9 [--port9 N]]");
                     return 2;
                 }
             }
@@ -53,6 +65,10 @@ namespace BtsServer
                 if (nPort > 0)
                 {
                     settings.Port = nPort;
+                }
+                if (nPort9 > 0)
+                {
+                    settings.Port9 = nPort9;
                 }
                 state = new ServerState(settings);
             }
@@ -72,6 +88,24 @@ namespace BtsServer
             {
                 Console.Error.WriteLine("BtsServer: cannot listen on 127.0.0.1:{0}: {1}", settings.Port, ex.Message);
                 return 1;
+            }
+            Bts9.Handlers9 handlers9 = null;
+            Bts9.Listener9 listener9 = null;
+            if (bBts9)
+            {
+                handlers9 = new Bts9.Handlers9(new Bts9.State9(state));
+                listener9 = new Bts9.Listener9(settings.Port9, handlers9);
+                try
+                {
+                    listener9.Start();
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine("BtsServer: cannot listen on 127.0.0.1:{0}: {1}", settings.Port9, ex.Message);
+                    listener.Stop();
+                    return 1;
+                }
+                Console.WriteLine("BtsServer: 9.x listening on 127.0.0.1:{0}", settings.Port9);
             }
             Console.WriteLine("BtsServer: listening on 127.0.0.1:{0}", settings.Port);
 
@@ -105,6 +139,11 @@ namespace BtsServer
                 {
                     state.Tick();
                     handlers.PushRtData(listener.Sessions);
+                    if (handlers9 != null)
+                    {
+                        handlers9.State.Tick();
+                        handlers9.PushRtData(listener9.Sessions);
+                    }
                 }
             }) { IsBackground = true, Name = "tick" };
             tick.Start();
@@ -112,6 +151,7 @@ namespace BtsServer
             _stop.WaitOne();
             Console.WriteLine("BtsServer: stopping");
             listener.Stop();
+            listener9?.Stop();
             tick.Join(2000);
             state.Flush(true);
             return 0;

@@ -23,6 +23,16 @@ namespace BtsServer
         public DbSettings Database9 { get; set; } = new DbSettings { Name = "bts902" };
 
         /// <summary>
+        /// The 9-series server's version text the 9.x mode answers the connect with.
+        /// </summary>
+        public string ServerVersion9 { get; set; } = "9.1.5.20240601.R5";
+
+        /// <summary>
+        /// The temperature chamber controllers the 9.x mode serves.
+        /// </summary>
+        public List<TempBoxSettings> TempBoxes9 { get; set; } = new List<TempBoxSettings>();
+
+        /// <summary>
         /// Folder of the files served by GUID (GET_SIM_FILE / GET_ZWJ_FILE): &lt;guid&gt;.cnd,
         /// &lt;guid&gt;.step, &lt;guid&gt;.sim (the GUID as 32 hex digits, Guid "N"); a relative path is
         /// taken beside the settings file.
@@ -100,6 +110,18 @@ namespace BtsServer
         public string RtData { get; set; }
         public List<UnitSettings> Units { get; set; } = new List<UnitSettings>();
         public List<AuxSettings> Aux { get; set; } = new List<AuxSettings>();
+    }
+
+    /// <summary>
+    /// A temperature chamber controller: its NUID and name, its chambers (numbered from 1) and the
+    /// areas of each.
+    /// </summary>
+    public class TempBoxSettings
+    {
+        public uint Nuid { get; set; }
+        public string Name { get; set; } = string.Empty;
+        public int Boxes { get; set; } = 1;
+        public int Areas { get; set; } = 1;
     }
 
     public class UnitSettings
