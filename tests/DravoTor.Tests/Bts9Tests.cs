@@ -1,0 +1,353 @@
+extern alias mysqldata;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Common;
+using Network;
+using Xunit;
+using MySqlClient = mysqldata::MySql.Data.MySqlClient;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// The 9.x client (Network.Client9) against the stand-in's 9.x mode (stubs/BtsServer --bts9), and
+    /// the GUID file download (DownloadStepGuidFileManager) against its BTSCS mode, each stand-in a
+    /// process on free ports with settings and a GUID folder of its own. Devices 271-279; the bts902
+    /// rows a test makes for them are deleted afterwards.
+    /// </summary>
+    public class Bts9Tests
+    {
+        private const string SvrIP = "127.0.0.1";
+
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+            private readonly List<string> _output = new List<string>();
+
+            public string Dir { get; }
+            public string GuidDir { get; }
+            public int Port { get; } = FreePort();
+            public int Port9 { get; } = FreePort();
+
+            public StandIn(string strDevices, string strTempBoxes = "")
+            {
+                Dir = Path.Combine(Path.GetTempPath(), "Bts9Tests-" + Guid.NewGuid().ToString("N"));
+                GuidDir = Path.Combine(Dir, "GuidFiles");
+                Directory.CreateDirectory(GuidDir);
+                string strSettings = Path.Combine(Dir, "BtsServer.json");
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"Port9\": " + Port9 + ", "
+                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
+                    + "\"Database9\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts902\" }, "
+                    + "\"Devices\": [ " + strDevices + " ], \"TempBoxes9\": [ " + strTempBoxes + " ] }");
+                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
+                Assert.True(File.Exists(strExe), strExe + " is not built");
+                bool bMono = Type.GetType("Mono.Runtime") != null;
+                string strArgs = string.Format("--settings \"{0}\" --bts9", strSettings);
+                _process = new Process
+                {
+                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        RedirectStandardError = true,
+                        WorkingDirectory = Dir,
+                    },
+                };
+                _process.OutputDataReceived += (s, e) => Add(e.Data);
+                _process.ErrorDataReceived += (s, e) => Add(e.Data);
+                _process.Start();
+                _process.BeginOutputReadLine();
+                _process.BeginErrorReadLine();
+                Assert.True(WaitFor(() => Has("listening on 127.0.0.1:" + Port), 20), "the stand-in does not listen: " + Text);
+            }
+
+            private void Add(string strLine)
+            {
+                if (strLine != null)
+                {
+                    lock (_output)
+                    {
+                        _output.Add(strLine);
+                    }
+                }
+            }
+
+            public bool Has(string strPart)
+            {
+                lock (_output)
+                {
+                    return _output.Any(p => p.Contains(strPart));
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    lock (_output)
+                    {
+                        return string.Join(Environment.NewLine, _output);
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    try
+                    {
+                        _process.StandardInput.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                    if (!_process.WaitForExit(10000))
+                    {
+                        _process.Kill();
+                        _process.WaitForExit(5000);
+                    }
+                }
+                _process.Dispose();
+                try
+                {
+                    Directory.Delete(Dir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return nPort;
+        }
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(nSeconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        private static NetEvent Last(List<NetEvent> listEvent, NetEvent.type t)
+        {
+            lock (listEvent)
+            {
+                return listEvent.LastOrDefault(p => p.MsgType == t);
+            }
+        }
+
+        /// <summary>
+        /// The 9.x lower machine of a device: 0x90000000 + device type * 0x10000 + device id.
+        /// </summary>
+        private static uint Nuid(DevType.type devType, ushort sDevID)
+        {
+            return 0x90000000u | ((uint)(byte)devType << 16) | sDevID;
+        }
+
+        private static void DeleteRows9(params uint[] nuids)
+        {
+            string strConn = "Server=127.0.0.1;Database=bts902;User Id=BtsClient;Password=<mysql-password>;SslMode=None";
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                List<string> tables = new List<string> { "bts902_test", "bts902_step_xml" };
+                tables.AddRange(MySqlHelper9.GetLikeTableName(SvrIP, "bts902_barcode_h_"));
+                foreach (string strTable in tables)
+                {
+                    foreach (uint nNuid in nuids)
+                    {
+                        using (MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("DELETE FROM `" + strTable.Replace("`", "``") + "` WHERE dev_nuid = @nuid", conn))
+                        {
+                            cmd.Parameters.AddWithValue("@nuid", nNuid);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Client9LogsInStartsAndStopsATest()
+        {
+            uint nNuid = Nuid(DevType.type.Bts4, 271);
+            uint nNuid2 = Nuid(DevType.type.Bts8, 272);
+            string strDevices = "{ \"Type\": \"Bts4\", \"Id\": 271, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ], \"Aux\": [ { \"Unit\": 1, \"Chl\": 1, \"AuxId\": 1, \"Kind\": \"Temp\" } ] }, "
+                + "{ \"Type\": \"Bts8\", \"Id\": 272, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }";
+            int nOldPort = OnLine9.Port;
+            try
+            {
+                DeleteRows9(nNuid, nNuid2);
+                using (StandIn server = new StandIn(strDevices, "{ \"Nuid\": 279, \"Name\": \"TB-279\", \"Boxes\": 1, \"Areas\": 2 }"))
+                {
+                    OnLine9.Port = server.Port9;
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client9 client = new Client9(SvrIP, null, "10.0.0"))
+                    {
+                        client.OnLineMsg += e =>
+                        {
+                            lock (listEvent)
+                            {
+                                listEvent.Add(e);
+                            }
+                        };
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.svrOnline) != null, 10), "no svrOnline: " + server.Text);
+                        Assert.Equal("9.1.5.20240601", client.SvrVerStr);
+                        Func<string> chls = () => string.Join(" ", client.LookForAllChls()
+                            .Select(p => string.Format("{0}-{1}-{2}", p.DevID, p.UnitID, p.ChlID)).OrderBy(p => p, StringComparer.Ordinal));
+                        Assert.True(WaitFor(() => chls() == "271-1-1 271-1-2 272-1-1 272-2-2", 10), "channels: " + chls());
+                        Assert.Equal(new ushort[] { 271, 272 }, client.LookForAllDev().Select(p => p.DevID).ToArray());
+
+                        Channel chl = client.LookForChl(DevType.type.type_virPwr, 271, 1, 1);
+                        Assert.Equal(nNuid, chl.Zwj.Nuid);
+                        Assert.True(WaitFor(() => chl.WorkStatus != null, 10), "no real-time data");
+                        Assert.Equal(WorkType.type.WT_STOP, chl.WorkTypee);
+
+                        // The start: the program in pieces, then the start; the channel works and
+                        // bts902 has the test, its program and its barcode.
+                        Step9 step = new Step9 { TestName = "Bts9Tests", StepName = "j.njob", Creator = "J", StartStepID = 1 };
+                        step.ListStep.Add(Enumerable.Repeat((byte)1, 70000).ToArray());
+                        step.ListStep.Add(new byte[] { 2, 2, 2 });
+                        chl.Barcode = "J-271-1";
+                        client.StartTest(step, new List<Channel> { chl });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.Start9) != null, 10), "no start answer: " + server.Text);
+                        Assert.Equal(0u, Last(listEvent, NetEvent.type.Start9).Result);
+                        Assert.Equal(2, listEvent.Count(p => p.MsgType == NetEvent.type.SetStep9));
+                        Assert.True(WaitFor(() => chl.WorkTypee == WorkType.type.WT_CHG, 10), "the channel does not work");
+                        uint nTestID = MySqlHelper9.GetCurrTestID(SvrIP, nNuid, 1);
+                        Assert.NotEqual(0u, nTestID);
+                        Assert.Equal(nTestID, chl.RtTestID);
+                        StepImageTestInfo info = MySqlHelper9.GetStepImageTestInfo(SvrIP, nNuid, 1, nTestID);
+                        Assert.Equal("Bts9Tests", info.Step.TestName);
+                        Assert.Equal(new[] { 70000, 3 }, info.Step.ListStep.Select(p => p.Length).ToArray());
+                        Assert.Equal("J-271-1", MySqlHelper9.GetBarcode(chl, nTestID));
+                        Assert.Equal("Bts9Tests", MySqlHelper9.GetXmlInfoFromSql(SvrIP, (byte)DevType.type.type_virPwr, 1, 1, nNuid, nTestID).GetStep9().TestName);
+
+                        // A jump, and the upload check (a working channel is still writing).
+                        client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
+                        Assert.True(WaitFor(() => chl.StepID == 2, 10), "no jump");
+                        MethodInfo check = typeof(Client9).GetMethod("AsyncCheckChlUploadDF", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Assert.False(((Task<bool>)check.Invoke(client, null)).Result);
+                        Assert.True(chl.IsUploadingDF);
+
+                        // The chamber: list, bind the channel to area 1.
+                        client.SendGetTempBoxCtrlList();
+                        Assert.True(WaitFor(() => client.LookForTempBoxArea(279, 1).Count == 2, 10), "no chamber");
+                        client.SendChlBindTempBox(new List<Channel> { chl }, 279, 1, 1);
+                        Assert.True(WaitFor(() => client.LookForTempBoxArea(279, 1, 1).BindChannels.Contains(chl), 10), "not bound");
+
+                        // The stop: the channel stops, the test ends in bts902.
+                        client.SendStop(new List<Channel> { chl }, false);
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.Stop9) != null, 10), "no stop answer");
+                        Assert.Equal(0u, Last(listEvent, NetEvent.type.Stop9).Result);
+                        Assert.True(WaitFor(() => chl.WorkTypee == WorkType.type.WT_STOP, 10), "the channel still works");
+                        Assert.Equal(0u, MySqlHelper9.GetCurrTestID(SvrIP, nNuid, 1));
+                        Assert.NotEqual(0ul, MySqlHelper9.GetStartInfo(SvrIP, nNuid, 1, nTestID).end_time);
+
+                        // Client9's own tables are made in bts902.
+                        Assert.True(MySqlHelper9.ExistTableSchema(SvrIP, "usergroup"));
+                        Assert.True(MySqlHelper9.ExistTableSchema(SvrIP, "userinfo"));
+                        Assert.DoesNotContain("not served", server.Text);
+                    }
+                }
+            }
+            finally
+            {
+                OnLine9.Port = nOldPort;
+                DeleteRows9(nNuid, nNuid2);
+            }
+        }
+
+        /// <summary>
+        /// Collects the finish of a download.
+        /// </summary>
+        private static bool Download(Step step, Channel chl, int nPort)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = nPort;
+            try
+            {
+                using (DownloadStepGuidFileManager manager = new DownloadStepGuidFileManager(step, chl, null, 1))
+                {
+                    ManualResetEvent finished = new ManualResetEvent(false);
+                    manager.DownloadFinish += (s, e) => finished.Set();
+                    manager.RunDownLoadStepCnd();
+                    return finished.WaitOne(20000) && manager.IsDownloadFinish;
+                }
+            }
+            finally
+            {
+                OnLineEx.Port = nOldPort;
+            }
+        }
+
+        [Fact]
+        public void StepGuidFilesAreDownloadedAndDecoded()
+        {
+            using (StandIn server = new StandIn("{ \"Type\": \"Bts4\", \"Id\": 273, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }"))
+            {
+                Guid expression = Guid.NewGuid();
+                Guid sim = Guid.NewGuid();
+                File.WriteAllBytes(Path.Combine(server.GuidDir, expression.ToString("N") + ".step"), System.Text.Encoding.UTF8.GetBytes("Volt>4.1\0\0\0"));
+                File.WriteAllLines(Path.Combine(server.GuidDir, sim.ToString("N") + ".sim"), new[] { "0 1500", "1000 -2500", "2000 0" });
+
+                Step step = new Step();
+                StepItem jump = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
+                ConditionStep cnd = new ConditionStep { ConditionType = ConditionStep.type.Jump, GUID = expression };
+                jump.Limit.ListCondition.Add(cnd);
+                StepItem simItem = new StepItem { StepID = 2, StepTypee = StepType.type.Sim };
+                simItem.Limit.simStep = new SimStepParam { GUID = sim };
+                step.ListStep.Add(jump);
+                step.ListStep.Add(simItem);
+                Channel chl = new Channel { SvrIP = SvrIP, DevType = DevType.type.Bts4, DevID = 273, UnitID = 1, ChlID = 1, RealChlID = 1 };
+
+                Assert.True(Download(step, chl, server.Port), "no finish: " + server.Text);
+                Assert.Equal("Volt>4.1", cnd.Expression);
+                Assert.Equal("Volt>4.1", cnd.ExpressionName);
+                Assert.Equal(new[] { Tuple.Create(0d, 1500d), Tuple.Create(1000d, -2500d), Tuple.Create(2000d, 0d) }, simItem.Limit.simStep.ListSimData.ToArray());
+                Assert.Equal(SimStepParam.ResourceType.server, simItem.Limit.simStep.ResourceTypee);
+            }
+        }
+
+        [Fact]
+        public void MissingGuidFileEndsInTheFailurePath()
+        {
+            using (StandIn server = new StandIn("{ \"Type\": \"Bts4\", \"Id\": 274, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }"))
+            {
+                Guid missing = Guid.NewGuid();
+                Step step = new Step();
+                StepItem jump = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
+                ConditionStep cnd = new ConditionStep { ConditionType = ConditionStep.type.Jump, GUID = missing };
+                jump.Limit.ListCondition.Add(cnd);
+                step.ListStep.Add(jump);
+                Channel chl = new Channel { SvrIP = SvrIP, DevType = DevType.type.Bts4, DevID = 274, UnitID = 1, ChlID = 1, RealChlID = 1 };
+
+                Assert.True(Download(step, chl, server.Port), "no finish: " + server.Text);
+                Assert.Equal(string.Empty, cnd.Expression);
+                Assert.True(server.Has("no file of GUID " + missing), server.Text);
+            }
+        }
+    }
+}
