@@ -280,6 +280,92 @@ namespace DravoTor.Tests
             }
         }
 
+        [Fact]
+        public void Client9MovesATestAndRefusesWhatTheChannelsDoNotAllow()
+        {
+            uint nNuid = Nuid(DevType.type.Bts4, 275);
+            uint nNuid2 = Nuid(DevType.type.Bts4, 276);
+            string strDevices = "{ \"Type\": \"Bts4\", \"Id\": 275, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+                + "{ \"Type\": \"Bts4\", \"Id\": 276, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
+            int nOldPort = OnLine9.Port;
+            try
+            {
+                DeleteRows9(nNuid, nNuid2);
+                using (StandIn server = new StandIn(strDevices))
+                {
+                    OnLine9.Port = server.Port9;
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client9 client = new Client9(SvrIP, null, "10.0.0"))
+                    {
+                        client.OnLineMsg += e =>
+                        {
+                            lock (listEvent)
+                            {
+                                listEvent.Add(e);
+                            }
+                        };
+                        Assert.True(WaitFor(() => client.LookForAllChls().Count == 3 && client.LookForAllChls().All(p => p.WorkStatus != null), 10), "no channels: " + server.Text);
+                        Channel source = client.LookForChl(DevType.type.type_virPwr, 275, 1, 1);
+                        Channel other = client.LookForChl(DevType.type.type_virPwr, 275, 1, 2);
+                        Channel target = client.LookForChl(DevType.type.type_virPwr, 276, 1, 1);
+                        Step9 step = new Step9 { TestName = "Bts9Move", StepName = "m.njob", StartStepID = 1 };
+                        step.ListStep.Add(new byte[] { 1, 2, 3 });
+                        step.ListStep.Add(new byte[] { 4, 5, 6 });
+                        source.Barcode = "J-275-1";
+                        client.StartTest(step, new List<Channel> { source });
+                        Assert.True(WaitFor(() => source.WorkTypee == WorkType.type.WT_CHG, 10), "no start: " + server.Text);
+
+                        // A new barcode for the running test, an alarm cleared, an aux map set.
+                        client.StartRestBarcode(new List<Channel> { source }, new List<BarcodeDefine>
+                        {
+                            new BarcodeDefine { DevType = (byte)source.DevType, DevID = source.DevID, UnitID = source.UnitID, ChlID = source.ChlID, Barcode = "J-275-1b" },
+                        });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.RestBarcode9) != null, 10), "no barcode answer");
+                        Assert.Equal("J-275-1b", MySqlHelper9.GetBarcode(source, MySqlHelper9.GetCurrTestID(SvrIP, nNuid, 1)));
+                        client.SendGetAlarm(DevType.type.type_virPwr, 275, false, new List<Channel> { source });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.ClearAlarm9) != null, 10), "no alarm answer");
+                        Assert.Equal(0u, Last(listEvent, NetEvent.type.ClearAlarm9).Result);
+                        client.SendSetAuxChlMap(new List<AuxChlMap> { new AuxChlMap { MidNuid_Main = nNuid } });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.updateChlMap) != null, 10), "no aux map answer");
+                        Assert.Equal(0u, Last(listEvent, NetEvent.type.updateChlMap).Result);
+
+                        // A disabled channel refuses a start until it is reset.
+                        client.SendSetChlDisable(new List<Channel> { other });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.SetChlStatus9) != null, 10), "no disable answer");
+                        client.StartTest(step, new List<Channel> { other });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.SetStep9) != null && Last(listEvent, NetEvent.type.SetStep9).Result != 0, 10), "the start is not refused");
+                        client.SendResetChlStatus(new List<Channel> { other });
+                        Thread.Sleep(500);
+                        client.StartTest(step, new List<Channel> { other });
+                        Assert.True(WaitFor(() => other.WorkTypee == WorkType.type.WT_CHG, 10), "no start after the reset: " + server.Text);
+
+                        // The stop; a continue of the stopped test is refused; the test moves to 276.
+                        client.SendStop(new List<Channel> { source, other }, false);
+                        Assert.True(WaitFor(() => source.WorkTypee == WorkType.type.WT_STOP && other.WorkTypee == WorkType.type.WT_STOP, 10), "no stop");
+                        client.SendContinue(new List<Channel> { source });
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.Continue9) != null, 10), "no continue answer");
+                        Assert.NotEqual(0u, Last(listEvent, NetEvent.type.Continue9).Result);
+                        client.SendMoveChl(source, target);
+                        Assert.True(WaitFor(() => Last(listEvent, NetEvent.type.ChlMove9) != null, 10), "no move answer: " + server.Text);
+                        Assert.Equal(0u, Last(listEvent, NetEvent.type.ChlMove9).Result);
+                        Assert.True(WaitFor(() => target.WorkTypee == WorkType.type.WT_CHG, 10), "the moved test does not run");
+                        uint nMoved = MySqlHelper9.GetCurrTestID(SvrIP, nNuid2, 1);
+                        Assert.NotEqual(0u, nMoved);
+                        Assert.Equal("Bts9Move", MySqlHelper9.GetStepImageTestInfo(SvrIP, nNuid2, 1, nMoved).Step.TestName);
+                        Assert.Equal("J-275-1b", MySqlHelper9.GetBarcode(target, nMoved));
+                        client.SendStopAll(DevType.type.type_virPwr, 276, false);
+                        Assert.True(WaitFor(() => target.WorkTypee == WorkType.type.WT_STOP, 10), "no stop of the moved test");
+                        Assert.DoesNotContain("not served", server.Text);
+                    }
+                }
+            }
+            finally
+            {
+                OnLine9.Port = nOldPort;
+                DeleteRows9(nNuid, nNuid2);
+            }
+        }
+
         /// <summary>
         /// Collects the finish of a download.
         /// </summary>
