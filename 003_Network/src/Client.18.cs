@@ -263,7 +263,7 @@ namespace Network
 
         private void SendStart85(List<Channel> listChl, Step step, List<BarcodeDefine> listBarcode, List<StepDefine> stepList = null, object parent = null, bool bIsBusIndexMap = false)
         {
-            PretreatmentStartChl(DevType.type.FT, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
+            PretreatmentStartChl(listChl[0].DevType, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
         }
 
         private void SendStart85Chlid(List<Channel> listChl, Step step, List<BarcodeDefine> listBarcode, List<StepDefine> stepList = null, object parent = null, StepStartXmlInfo xmlInfo = null)

@@ -27,8 +27,9 @@ namespace BTSPLUS {
     static ChStatus() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg5DaFN0YXR1cy5wcm90bxIHQlRTUExVUyoXCglUQ2hTdGF0dXMSCgoGY3NO",
-            "b25lEABiBnByb3RvMw=="));
+            "Cg5DaFN0YXR1cy5wcm90bxIHQlRTUExVUypMCglUQ2hTdGF0dXMSCgoGY3NO",
+            "b25lEAASCQoFY3NDaGcQARILCgdjc1BhdXNlEAISDQoJY3NQcm90ZWN0EAMS",
+            "DAoIY3NGaW5pc2gQBGIGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
@@ -46,6 +47,10 @@ namespace BTSPLUS {
   #region Enums
   public enum TChStatus {
     csNone = 0,
+    csChg = 1,
+    csPause = 2,
+    csProtect = 3,
+    csFinish = 4,
   }
   
   #endregion

@@ -150,6 +150,24 @@ namespace BtsServer
         }
 
         /// <summary>
+        /// Stops the test running on the channel; false when none runs there.
+        /// </summary>
+        public bool StopTest(ChlState chl)
+        {
+            lock (Lock)
+            {
+                TestRun run = _listTest.FirstOrDefault(p => p.Chl == chl && chl.State == ChlRunState.Running);
+                if (run == null)
+                {
+                    return false;
+                }
+                run.Stop(DateTime.Now);
+                _listTest.Remove(run);
+                return true;
+            }
+        }
+
+        /// <summary>
         /// One second on: pending tests whose time has come start, running tests advance.
         /// </summary>
         public void Tick()

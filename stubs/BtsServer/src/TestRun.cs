@@ -250,6 +250,22 @@ namespace BtsServer
                 Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, nRecords);
         }
 
+        /// <summary>
+        /// Stops the test where it is (a client's stop): the channel goes idle, the data file is
+        /// closed and bts63 learns of the end.
+        /// </summary>
+        public void Stop(DateTime now)
+        {
+            Chl.State = ChlRunState.Idle;
+            Chl.Curr = 0;
+            Chl.Volt = Ocv();
+            uint nRecords = _ndc == null ? Chl.SeqID : _ndc.SeqID;
+            Close();
+            _recorder.RecordEnd(Chl, Chl.TestID, nRecords, now);
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} stopped, {5} records",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, nRecords);
+        }
+
         public void Flush()
         {
             _ndc?.Flush();

@@ -1,0 +1,350 @@
+extern alias mysqldata;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using Network;
+using Xunit;
+using MySqlClient = mysqldata::MySql.Data.MySqlClient;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// The client's test control (Network.Client: start, stop ...) against the BTS server stand-in
+    /// (stubs/BtsServer), started as a process on a free port with settings of its own: a 76-series
+    /// (BTS4000V8 251) and a 80-series (BTS8000 252) binary device and a Plus device (SD20A 253: the client sends a
+    /// BTS8600's start down the per-unit path, as DevType numbers it before BTS3000Plus).
+    /// The bts63 rows the stand-in's tests make for them are deleted afterwards.
+    /// </summary>
+    public class ClientTestControlTests
+    {
+        private const string SvrIP = "127.0.0.1";
+
+        private const string Devices =
+            "{ \"Type\": \"BTS4000V8\", \"Id\": 251, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS8000\", \"Id\": 252, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 253, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private static readonly uint[] DevUids =
+        {
+            ValueValidate.MakeDevUid(DevType.type.BTS4000V8, 251),
+            ValueValidate.MakeDevUid(DevType.type.BTS8000, 252),
+            ValueValidate.MakeDevUid(DevType.type.SD20A, 253),
+        };
+
+        /// <summary>
+        /// The stand-in process: its settings in a folder of its own, what it prints collected.
+        /// </summary>
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+            private readonly List<string> _output = new List<string>();
+            public readonly string Dir;
+            public readonly int Port;
+
+            public StandIn(string strDevices)
+            {
+                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                Dir = Path.Combine(Path.GetTempPath(), "ClientTestControlTests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Dir);
+                string strSettings = Path.Combine(Dir, "BtsServer.json");
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
+                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
+                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
+                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
+                Assert.True(File.Exists(strExe), strExe + " is not built");
+                bool bMono = Type.GetType("Mono.Runtime") != null;
+                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
+                _process = new Process
+                {
+                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        RedirectStandardError = true,
+                        WorkingDirectory = Dir,
+                    },
+                };
+                _process.OutputDataReceived += (s, e) => Add(e.Data);
+                _process.ErrorDataReceived += (s, e) => Add(e.Data);
+                _process.Start();
+                _process.BeginOutputReadLine();
+                _process.BeginErrorReadLine();
+                Assert.True(WaitFor(() => Text.Contains("listening on"), 20), "the stand-in does not listen: " + Text);
+            }
+
+            private void Add(string strLine)
+            {
+                if (strLine != null)
+                {
+                    lock (_output)
+                    {
+                        _output.Add(strLine);
+                    }
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    lock (_output)
+                    {
+                        return string.Join(Environment.NewLine, _output);
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    try
+                    {
+                        _process.StandardInput.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                    if (!_process.WaitForExit(10000))
+                    {
+                        _process.Kill();
+                        _process.WaitForExit(5000);
+                    }
+                }
+                _process.Dispose();
+                try
+                {
+                    Directory.Delete(Dir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(nSeconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A logged-in client of every device type on the stand-in, the events it sent its parent
+        /// collected; returns once the devices' channels are known.
+        /// </summary>
+        private static Client Connect(StandIn server, List<NetEvent> listEvent)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = server.Port;
+            Client client;
+            try
+            {
+                client = new Client(SvrIP, null);
+            }
+            finally
+            {
+                OnLineEx.Port = nOldPort;
+            }
+            client.AllowUndefinedDev = true;
+            client.OnLineMsg += e =>
+            {
+                lock (listEvent)
+                {
+                    listEvent.Add(e);
+                }
+            };
+            Assert.True(WaitFor(() => client.LookForAllChls().Count == 6 && client.LookForAllChls().All(p => p.IsOnline), 15),
+                "channels: " + client.LookForAllChls().Count + Environment.NewLine + server.Text);
+            return client;
+        }
+
+        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t, DevType.type devType)
+        {
+            lock (listEvent)
+            {
+                return listEvent.Where(p => p.MsgType == t && p.DevTypee == devType).ToList();
+            }
+        }
+
+        private static Channel Chl(Client client, DevType.type devType, int nChlID)
+        {
+            return client.LookForAllChls().Single(p => p.DevType == devType && p.ChlID == nChlID);
+        }
+
+        /// <summary>
+        /// A long constant-current charge (the stand-in runs it until stopped), a record a second.
+        /// </summary>
+        private static Step ChargeStep()
+        {
+            Step step = new Step { StepFileName = "charge.xml", TestName = "ClientTestControlTests", GUID = Guid.NewGuid() };
+            StepItem item = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
+            item.Limit.limitCurr = "0.5";
+            item.Limit.limitVolt = "4.2";
+            item.Limit.limitTime = "600";
+            item.Prt.recordTime = "1";
+            step.ListStep.Add(item);
+            return step;
+        }
+
+        private static void SetDb()
+        {
+            MySqlHelper.DbName = "bts63";
+            MySqlHelper.UserName = "BtsClient";
+            MySqlHelper.Pwd = "<mysql-password>";
+            MySqlHelper.DicCharSet["127.0.0.1-3306"] = "utf8";
+        }
+
+        private static int TestRows(uint uiDevUid)
+        {
+            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("SELECT COUNT(*) FROM test WHERE dev_uid = @uid", conn);
+                cmd.Parameters.AddWithValue("@uid", uiDevUid);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void StartRunsTheTestAndStopStopsIt()
+        {
+            SetDb();
+            try
+            {
+                using (StandIn server = new StandIn(Devices))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = Connect(server, listEvent))
+                    {
+                        // Single-point start of a 76-series channel and of a Plus channel; cabinet
+                        // start (with a barcode) of a 80-series channel.
+                        client.SendStartStep(new List<Channel> { Chl(client, DevType.type.BTS4000V8, 2) }, ChargeStep());
+                        client.SendStartStep(new List<Channel> { Chl(client, DevType.type.SD20A, 1) }, ChargeStep());
+                        client.SendStartStep(DevType.type.BTS8000, 252, ChargeStep(), new List<BarcodeDefine>
+                        {
+                            new BarcodeDefine { DevType = (byte)DevType.type.BTS8000, DevID = 252, UnitID = 1, ChlID = 1, Barcode = "CELL-252-1" },
+                        });
+                        // The 80-series start ends in successStartStep (the client's start command has
+                        // no confirmation stage there), the others in successSendStart.
+                        foreach (DevType.type t in new[] { DevType.type.BTS4000V8, DevType.type.BTS8000, DevType.type.SD20A })
+                        {
+                            NetEvent.type last = t == DevType.type.BTS8000 ? NetEvent.type.successStartStep : NetEvent.type.successSendStart;
+                            Assert.True(WaitFor(() => Events(listEvent, last, t).Count > 0, 15), "no " + last + " of " + t + Environment.NewLine + server.Text);
+                        }
+                        Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.StartTestID, DevType.type.BTS8000).Count > 0, 5), "no test ids");
+                        // (The stand-in answers the Plus confirmation with success only for a test id
+                        // that runs on the device.)
+
+                        Channel chl76 = Chl(client, DevType.type.BTS4000V8, 2);
+                        Channel chl80 = Chl(client, DevType.type.BTS8000, 1);
+                        Channel chlPlus = Chl(client, DevType.type.SD20A, 1);
+                        Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
+                        Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
+                        Assert.True(WaitFor(() => new[] { chl76, chl80, chlPlus }.All(running), 10),
+                            "not running: " + string.Join(", ", new[] { chl76, chl80, chlPlus }.Select(p => p.WorkTypee + " " + p.Curr)) + Environment.NewLine + server.Text);
+                        Assert.Equal(WorkType.type.WT_STOP, Chl(client, DevType.type.BTS4000V8, 1).WorkTypee);
+                        Assert.All(DevUids, p => Assert.Equal(1, TestRows(p)));
+                        Assert.Equal(3, Directory.GetFiles(Path.Combine(server.Dir, "NdcData")).Length);
+
+                        // Stop: the binary channel by its unit's mask, the 80-series device whole,
+                        // the Plus channel by its number.
+                        client.SendStop(new List<Channel> { chl76, chlPlus }, false);
+                        client.SendStopAll(DevType.type.BTS8000, 252, false);
+                        Assert.True(WaitFor(() => new[] { chl76, chl80, chlPlus }.All(stopped), 10),
+                            "not stopped: " + string.Join(", ", new[] { chl76, chl80, chlPlus }.Select(p => p.WorkTypee.ToString())) + Environment.NewLine + server.Text);
+                        Assert.Equal(3, server.Text.Split('\n').Count(p => p.Contains(" stopped, ")));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(DevUids, DeleteRows);
+            }
+        }
+
+        [Fact]
+        public void RefusedStartEndsInTheFailureEvent()
+        {
+            SetDb();
+            try
+            {
+                using (StandIn server = new StandIn(Devices))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = Connect(server, listEvent))
+                    {
+                        // A channel the device does not have (as a client with an old view of it
+                        // would send it): binary and Plus.
+                        foreach (DevType.type t in new[] { DevType.type.BTS4000V8, DevType.type.SD20A })
+                        {
+                            Channel known = Chl(client, t, 1);
+                            Channel missing = new Channel { DevType = t, DevID = known.DevID, UnitID = known.UnitID, ChlID = 7, IsOnline = true };
+                            client.SendStartStep(new List<Channel> { missing }, ChargeStep());
+                            Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.failedSendStart, t).Count > 0, 10), "no failedSendStart of " + t + Environment.NewLine + server.Text);
+                            Assert.Empty(Events(listEvent, NetEvent.type.successSendStart, t));
+                        }
+
+                        // A channel that runs already (the client's view of it not yet updated).
+                        Channel chl = Chl(client, DevType.type.BTS4000V8, 1);
+                        client.SendStartStep(new List<Channel> { chl }, ChargeStep());
+                        Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count > 0, 10), server.Text);
+                        Channel stale = new Channel { DevType = chl.DevType, DevID = chl.DevID, UnitID = chl.UnitID, ChlID = chl.ChlID, RealChlID = chl.RealChlID, IsOnline = true };
+                        client.SendStartStep(new List<Channel> { stale }, ChargeStep());
+                        Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.failedSendStart, DevType.type.BTS4000V8).Count > 1, 10), server.Text);
+                        Assert.Contains("runs a test", server.Text);
+                        Assert.Equal(1, TestRows(DevUids[0]));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(DevUids, DeleteRows);
+            }
+        }
+
+        /// <summary>
+        /// The rows of the device in every bts63 table that has a dev_uid column.
+        /// </summary>
+        private static void DeleteRows(uint uiDevUid)
+        {
+            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
+            if (tables == null)
+            {
+                return;
+            }
+            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                foreach (DataRowView row in tables)
+                {
+                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
+                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
