@@ -49,15 +49,21 @@ namespace Common
             /// information reply; the client tests "FCT or later" with &gt;=.
             /// </summary>
             FCT = 31,
-            BTS8600 = 40,
+            /// <summary>
+            /// The Plus families; every type before BTS3000Plus starts unit by unit (Client.Start.cs).
+            /// </summary>
             BTS3000Plus = 41,
-            SD20A = 42,
+            BTS8600 = 42,
+            SD20A = 43,
             BTS9000 = 50,
             type_virPwr = 51,
             arbin = 60,
-            PACKET_TYPE_INIT = 70,
+            /// <summary>
+            /// The start paths PretreatmentStartChl takes: the 82 start passes BTSCT, the 83 start ZWJ.
+            /// </summary>
+            PACKET_TYPE_INIT = BTSCT,
             PACKET_TYPE_RESISTOR = 71,
-            PACKET_TYPE_SUPERDIMMER = 72,
+            PACKET_TYPE_SUPERDIMMER = ZWJ,
             unknow = 0xFE,
             UNKNOW = unknow,
             Undefine = 0xFF,

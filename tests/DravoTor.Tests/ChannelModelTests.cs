@@ -15,7 +15,7 @@ namespace DravoTor.Tests
         {
             // Keys: dev_uid-unit-channel; MakeUint32 and MakeUnitChl pack unit and channel apart.
             var chl = new Channel { DevType = DevType.type.BTS8600, DevID = 3, UnitID = 1, ChlID = 5 };
-            Assert.Equal("400003-1-5", chl.devUidUnitChl_ID_ToString());
+            Assert.Equal("420003-1-5", chl.devUidUnitChl_ID_ToString());
             Assert.Equal("BTS8600-3-1-5", chl.ToString(true));
             Assert.Equal(0x00010005u, ValueValidate.MakeUint32(1, 5));
             Assert.Equal(0x01000005u, ValueValidate.MakeUnitChl(1, 5));

@@ -18,8 +18,7 @@ namespace DravoTor.Tests
     /// <summary>
     /// The client's test control (Network.Client: start, stop ...) against the BTS server stand-in
     /// (stubs/BtsServer), started as a process on a free port with settings of its own: a 76-series
-    /// (BTS4000V8 251) and a 80-series (BTS8000 252) binary device and a Plus device (SD20A 253: the client sends a
-    /// BTS8600's start down the per-unit path, as DevType numbers it before BTS3000Plus).
+    /// (BTS4000V8 251) and a 80-series (BTS8000 252) binary device and a Plus device (SD20A 253).
     /// The bts63 rows the stand-in's tests make for them are deleted afterwards.
     /// </summary>
     public class ClientTestControlTests
