@@ -8,6 +8,58 @@ namespace Common
     public static class BTS
     {
         /// <summary>
+        /// Whether a value is 0 within the precision the program shows values in.
+        /// </summary>
+        public static bool IsZero(double value)
+        {
+            return Math.Abs(value) < 1e-7;
+        }
+
+        /// <summary>
+        /// The install folder of the Windows service of that name (the folder of its ImagePath in
+        /// the registry); empty when no such service is installed or there is no Windows registry.
+        /// </summary>
+        public static string GetWindowsServiceInstallPath(string strServiceName)
+        {
+            try
+            {
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                {
+                    return string.Empty;
+                }
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + strServiceName))
+                {
+                    string strImagePath = key?.GetValue("ImagePath") as string;
+                    if (string.IsNullOrWhiteSpace(strImagePath))
+                    {
+                        return string.Empty;
+                    }
+                    strImagePath = Environment.ExpandEnvironmentVariables(strImagePath.Trim());
+                    // The path may be quoted and followed by arguments.
+                    if (strImagePath.StartsWith("\""))
+                    {
+                        int nEnd = strImagePath.IndexOf('"', 1);
+                        strImagePath = nEnd > 0 ? strImagePath.Substring(1, nEnd - 1) : strImagePath.Trim('"');
+                    }
+                    else
+                    {
+                        int nExe = strImagePath.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
+                        if (nExe > 0)
+                        {
+                            strImagePath = strImagePath.Substring(0, nExe + 4);
+                        }
+                    }
+                    return Path.GetDirectoryName(strImagePath) ?? string.Empty;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
         /// What a party on a 9-series server connection is (1 byte in the connect packet).
         /// </summary>
         public enum eMIDDLETYPE : byte

@@ -37,5 +37,12 @@ namespace Common
                 }
             }
         }
+
+        /// <summary>
+        /// Logs the time taken, whatever it is.
+        /// </summary>
+        public FuncTime(string strName) : this(strName, 0d)
+        {
+        }
     }
 }

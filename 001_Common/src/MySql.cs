@@ -111,6 +111,13 @@ namespace Common
         /// <param name="nTestID">测试编号,如果为0，表示当前测试编号</param>
         /// <returns></returns>
         public static List<SqlStep> GetStepInfo(string strSvrIP, byte btDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID = 0)
+            => GetStepInfo(strSvrIP, btDevType, sDevID, btUnitID, nChlID, nTestID, -1);
+
+        /// <summary>
+        /// The steps of a test as GetStepChlInfo's nModifyIndex says: -1 the test's current steps
+        /// (the ones this program's tables keep), as the overload without it.
+        /// </summary>
+        public static List<SqlStep> GetStepInfo(string strSvrIP, byte btDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID, int nModifyIndex)
         {
             if (DevType.Is9S(btDevType))
             {

@@ -315,6 +315,14 @@ namespace Common
         }
 
         /// <summary>
+        /// The scale of one unit against another of the same quantity: how many of unitTo one unitFrom is.
+        /// </summary>
+        public static double GetScale(UnitIndex unitFrom, UnitIndex unitTo)
+        {
+            return GetScale(unitFrom) / GetScale(unitTo);
+        }
+
+        /// <summary>
         /// The unit whose text is strUnit (case is tried exactly first, then ignored); None when no
         /// unit has that text.
         /// </summary>

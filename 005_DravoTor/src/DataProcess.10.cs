@@ -10,13 +10,6 @@ namespace DravoTor
 {
     public partial class DataProcess
     {
-        private Network.Client _client;
-        private SystemConfig _sysConfig;
-        private string strHostName;
-        private Dictionary<string, ExportInfo> _dicTestDataChlInfo;
-        private Dictionary<string, ExportReq> _dicExportChlReqId;
-        Dictionary<ExportEnum.Log, string> m_DicLogExport;
-        Dictionary<ExportEnum.Log, ExportEnum.DataTypes> m_DicLogDataType;
         public uint GetIndexFromPelvitoInfo(uint nDevUid, byte nUnitID, int nChlID, uint nTestID, string strChl, ExportEnum.ExportDataType t, bool bHisTask = false,bool bIsChlStatus = false)
         {
             uint ret = 0;
@@ -528,7 +521,7 @@ namespace DravoTor
                     // from the test's start time, so one test stays in one table.
                     if (_sysConfig.ExportSql.AutoCreateTable)
                     {
-                        if (_sysConfig.ExportSql.LogTableType != ExportEnum.DataSqlTableType.NoDate)
+                        if (_sysConfig.ExportSql.LogTableType != ExportEnum.TableType.Undefine)
                         {
                             DateTime dt = DateTime.Now;
                             DateTime.TryParse(strStartTime, out dt);

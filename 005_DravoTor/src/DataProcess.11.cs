@@ -8,7 +8,6 @@ using System.Data;
 using System.Dynamic;
 using System.Linq;
 using System.Text;
-using static Common.DataTransformation;
 
 namespace DravoTor
 {

@@ -1,6 +1,5 @@
 using Common;
 using Common.Resource;
-using CommonCtrlEx.Resource;
 using MongoDB.Bson;
 using Newtonsoft.Json;
 using System;
@@ -300,7 +299,7 @@ namespace DravoTor
                 return dic;
             }
         }
-        public string GetFreeTime(Common.ExportEnum.ChlStatus t, DateTime dt, Common.Channel chl,double dCurrScale)
+        public string GetFreeTime(ExportEnum.ChlStatus t, DateTime dt, Common.Channel chl,double dCurrScale)
         {
             string strValue = string.Empty;
             try
@@ -515,7 +514,7 @@ namespace DravoTor
                 {
                     strRatio = _sysConfig.ExportSql.DicChlStatusRadio[t];
                 }
-                ExportEnum.ExportUnitType unittype= ExportEnum.GetUnitType(t);
+                Common.Unit.type unittype= ExportEnum.GetUnitType(t);
                 Unit.UnitIndex unit = default(Unit.UnitIndex);
                 if (_sysConfig.ExportSql.DicChlStatusUnit.ContainsKey(t))
                 {
@@ -660,7 +659,7 @@ namespace DravoTor
                       strTableName = _sysConfig.ExportSql.ChlStatusTableName;
                     // With auto-create turned on and a time type set, a date suffix is added to
                     // the table name, so a new table starts each period.
-                    if (_sysConfig.ExportSql.AutoCreateTable && (_sysConfig.ExportSql.ChlStatusTableType != ExportEnum.TimeType.None))
+                    if (_sysConfig.ExportSql.AutoCreateTable && (_sysConfig.ExportSql.ChlStatusTableType != ExportEnum.TableType.Undefine))
                     {
                         strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.ChlStatusTableName, ExportEnum.DateTimeToStr(DateTime.Now, _sysConfig.ExportSql.ChlStatusTableType));
                     }
@@ -1000,7 +999,7 @@ namespace DravoTor
                     // values are taken as they are, as short integers.
                     if (Common.ChlType.TempAuxType.Contains(aux.ChlType))
                     {
-                        listFloat.Add(aux.Temp);
+                        listFloat.Add((short)aux.Temp);
                     }
                 }
                 return listFloat;

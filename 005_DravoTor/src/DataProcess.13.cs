@@ -9,7 +9,6 @@ using Network;
 using Proto;
 using Newtonsoft.Json;
 using static DravoTor.ExportEnum;
-using MiSaKa;
 using MongoDB.Bson;
 
 namespace DravoTor
@@ -257,7 +256,7 @@ namespace DravoTor
                     strRadio = dciRadio[t];
                 }
 
-                DataUnitType dataUnitType = ExportEnum.GetUnitType(t);
+                Common.Unit.type dataUnitType = ExportEnum.GetUnitType(t);
 
                 // Items with no configured unit fall back to seconds.
                 Unit.UnitIndex unitIndex = Unit.UnitIndex.s;

@@ -124,8 +124,8 @@ namespace DravoTor
                 else
                     cycCnd.EndTemp = true;
 
-                if (!_sysConfig.ExportSql.ListStepDisplay.Contains(ExportEnum.DfType.Once_cc_ch_cap) &&
-                    !_sysConfig.ExportSql.ListStepDisplay.Contains(ExportEnum.DfType.Once_dc_ch_cap) &&
+                if (!_sysConfig.ExportSql.ListStepDisplay.Contains(ExportEnum.DfType.Total_Dchg_capacity_of_test) &&
+                    !_sysConfig.ExportSql.ListStepDisplay.Contains(ExportEnum.DfType.Total_chg_energy_of_test) &&
                     !_sysConfig.ExportSql.ListStepDisplay.Contains(ExportEnum.DfType.Total_chg_capacity_of_test))
                     cycCnd.StatisticsTotalCapAndEng = false;
                 else

@@ -1,5 +1,5 @@
 using Common;
-using Common.DataFlag;
+using static Common.DataFlag;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using BTDevice;
 using Common;
-using CommonMySql;
-using CommonMySql.Data;
 using Network;
 using Newtonsoft.Json;
 using MongoDB.Bson;
@@ -520,7 +517,7 @@ namespace DravoTor
                             break;
 
                         case ExportEnum.DfType.Supplier:
-                            dicExportInfo[type] = Resource.Resource.dalbenor;
+                            dicExportInfo[type] = Common.Resource.Resource.dalbenor;
                             break;
                         case ExportEnum.DfType.DevId:
                             dicExportInfo[type] = chlTestInfo.DevID.ToString();

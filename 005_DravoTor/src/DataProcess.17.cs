@@ -92,7 +92,7 @@ namespace DravoTor
             {
                 string strRateMetaTable = string.Empty;
                 //1.确定表名
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableTimeType.None)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableType.Undefine)
                     strRateMetaTable = string.Format("{0}{1}", _sysConfig.ExportSql.CycleTableName, ExportEnum.DateTimeToStr(cycledata.StartATime, _sysConfig.ExportSql.CycleTableType));
                 else
                     strRateMetaTable = _sysConfig.ExportSql.CycleTableName;
@@ -310,7 +310,7 @@ namespace DravoTor
                 string strMetaTable = string.Empty;
                 //先拼接要导出的值，如果没有值，就不导出
                 //1.确定表名
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableTimeType.None)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableType.Undefine)
                     strMetaTable = string.Format("{0}{1}", _sysConfig.ExportSql.CycleTableName, ExportEnum.DateTimeToStr(cycledata.StartATime, _sysConfig.ExportSql.CycleTableType));
                 else
                     strMetaTable = _sysConfig.ExportSql.CycleTableName;

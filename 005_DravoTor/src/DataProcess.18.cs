@@ -1,9 +1,6 @@
 using Common;
 using Common.Ndc;
-using CommonCtrlEx;
 using DBC.Net;
-using NetworkBase.Locop.Process;
-using DravoTor.MysqlExport;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
@@ -11,10 +8,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Http;
-using static Common.Nda.Curve;
+using Common.Nda.Curve;
 using static Common.Unit;
 using static DravoTor.ExportEnum;
-using static NetworkBase.Locop.ExportCHLUnitMgr;
 
 namespace DravoTor
 {
@@ -788,7 +784,7 @@ namespace DravoTor
                     Common.AuxDataType.type auxType = (Common.AuxDataType.type)(auxMsg + 1000);
                     if (Common.AuxDataType.UnitType(auxType) != ut) { return false; }
 
-                    double v = Common.Nda.Curve.GetAuxValue(ndc, auxType, NdcDefine.NDC_DATA_TYPE.NDC_AS_DOUBLE);
+                    double v = Common.Nda.Curve.CurveData.GetAuxValue(ndc, auxType, NdcDefine.NDC_DATA_TYPE.NDC_AS_DOUBLE);
                     ListValue.Add(v);
                 }
                 else
@@ -805,7 +801,7 @@ namespace DravoTor
                     {
                         if (Common.AuxDataType.UnitType(Common.AuxDataType.TypeToDataType(tp)) != ut) continue;
 
-                        double v = Common.Nda.Curve.GetAuxValue(ndc, tp, NdcDefine.NDC_DATA_TYPE.NDC_AS_DOUBLE);
+                        double v = Common.Nda.Curve.CurveData.GetAuxValue(ndc, tp, NdcDefine.NDC_DATA_TYPE.NDC_AS_DOUBLE);
                         ListValue.Add(v);
                     }
 

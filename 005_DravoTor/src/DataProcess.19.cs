@@ -1,7 +1,8 @@
 using Common;
 using Common.Nda.Curve;
 using Common.Ndc;
-using static ExportEnum;
+using static DravoTor.ExportEnum;
+using AuxDataType = DravoTor.ExportEnum.AuxDataType;
 using MongoDB.Bson;
 using Newtonsoft.Json;
 using System;
@@ -318,7 +319,7 @@ namespace DravoTor
                 string strTableName = string.Empty;
                 // With a split type set, the table name carries a suffix taken from the record's
                 // time, so each period is written to its own table.
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != SplitTableType.NULL)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TableType.Undefine)
                 {
                     strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.RecordTableName, ExportEnum.DateTimeToStr(ndc.ATime(), _sysConfig.ExportSql.RecordTableType));
                 }
@@ -465,7 +466,7 @@ namespace DravoTor
             try
             {
                 string strTableName = string.Empty;
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != SplitTableType.NULL)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TableType.Undefine)
                 {
                     strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.RecordTableName, ExportEnum.DateTimeToStr(ndc.ATime(), _sysConfig.ExportSql.RecordTableType));
                 }

@@ -16,7 +16,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using MongoDB.Bson;
 using static DravoTor.DataProcess;
-using CommonCtrlEx;
 using System.Data.SqlClient;
 
 namespace DravoTor

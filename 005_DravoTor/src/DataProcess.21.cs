@@ -7,29 +7,17 @@ using System.Text;
 using MongoDB.Bson;
 using Common;
 using Network;
-using Common.Unit;
-using Common.Serve;
-using DravoTor.WebReference;
+using static Common.Unit;
 using DravoTor;
 using Common.Nda.Curve;
 using Common.Ndc;
 using Proto;
 using CommonCtrl;
 using Newtonsoft.Json;
-using Common.Serve.Updata.DataType;
 using DBC.Net;
-using Common.Nda.Graph;
-using DBControl;
-using Common.BTSCore;
 using Common.Resource;
-using COMPARE.COMPARE.Serve.Update;
-using Common.TestStep;
-using Common.Nda.Graph.Roundness;
-using Common.Nda.TestRecord;
-using DataType = Common.Nda.Graph.Roundness.DataType;
 using static Common.Nda.Curve.CurveData;
 using Newtonsoft.Json.Linq;
-using KvDataPairEncrypt;
 
 
 namespace DravoTor
@@ -43,7 +31,7 @@ namespace DravoTor
             try
             {
                 string strPrefix = string.Empty;
-                if (this._sysConfig.ExportSql.AutoCreateTable && this._sysConfig.ExportSql.StepTableType != ExportEnum.TableType.NoType)
+                if (this._sysConfig.ExportSql.AutoCreateTable && this._sysConfig.ExportSql.StepTableType != ExportEnum.TableType.Undefine)
                 {
                     strPrefix = string.Format("{0}{1}", this._sysConfig.ExportSql.StepTableName, ExportEnum.DateTimeToStr(stepData.StartATime, this._sysConfig.ExportSql.StepTableType));
 
@@ -331,7 +319,7 @@ namespace DravoTor
                 int nModifyCount = 0;
                 // Only a channel already tracked with the same TestID and a non-default work type
                 // is checked for step changes, using the modify count.
-                if (this._dicTestDataChlInfo.ContainsKey(strKey) && this._dicTestDataChlInfo[strKey].TestID == nTestID && this._dicTestDataChlInfo.ContainsKey(strKey) && this._dicTestDataChlInfo[strKey].WorkType != default(WorkType.type))
+                if (this._dicTestDataChlInfo.ContainsKey(strKey) && this._dicTestDataChlInfo[strKey].TestID == nTestID && this._dicTestDataChlInfo.ContainsKey(strKey) && this._dicTestDataChlInfo[strKey].WorkType != (uint)default(WorkType.type))
                 {
                     nModifyCount = MySql.GetModifyCount(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
                     if (this._dicChlModify.ContainsKey(strKey))
@@ -489,7 +477,7 @@ namespace DravoTor
                 if (this._sysConfig.ExportSql.StepSetExportType == ExportEnum.ExportType.ExportSql)
                 {
                     tableName = this._sysConfig.ExportSql.StepSetTableName;
-                    if (this._sysConfig.ExportSql.AutoCreateTable && this._sysConfig.ExportSql.StepSetTableType != ExportEnum.TableType.NoType)
+                    if (this._sysConfig.ExportSql.AutoCreateTable && this._sysConfig.ExportSql.StepSetTableType != ExportEnum.TableType.Undefine)
                     {
                         // If strStartTime does not parse, TryParse leaves dt at DateTime.MinValue,
                         // and the table suffix is built from that.
@@ -623,7 +611,7 @@ namespace DravoTor
                         // The absolute time at the position given by DataCount is used as the end
                         // time, formatted in the configured unit.
                         ndc.Seek(0L, ndc.DataCount(0L, 0u));
-                        return this.ToAbsTimeStr(ndc.ATime(), unitIndex);
+                        return ToAbsTimeStr(ndc.ATime(), unitIndex);
                     }
                 }
                 return strEndTime;

@@ -1,18 +1,13 @@
 using Common;
-using CommonMySql;
-using CommonMySql.SqlModel;
 using Log;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization.Attributes;
 using Network;
 using Newtonsoft.Json;
-using DravoTor.Comm;
-using DravoTor.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static DravoTor.ExportDataPELVITO;
 
 namespace DravoTor
 {
@@ -256,7 +251,7 @@ namespace DravoTor
                             }
                         case ExportEnum.StepSet.Supplier://供应商标识
                             {
-                                dicRe[t] = Resource.Resource.dalbenor;
+                                dicRe[t] = Common.Resource.Resource.dalbenor;
                                 break;
                             }
                         case ExportEnum.StepSet.DevId://主机ID
@@ -390,7 +385,7 @@ namespace DravoTor
                 {
                     strRadio = this._sysConfig.ExportSql.DicStepSetRadio[t];
                 }
-                ExportEnum.ExportUnitType eUnitType = ExportEnum.GetUnitType(t);
+                Common.Unit.type eUnitType = ExportEnum.GetUnitType(t);
                 Unit.UnitIndex eUnitIndex = Unit.UnitIndex.Null;
                 if (this._sysConfig.ExportSql.DicStepSetUnit.ContainsKey(t))
                 {

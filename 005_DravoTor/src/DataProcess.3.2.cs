@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using static Common.DataTransformation;
 
 namespace DravoTor
 {

@@ -177,7 +177,7 @@ namespace DravoTor
                             _isJudgeHisDataFinish = true;
                             _isUploadHisDataFinish = true;
                         }
-                        else if (_sysConfig.ExecuteType == ExportEnum.ExecuteTypes.Judge)
+                        else if (_sysConfig.ExecuteType == ExportEnum.ExecuteTypes.OnlyHis)
                         {
                             SendTip(Common.Log.Leaver.Normal, Common.Resource.Resource.ExportHisTestDataFinish);
                             ExportFinish?.Invoke(null, new EventArgs());

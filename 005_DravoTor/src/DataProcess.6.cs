@@ -1,10 +1,10 @@
+using Common;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using static Common.Net;
 
 namespace DravoTor
 {

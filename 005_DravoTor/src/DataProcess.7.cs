@@ -220,7 +220,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.ChlStatusTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.ChlStatusTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -275,7 +275,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.DevInfoTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.DevInfoTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -322,7 +322,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.StepSetTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.StepSetTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -371,7 +371,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.CycleTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.CycleTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -419,7 +419,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.StepTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.StepTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -468,7 +468,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.RecordTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.RecordTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {
@@ -515,7 +515,7 @@ namespace DravoTor
                                 return false;
                             }
                         }
-                        else if (_sysConfig.ExportSql.LogTableType == ExportEnum.TableType.SingleTable)
+                        else if (_sysConfig.ExportSql.LogTableType == ExportEnum.TableType.Undefine)
                         {
                             if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                             {

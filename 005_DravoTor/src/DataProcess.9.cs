@@ -1,8 +1,6 @@
 using Common;
 using Common.Log;
 using Common.Resource;
-using DBC.Bll;
-using DBC.Model;
 using MongoDB.Bson;
 using System;
 using System.Collections.Generic;
@@ -10,7 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
-using System.Web.Services;
 
 namespace DravoTor
 {

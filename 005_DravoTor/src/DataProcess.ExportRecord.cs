@@ -114,7 +114,7 @@ namespace DravoTor
             try
             {
                 string curTableName = string.Empty;
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TabSplitType.Single)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TableType.Undefine)
                 {
                     // With auto-create and a split mode other than Single, the table name is the
                     // configured base plus a suffix taken from the row's time. A row from another
@@ -360,7 +360,7 @@ namespace DravoTor
             try
             {
                 string curTableName = string.Empty;
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TabSplitType.Single)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.RecordTableType != ExportEnum.TableType.Undefine)
                 {
                     curTableName = string.Format("{0}{1}", _sysConfig.ExportSql.RecordTableName, ExportEnum.DateTimeToStr(ndc.ATime(), _sysConfig.ExportSql.RecordTableType));
                 }

@@ -1,8 +1,7 @@
 using Common;
 using Common.Nda.Curve;
 using Common.Ndc;
-using Common.Unit;
-using DravoTor.App;
+using static Common.Unit;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -535,7 +534,7 @@ namespace DravoTor {
                 string strTableName = string.Empty;
                 //构造表名
                 if (this._sysConfig.ExportSql.AutoCreateTable) {
-                    if (this._sysConfig.ExportSql.StepTableType != TableType.None) {
+                    if (this._sysConfig.ExportSql.StepTableType != ExportEnum.TableType.Undefine) {
                         strTableName = string.Format("{0}{1}", this._sysConfig.ExportSql.StepTableName, ExportEnum.DateTimeToStr(stepData.StartATime, this._sysConfig.ExportSql.StepTableType));
                     } else {
                         strTableName = this._sysConfig.ExportSql.StepTableName;

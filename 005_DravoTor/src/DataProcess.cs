@@ -17,7 +17,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using MongoDB.Bson;
 using Newtonsoft.Json.Linq;
-using Common.Unit;
+using static Common.Unit;
 
 namespace DravoTor
 {
@@ -273,7 +273,7 @@ namespace DravoTor
                         // With AutoCreateTable on and a table type other than None, the current
                         // date text is appended to the table name, so each period writes to its
                         // own table.
-                        if (_sysConfig.ExportSql.DevInfoTableType != ExportTableType.None)
+                        if (_sysConfig.ExportSql.DevInfoTableType != ExportEnum.TableType.Undefine)
                             strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.DevInfoTableName, ExportEnum.DateTimeToStr(DateTime.Now, _sysConfig.ExportSql.DevInfoTableType));
                     }
                     if (_sysConfig.ExportSql.SqlType == DataBaseType.MySql)

@@ -1,5 +1,4 @@
 using Common.Nda.Curve;
-using Common.Nda.Curve.V101;
 using Common;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Common.Ndc;
-using Common.Local;
 using System.ComponentModel;
 
 namespace DravoTor
@@ -25,7 +23,7 @@ namespace DravoTor
                 string sTableName = string.Empty;
                 // A dated table name is used only when tables are auto-created and a history type
                 // is set; otherwise every cycle goes to the fixed CycleTableName.
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableHistoryType.Null)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableType.Undefine)
                 {
                     // The date suffix comes from the cycle's own StartATime, so cycles that cross
                     // a period boundary land in different tables even within one test.
@@ -310,7 +308,7 @@ namespace DravoTor
             {
                 // 拼接当前表
                 string sTableName = string.Empty;
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableHistoryType.Null)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.CycleTableType != ExportEnum.TableType.Undefine)
                 {
                     sTableName = $"{_sysConfig.ExportSql.CycleTableName}{ExportEnum.DateTimeToStr(cycledata.StartATime, _sysConfig.ExportSql.CycleTableType)}";
                 }

@@ -170,7 +170,7 @@ namespace DravoTor
                 string strTableName = string.Empty;
                 // Periodic tables get the period text from the step start time added to the base
                 // name. A step that crosses into a new period therefore lands in a new table.
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.StepTableType != TimeLoopType.None)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.StepTableType != ExportEnum.TableType.Undefine)
                 {
                     strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.StepTableName,
                         ExportEnum.DateTimeToStr(stepData.StartATime, _sysConfig.ExportSql.StepTableType));
@@ -440,7 +440,7 @@ namespace DravoTor
             {
                 //step数据点
                 string strTableName = string.Empty;
-                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.StepTableType != TimeLoopType.None)
+                if (_sysConfig.ExportSql.AutoCreateTable && _sysConfig.ExportSql.StepTableType != ExportEnum.TableType.Undefine)
                 {
                     strTableName = string.Format("{0}{1}", _sysConfig.ExportSql.StepTableName,
                         ExportEnum.DateTimeToStr(stepData.StartATime, _sysConfig.ExportSql.StepTableType));

@@ -8,6 +8,40 @@ namespace Common
     /// </summary>
     public class Channel : ChlBase
     {
+        public Channel()
+        {
+        }
+
+        /// <summary>
+        /// A copy of chl (its lists shared), for lookups that set fields without touching chl.
+        /// </summary>
+        public Channel(Channel chl)
+        {
+            foreach (System.Reflection.PropertyInfo prop in typeof(Channel).GetProperties())
+            {
+                if (prop.CanRead && prop.CanWrite && prop.GetIndexParameters().Length == 0)
+                {
+                    prop.SetValue(this, prop.GetValue(chl));
+                }
+            }
+        }
+
+        /// <summary>
+        /// "dev_uid-unit-channel", the key of the channel in report_export.
+        /// </summary>
+        public string devUid_UnitChlID_ToString()
+        {
+            return devUidUnitChl_ID_ToString();
+        }
+
+        /// <summary>
+        /// "device-unit-channel".
+        /// </summary>
+        public string devUnitChl_ID_ToString()
+        {
+            return ToString();
+        }
+
         /// <summary>
         /// The BTS server the channel belongs to; its database holds the channel's tests.
         /// </summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common
 {
     public static class ChlType
@@ -44,6 +46,7 @@ namespace Common
             /// </summary>
             AUX = 100,
             AuxVolt = 101,
+            AuxTemp = 103,
             /// <summary>
             /// The last kind of the fixed aux set; a device reporting a kind above it (a plug-in
             /// divider board, 插板分压) gets the aux channel added at run time.
@@ -55,5 +58,15 @@ namespace Common
         /// The kind of the 9 series' virtual-device channels (type.virDev).
         /// </summary>
         public const type virDev = type.virDev;
+
+        /// <summary>
+        /// The aux kinds that carry a voltage (Plus aux voltage, the 83 protocol's voltage/temperature aux).
+        /// </summary>
+        public static readonly HashSet<type> VoltAuxType = new HashSet<type> { type.AuxVolt, type.AuxChlTypeVt };
+
+        /// <summary>
+        /// The aux kinds that carry a temperature (Plus aux temperature, the 83 protocol's voltage/temperature aux).
+        /// </summary>
+        public static readonly HashSet<type> TempAuxType = new HashSet<type> { type.AuxTemp, type.AuxChlTypeVt };
     }
 }

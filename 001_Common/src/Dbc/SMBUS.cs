@@ -14,6 +14,14 @@ namespace Common
         /// </summary>
         public List<ActivateMsgItem> ListCmd { get; set; } = new List<ActivateMsgItem>();
 
+        /// <summary>
+        /// Whether the definition has a command of that code.
+        /// </summary>
+        public bool Exists(uint nMsgID)
+        {
+            return ListCmd.Exists(p => p.MsgID == nMsgID);
+        }
+
         public int GetAllCount()
         {
             return ListCmd.Count;

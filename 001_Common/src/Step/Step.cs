@@ -110,6 +110,46 @@ namespace Common
         /// </summary>
         public List<DBC> ListDbc { get; set; } = new List<DBC>();
 
+        /// <summary>
+        /// The SMBus definition of the program.
+        /// </summary>
+        public SMBUS Smbus { get; set; } = new SMBUS();
+
+        /// <summary>
+        /// The grouping of the program's custom variables.
+        /// </summary>
+        public Grouping CusVarGroup { get; set; } = new Grouping();
+
+        /// <summary>
+        /// The unit the battery mass is given in: gram for every rate type.
+        /// </summary>
+        public static Unit.UnitIndex GetBatteryMassUnit(RateType rateType)
+        {
+            return Unit.UnitIndex.g;
+        }
+
+        /// <summary>
+        /// The rate (倍率, C) of a current (text, in A): the current over the capacity the rates refer to,
+        /// MultCap in Ah, or for PerGram the specific capacity (Ah/g) times the battery mass (g);
+        /// as text, empty when that capacity is not known.
+        /// </summary>
+        public string GetRate(string strCurr)
+        {
+            double.TryParse(strCurr, out double dCurr);
+            double dCap;
+            if (RateTypee == RateType.PerGram)
+            {
+                double.TryParse(SpecificCap, out double dSpec);
+                double.TryParse(BatteryMass, out double dMass);
+                dCap = dSpec * dMass;
+            }
+            else
+            {
+                double.TryParse(MultCap, out dCap);
+            }
+            return dCap > 0 ? (dCurr / dCap).ToString("0.####", System.Globalization.CultureInfo.InvariantCulture) : string.Empty;
+        }
+
         public bool HasXmlInfo()
         {
             return XmlInfo != null;
