@@ -17,22 +17,30 @@ namespace Common
 
         /// <summary>
         /// The install folder of the Windows service of that name (the folder of its ImagePath in
-        /// the registry); empty when no such service is installed or there is no Windows registry.
+        /// the registry). When no such service is installed (always without a Windows registry) it
+        /// is the folder the service would be installed in, under Program Files, which then does
+        /// not exist.
         /// </summary>
         public static string GetWindowsServiceInstallPath(string strServiceName)
         {
+            string strProgramFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+            if (string.IsNullOrEmpty(strProgramFiles))
+            {
+                strProgramFiles = Path.Combine(Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory) ?? "/", "Program Files");
+            }
+            string strDefault = Path.Combine(strProgramFiles, strServiceName);
             try
             {
                 if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 {
-                    return string.Empty;
+                    return strDefault;
                 }
                 using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + strServiceName))
                 {
                     string strImagePath = key?.GetValue("ImagePath") as string;
                     if (string.IsNullOrWhiteSpace(strImagePath))
                     {
-                        return string.Empty;
+                        return strDefault;
                     }
                     strImagePath = Environment.ExpandEnvironmentVariables(strImagePath.Trim());
                     // The path may be quoted and followed by arguments.
@@ -49,13 +57,13 @@ namespace Common
                             strImagePath = strImagePath.Substring(0, nExe + 4);
                         }
                     }
-                    return Path.GetDirectoryName(strImagePath) ?? string.Empty;
+                    return Path.GetDirectoryName(strImagePath) ?? strDefault;
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
-                return string.Empty;
+                return strDefault;
             }
         }
 

@@ -64,14 +64,21 @@ namespace DravoTor
 
         /// <summary>
         /// Whether the target database exists; strPrecision is its time precision (the export
-        /// needs "ns").
+        /// needs "ns"). A server that can't be asked is an error in the log.
         /// </summary>
         public bool CheckSchemaNameTDengine(out string strPrecision)
         {
             strPrecision = string.Empty;
             try
             {
-                return TaosHelper.DataBaseExists(_sysConfig.ExportSql.SqlIP, _sysConfig.ExportSql.SqlUser, _sysConfig.ExportSql.SqlPwd, _sysConfig.ExportSql.SqlPort, _sysConfig.ExportSql.SqlName, out strPrecision);
+                string strDbPrecision = TaosHelper.GetDbPrecision(_sysConfig.ExportSql.SqlIP, _sysConfig.ExportSql.SqlUser, _sysConfig.ExportSql.SqlPwd, _sysConfig.ExportSql.SqlPort, _sysConfig.ExportSql.SqlName);
+                if (strDbPrecision == null)
+                {
+                    SendTip(Common.Log.Leaver.Error, Common.Resource.Resource.Databaseabnormal);
+                    return false;
+                }
+                strPrecision = strDbPrecision;
+                return strDbPrecision.Length > 0;
             }
             catch (Exception ex)
             {
@@ -86,7 +93,17 @@ namespace DravoTor
         /// </summary>
         public void CreateSchemaNameTDengine()
         {
-            ExecuteNonQueryTDengine(string.Format("CREATE DATABASE IF NOT EXISTS `{0}` PRECISION 'ns'", _sysConfig.ExportSql.SqlName));
+            try
+            {
+                if (TaosHelper.CreateDb(_sysConfig.ExportSql.SqlIP, _sysConfig.ExportSql.SqlUser, _sysConfig.ExportSql.SqlPwd, _sysConfig.ExportSql.SqlPort, _sysConfig.ExportSql.SqlName) == -1)
+                {
+                    SendTip(Common.Log.Leaver.Error, Common.Resource.Resource.Databasenotexist);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
         }
 
         /// <summary>

@@ -64,11 +64,20 @@ namespace Common
         }
 
         /// <summary>
-        /// Whether the database exists; its time precision ("ms", "us", "ns") when it does.
+        /// The precision (ms, us or ns) of the database; "" when there is no such database, null
+        /// when the server can't be asked.
         /// </summary>
-        public static bool DataBaseExists(string strIP, string strUser, string strPwd, string strPort, string strDbName, out string strPrecision)
+        public static string GetDbPrecision(string strIP, string strUserName, string strPwd, string strPort, string strDbName)
         {
-            throw new NotSupportedException("TaosHelper.DataBaseExists pending");
+            throw new NotSupportedException("TaosHelper.GetDbPrecision pending");
+        }
+
+        /// <summary>
+        /// Creates the database with nanosecond timestamps unless it exists; -1 on failure.
+        /// </summary>
+        public static int CreateDb(string strIP, string strUserName, string strPwd, string strPort, string strDbName)
+        {
+            throw new NotSupportedException("TaosHelper.CreateDb pending");
         }
     }
 }
