@@ -644,9 +644,20 @@ namespace BTSCS
         }
     }
 
+    /// <summary>
+    /// Sets the user groups and users: DataBuf holds the whole lists in PacketGetPopedomResp's
+    /// layout (PacketGetPopedomResp.EncodeBuf).
+    /// </summary>
     public class PacketSetPopedom : PacketSendEx
     {
+        public byte[] DataBuf { get; set; } = new byte[0];
+
         public PacketSetPopedom() : base(CMD_ID_BTSCS.SET_POPEDOM_REQUEST) { }
+
+        protected override void Body(PacketCodec c)
+        {
+            DataBuf = c.Bytes(DataBuf);
+        }
     }
 
     public class PacketSetPopedomResp : PacketRespEx

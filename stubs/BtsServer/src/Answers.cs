@@ -354,12 +354,12 @@ namespace BtsServer
                 int nLen = PacketGetVersionInfoResp.VER_LEN;
                 resp.ServerVer = Text(State.Settings.ServerVersionText, nLen);
                 resp.CurServerVer = Text(State.Settings.ServerVersionText, nLen);
-                resp.ZwjVer = Text("ZWJ " + dev.Version, nLen);
+                resp.ZwjVer = Text(dev.ZwjVer, nLen);
                 resp.ZwjSn = Text(Sn(dev), nLen);
-                resp.MainXwjVer = Text("XWJ " + dev.Version, nLen);
+                resp.MainXwjVer = Text(dev.XwjVer(dev.Units.First()), nLen);
                 foreach (byte btUnit in dev.Units)
                 {
-                    resp.ListAuxXwjVersion.Add(new PacketGetVersionInfoResp.AuxXwjVersion { XwjID = btUnit, Version = Text("XWJ " + dev.Version, nLen) });
+                    resp.ListAuxXwjVersion.Add(new PacketGetVersionInfoResp.AuxXwjVersion { XwjID = btUnit, Version = Text(dev.XwjVer(btUnit), nLen) });
                 }
                 resp.ListZwjFunc = new List<byte> { 1, 0, 0, 0 };
             }
@@ -401,7 +401,7 @@ namespace BtsServer
             ProtocGetDevInfoResp.Builder builder = ProtocGetDevInfoResp.CreateBuilder();
             if (dev != null)
             {
-                builder.Remark = string.Format("stand-in {0}-{1}", dev.DevType, dev.DevID);
+                builder.Remark = dev.Remark ?? string.Format("stand-in {0}-{1}", dev.DevType, dev.DevID);
             }
             PacketProtoResp resp = new PacketProtoResp((ushort)CMD_ID_BTSCS.GET_DEV_INFO_RESPONSE, builder.Build())
             {

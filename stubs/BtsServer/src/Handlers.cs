@@ -23,6 +23,7 @@ namespace BtsServer
             State = state;
             Register(PacketDefine.CMD_EX, (ushort)BTSCS.CMD_ID_BTSCS.SEND_HEARTBEAT_REQUEST, OnHeartBeat);
             RegisterAnswers();
+            RegisterDevService();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

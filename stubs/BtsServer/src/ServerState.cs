@@ -27,6 +27,39 @@ namespace BtsServer
 
         public List<ChlState> ListChl { get; } = new List<ChlState>();
 
+        private string _zwjVer;
+
+        /// <summary>
+        /// The lower machine's version text: "ZWJ " and the settings' Version until an upgrade
+        /// replaces it.
+        /// </summary>
+        public string ZwjVer
+        {
+            get { return _zwjVer ?? "ZWJ " + Version; }
+            set { _zwjVer = value; }
+        }
+
+        /// <summary>
+        /// The sub machines' (units') version texts an upgrade has set; XwjVer gives the others'.
+        /// </summary>
+        public Dictionary<byte, string> DicXwjVer { get; } = new Dictionary<byte, string>();
+
+        public string XwjVer(byte btUnit)
+        {
+            string strVer;
+            return DicXwjVer.TryGetValue(btUnit, out strVer) ? strVer : "XWJ " + Version;
+        }
+
+        /// <summary>
+        /// The remark SET_DEV_INFO keeps (null: the stand-in's own).
+        /// </summary>
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// The program block at which an upgrade of the device fails (settings' FailUpgradeAt; -1 never).
+        /// </summary>
+        public int FailUpgradeAt { get; set; } = -1;
+
         public IEnumerable<byte> Units
         {
             get { return ListChl.Select(p => p.UnitID).Distinct(); }
@@ -63,6 +96,7 @@ namespace BtsServer
                     DevID = devSet.Id,
                     Version = devSet.Version,
                     RtData = devSet.RtData,
+                    FailUpgradeAt = devSet.FailUpgradeAt,
                 };
                 int nRealChl = 0;
                 foreach (UnitSettings unit in devSet.Units)

@@ -35,6 +35,13 @@ namespace BtsServer
 
         public List<TestSettings> Tests { get; set; } = new List<TestSettings>();
 
+        /// <summary>
+        /// The user groups and users the server starts with (SET_POPEDOM replaces them); when
+        /// the settings have none, an admin group with the user admin (no password).
+        /// </summary>
+        public List<GroupSettings> Groups { get; set; }
+        public List<UserSettings> Users { get; set; }
+
         public static Settings Load(string strPath)
         {
             Settings settings = JsonConvert.DeserializeObject<Settings>(File.ReadAllText(strPath));
@@ -79,6 +86,27 @@ namespace BtsServer
         public string RtData { get; set; }
         public List<UnitSettings> Units { get; set; } = new List<UnitSettings>();
         public List<AuxSettings> Aux { get; set; } = new List<AuxSettings>();
+
+        /// <summary>
+        /// The program block (from 0) at which an upgrade of the device fails; -1 never.
+        /// </summary>
+        public int FailUpgradeAt { get; set; } = -1;
+    }
+
+    /// <summary>
+    /// A user group of the server's user rights (权限); Admin groups may do everything.
+    /// </summary>
+    public class GroupSettings
+    {
+        public string Name { get; set; }
+        public bool Admin { get; set; }
+    }
+
+    public class UserSettings
+    {
+        public string Name { get; set; }
+        public string Pwd { get; set; } = string.Empty;
+        public string Group { get; set; }
     }
 
     public class UnitSettings

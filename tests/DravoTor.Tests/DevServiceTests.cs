@@ -1,0 +1,369 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using BTSCS;
+using Common;
+using Network;
+using Xunit;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// Network.Client's device-service calls (device identity, user rights, upgrades) through the
+    /// real client against the BTS server stand-in (stubs/BtsServer), started as a process on a
+    /// free port with settings of its own. Its devices use numbers no other test uses (161-169);
+    /// no test here starts a test run, so nothing is written to bts63.
+    /// </summary>
+    public class DevServiceTests
+    {
+        private const string SvrIP = "127.0.0.1";
+
+        private const string Devices =
+            "{ \"Type\": \"Bts4\", \"Id\": 161, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
+            + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
+
+        /// <summary>
+        /// The stand-in process, what it prints collected; stopped by the end of its input.
+        /// </summary>
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+            private readonly List<string> _listOutput = new List<string>();
+            private readonly string _strDir;
+
+            public int Port { get; }
+
+            public StandIn(string strDevices)
+            {
+                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                _strDir = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(_strDir);
+                string strSettings = Path.Combine(_strDir, "BtsServer.json");
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", \"DataDir\": \"NdcData\", "
+                    + "\"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
+                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
+                Assert.True(File.Exists(strExe), strExe + " is not built");
+                bool bMono = Type.GetType("Mono.Runtime") != null;
+                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
+                _process = new Process
+                {
+                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        RedirectStandardError = true,
+                        WorkingDirectory = _strDir,
+                    },
+                };
+                _process.OutputDataReceived += (s, e) => Add(e.Data);
+                _process.ErrorDataReceived += (s, e) => Add(e.Data);
+                _process.Start();
+                _process.BeginOutputReadLine();
+                _process.BeginErrorReadLine();
+                Assert.True(WaitFor(() => Has("listening on"), 20), "the stand-in does not listen: " + Text);
+            }
+
+            private void Add(string strLine)
+            {
+                if (strLine != null)
+                {
+                    lock (_listOutput)
+                    {
+                        _listOutput.Add(strLine);
+                    }
+                }
+            }
+
+            public bool Has(string strPart)
+            {
+                lock (_listOutput)
+                {
+                    return _listOutput.Any(p => p.Contains(strPart));
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    lock (_listOutput)
+                    {
+                        return string.Join(Environment.NewLine, _listOutput);
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    try
+                    {
+                        _process.StandardInput.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                    if (!_process.WaitForExit(10000))
+                    {
+                        _process.Kill();
+                        _process.WaitForExit(5000);
+                    }
+                }
+                _process.Dispose();
+                try
+                {
+                    Directory.Delete(_strDir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(nSeconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A client logged in to the stand-in with the devices' channels read, and the events it
+        /// sent to its parent.
+        /// </summary>
+        private static Client Connect(StandIn server, List<NetEvent> listEvent, int nChls)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = server.Port;
+            Client client;
+            try
+            {
+                client = new Client(SvrIP, null);
+                client.AllowUndefinedDev = true;
+                client.OnLineMsg += e =>
+                {
+                    lock (listEvent)
+                    {
+                        listEvent.Add(e);
+                    }
+                };
+            }
+            finally
+            {
+                OnLineEx.Port = nOldPort;
+            }
+            Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
+            Assert.True(WaitFor(() => client.LookForAllChls().Count == nChls, 10), server.Text + "channels: " + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
+            return client;
+        }
+
+        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
+        {
+            lock (listEvent)
+            {
+                return listEvent.Where(p => p.MsgType == t).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The first event of the type after nSkip of them, waited for.
+        /// </summary>
+        private static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
+        {
+            Assert.True(WaitFor(() => Events(listEvent, t).Count > nSkip, 10), "no " + t);
+            return Events(listEvent, t)[nSkip];
+        }
+
+        private static string Str(object bytes)
+        {
+            return Encoding.UTF8.GetString((byte[])bytes).TrimEnd('\0');
+        }
+
+        [Fact]
+        public void DeviceIdentityIsAnsweredFromTheStandInsDevices()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, 4))
+                {
+                    client.SendGetZwjSn(DevType.type.Bts4, 161, null);
+                    Assert.Equal("SIM-Bts4-161", Str(Wait(listEvent, NetEvent.type.GetZwjSn).Msg1));
+                    client.SendGetZwjVer(DevType.type.Bts4, 161, null);
+                    Assert.Equal("ZWJ 1", Str(Wait(listEvent, NetEvent.type.GetZwjVer).Msg1));
+                    client.SendGetXwjVer(DevType.type.Bts4, 161, 2);
+                    NetEvent xwjVer = Wait(listEvent, NetEvent.type.GetXwjVer);
+                    Assert.Equal("XWJ 1", Str(xwjVer.Msg1));
+                    Assert.Equal(2, xwjVer.UnitID);
+                    client.SendGetZwjIP(DevType.type.Bts4, 161);
+                    Assert.Equal((uint)(127 | 1 << 24), (uint)Wait(listEvent, NetEvent.type.GetZwjIP).Msg1);
+                    client.SendGetXwjSn(DevType.type.Bts4, 161, 1, 1, 0);
+                    Wait(listEvent, NetEvent.type.GetXwjSn);
+                    client.SendGetXwjVerEx(DevType.type.Bts4, 161);
+                    Wait(listEvent, NetEvent.type.GetXwjVerEx);
+                    client.SendGetVersionInfo(DevType.type.Bts4, 161, 1, 1, 0);
+                    Wait(listEvent, NetEvent.type.GetVersionInfo);
+                    Assert.True(WaitFor(() => client.LookForDev(DevType.type.Bts4, 161).ZwjVer.TrimEnd((char)0) == "ZWJ 1", 5));
+
+                    // The remark set is kept and read back.
+                    client.SendSetDevInfo(DevType.type.Bts4, 161, "rack 3 左");
+                    Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.getDevInfo).Any(p => (string)p.Msg2 == "rack 3 左"), 10), "no remark");
+
+                    // A number another device has is refused; a free one is taken.
+                    client.SendSetDevID(DevType.type.Bts4, 162, 161);
+                    Assert.Equal(162, Wait(listEvent, NetEvent.type.FailedModifyDevID).DevID);
+                    client.SendSetDevID(DevType.type.Bts4, 162, 163);
+                    Assert.True(WaitFor(() => server.Has("SET_DEVID Bts4-162 to 163: done"), 10), server.Text);
+                    client.SendGetZwjSn(DevType.type.Bts4, 163, null);
+                    Assert.Equal("SIM-Bts4-163", Str(Wait(listEvent, NetEvent.type.GetZwjSn, 1).Msg1));
+
+                    // An online device is not deleted; the client forgets it all the same.
+                    client.SendDelOfflineDev(DevType.type.Bts4, 163);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.DelOfflineDev).Result);
+                    client.SendRestartZwj(DevType.type.Bts4, 161);
+                    Assert.True(WaitFor(() => server.Has("RESTART_ZWJ Bts4-161"), 10), server.Text);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void UserRightsAreKeptByTheStandIn()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, 4))
+                {
+                    client.SendGetPopedom(new PacketGetPopedom(), null);
+                    NetEvent get = Wait(listEvent, NetEvent.type.getPopedom);
+                    List<PacketGetPopedomResp.UGroupInfo> listGroup = (List<PacketGetPopedomResp.UGroupInfo>)get.Msg1;
+                    List<PacketGetPopedomResp.UserInfo> listUser = (List<PacketGetPopedomResp.UserInfo>)get.Msg2;
+                    Assert.Equal(new[] { "admin" }, listGroup.Select(p => Str(p.UserGroup)).ToArray());
+                    Assert.Equal(new[] { "admin" }, listUser.Select(p => p.UserStr).ToArray());
+
+                    // Enough users that the answer comes in more than one frame.
+                    listGroup.Add(new PacketGetPopedomResp.UGroupInfo { UserGroup = Encoding.UTF8.GetBytes("operators") });
+                    for (int i = 0; i < 60; i++)
+                    {
+                        listUser.Add(new PacketGetPopedomResp.UserInfo
+                        {
+                            User = Encoding.UTF8.GetBytes("operator" + i),
+                            Pwd = Encoding.UTF8.GetBytes("pwd" + i),
+                            UserGroup = Encoding.UTF8.GetBytes("operators"),
+                        });
+                    }
+                    client.SendSetPopedom(new PacketSetPopedom { DataBuf = PacketGetPopedomResp.EncodeBuf(listGroup, listUser) }, null);
+                    Assert.Equal(PacketDefine.RESULT_NO_ERR, Wait(listEvent, NetEvent.type.SetPopedom).Result);
+                    client.SendGetPopedom(new PacketGetPopedom(), null);
+                    get = Wait(listEvent, NetEvent.type.getPopedom, 1);
+                    List<PacketGetPopedomResp.UserInfo> listUserRead = (List<PacketGetPopedomResp.UserInfo>)get.Msg2;
+                    Assert.Equal(61, listUserRead.Count);
+                    Assert.Equal("operator59", listUserRead[60].UserStr);
+                    Assert.Equal("pwd59", Str(listUserRead[60].Pwd));
+
+                    // Users without an admin group are refused, and the kept ones stay.
+                    client.SendSetPopedom(new PacketSetPopedom { DataBuf = PacketGetPopedomResp.EncodeBuf(listGroup.Skip(1).ToList(), listUser.Skip(1).ToList()) }, null);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.SetPopedom, 1).Result);
+                    client.SendGetPopedom(new PacketGetPopedom(), null);
+                    Assert.Equal(61, ((List<PacketGetPopedomResp.UserInfo>)Wait(listEvent, NetEvent.type.getPopedom, 2).Msg2).Count);
+
+                    client.SetUserLoginSuccess(listGroup[0], listUserRead[0]);
+                    Assert.True(client.IsUserLogin);
+                    Assert.Equal("admin", client.CurrUserName);
+                    client.LoginOut();
+                    Assert.False(client.IsUserLogin);
+                }
+            }
+        }
+
+        [Fact]
+        public void UpgradesGoOutInBlocksAndTheNewVersionIsReported()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, 4))
+                {
+                    // A lower machine's program of three blocks; its first line is its version.
+                    byte[] program = Encoding.ASCII.GetBytes("ZWJ 2.0.7\n").Concat(Enumerable.Range(0, 8000).Select(p => (byte)p)).ToArray();
+                    client.SendUpdateZwj((byte)DevType.type.Bts4, 161, program);
+                    Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.SendUpdateZwj).Count == 3, 10), "blocks answered: " + Events(listEvent, NetEvent.type.SendUpdateZwj).Count);
+                    Assert.All(Events(listEvent, NetEvent.type.SendUpdateZwj), p => Assert.Equal(PacketDefine.RESULT_NO_ERR, p.Result));
+                    Assert.True(server.Has("lower machine upgraded to ZWJ 2.0.7 (8010 bytes)"), server.Text);
+                    client.SendGetZwjVer(DevType.type.Bts4, 161, null);
+                    Assert.Equal("ZWJ 2.0.7", Str(Wait(listEvent, NetEvent.type.GetZwjVer).Msg1));
+
+                    // The sub machines of units 1 and 2: progress for each, then their version.
+                    byte[] xwj = Encoding.ASCII.GetBytes("XWJ 3.1\n").Concat(new byte[100]).ToArray();
+                    client.SendUpdateXwj((byte)DevType.type.Bts4, 161, new List<byte> { 1, 2 }, xwj, ChlType.type.CHLTYPE_XWJ);
+                    Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.updateXwjProgress).Count == 4, 10), "progress: " + server.Text);
+                    NetEvent last = Events(listEvent, NetEvent.type.updateXwjProgress).Last();
+                    Assert.Equal(new object[] { 2u, 1u, 100u }, new[] { last.Msg1, last.Msg2, last.Msg3 });
+                    client.SendGetXwjVer(DevType.type.Bts4, 161, 2);
+                    Assert.Equal("XWJ 3.1", Str(Wait(listEvent, NetEvent.type.GetXwjVer).Msg1));
+
+                    // TFTP: the device takes the file named and runs its version.
+                    string strFile = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N") + ".bin");
+                    File.WriteAllBytes(strFile, Encoding.ASCII.GetBytes("ZWJ 2.1 tftp\n\u0001\u0002"));
+                    try
+                    {
+                        client.SendSetTftp(DevType.type.Bts4, 161, FtpUpgradeType.UpgradeType.start, strFile, 69);
+                        Assert.Equal(PacketDefine.RESULT_NO_ERR, Wait(listEvent, NetEvent.type.SetTftp).Result);
+                        client.SendGetVersionInfo(DevType.type.Bts4, 161, 0, 0, 0);
+                        Assert.True(WaitFor(() => client.LookForDev(DevType.type.Bts4, 161).ZwjVer.TrimEnd((char)0) == "ZWJ 2.1 tftp", 10), client.LookForDev(DevType.type.Bts4, 161).ZwjVer);
+                    }
+                    finally
+                    {
+                        File.Delete(strFile);
+                    }
+                    client.SendSetTftp(DevType.type.Bts4, 161, FtpUpgradeType.UpgradeType.start, strFile, 69);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.SetTftp, 1).Result);
+                }
+            }
+        }
+
+        [Fact]
+        public void UpgradeThatFailsPartWayStopsAndKeepsTheOldVersion()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, 4))
+                {
+                    // Bts4-162 fails at its second block (FailUpgradeAt 1): the client stops there.
+                    client.SendUpdateZwj((byte)DevType.type.Bts4, 162, Encoding.ASCII.GetBytes("ZWJ 9\n").Concat(new byte[8000]).ToArray());
+                    NetEvent failed = Wait(listEvent, NetEvent.type.SendUpdateZwj, 1);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, failed.Result);
+                    Assert.Equal(1, failed.Msg2);
+                    Assert.Equal(3, failed.Msg3);
+                    Thread.Sleep(500);
+                    Assert.Equal(2, Events(listEvent, NetEvent.type.SendUpdateZwj).Count);
+                    Assert.True(server.Has("upgrade of Bts4-162 failed at block 1 of 3"), server.Text);
+                    client.SendGetZwjVer(DevType.type.Bts4, 162, null);
+                    Assert.Equal("ZWJ 1", Str(Wait(listEvent, NetEvent.type.GetZwjVer).Msg1));
+                }
+            }
+        }
+    }
+}
