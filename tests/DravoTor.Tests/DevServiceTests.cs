@@ -1,3 +1,4 @@
+extern alias mysqldata;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -11,6 +12,7 @@ using BTSCS;
 using Common;
 using Network;
 using Xunit;
+using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
 {
@@ -18,7 +20,7 @@ namespace DravoTor.Tests
     /// Network.Client's device-service calls (device identity, user rights, upgrades) through the
     /// real client against the BTS server stand-in (stubs/BtsServer), started as a process on a
     /// free port with settings of its own. Its devices use numbers no other test uses (161-169);
-    /// no test here starts a test run, so nothing is written to bts63.
+    /// no test here starts a test run; the BMS frames the client saves in bts63 are deleted afterwards.
     /// </summary>
     public class DevServiceTests
     {
@@ -26,7 +28,10 @@ namespace DravoTor.Tests
 
         private const string Devices =
             "{ \"Type\": \"Bts4\", \"Id\": 161, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
-            + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
+            + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }, "
+            + "{ \"Type\": \"BTS8600\", \"Id\": 164, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private const int ChlCount = 6;
 
         /// <summary>
         /// The stand-in process, what it prints collected; stopped by the end of its input.
@@ -205,7 +210,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, 4))
+                using (Client client = Connect(server, listEvent, ChlCount))
                 {
                     client.SendGetZwjSn(DevType.type.Bts4, 161, null);
                     Assert.Equal("SIM-Bts4-161", Str(Wait(listEvent, NetEvent.type.GetZwjSn).Msg1));
@@ -253,7 +258,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, 4))
+                using (Client client = Connect(server, listEvent, ChlCount))
                 {
                     client.SendGetPopedom(new PacketGetPopedom(), null);
                     NetEvent get = Wait(listEvent, NetEvent.type.getPopedom);
@@ -303,7 +308,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, 4))
+                using (Client client = Connect(server, listEvent, ChlCount))
                 {
                     // A lower machine's program of three blocks; its first line is its version.
                     byte[] program = Encoding.ASCII.GetBytes("ZWJ 2.0.7\n").Concat(Enumerable.Range(0, 8000).Select(p => (byte)p)).ToArray();
@@ -349,7 +354,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, 4))
+                using (Client client = Connect(server, listEvent, ChlCount))
                 {
                     // Bts4-162 fails at its second block (FailUpgradeAt 1): the client stops there.
                     client.SendUpdateZwj((byte)DevType.type.Bts4, 162, Encoding.ASCII.GetBytes("ZWJ 9\n").Concat(new byte[8000]).ToArray());
@@ -362,6 +367,86 @@ namespace DravoTor.Tests
                     Assert.True(server.Has("upgrade of Bts4-162 failed at block 1 of 3"), server.Text);
                     client.SendGetZwjVer(DevType.type.Bts4, 162, null);
                     Assert.Equal("ZWJ 1", Str(Wait(listEvent, NetEvent.type.GetZwjVer).Msg1));
+                }
+            }
+        }
+        private static Common.DBC Dbc(Common.DBC.Type type, params uint[] ids)
+        {
+            Common.DBC dbc = new Common.DBC { sendType = type };
+            foreach (uint id in ids)
+            {
+                dbc.messages.Add(new ActivateMsgItem { MsgID = id, ListActivateData = new List<byte> { 1, 2, 3, 4 }, Interval = 100, SendNum = 1 });
+            }
+            return dbc;
+        }
+
+        [Fact]
+        public void BmsFramesAreKeptPerChannelAndTheBmsSearchFindsThem()
+        {
+            try
+            {
+                using (StandIn server = new StandIn(Devices))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = Connect(server, listEvent, ChlCount))
+                    {
+                        // A Bts4 channel: the frames go out (SEND_DBC) and a stop clears them.
+                        List<Channel> listChl = client.LookForAllChls().Where(p => p.DevID == 161 && p.UnitID == 1 && p.ChlID == 2).ToList();
+                        client.SendBmsData(listChl, new List<Common.DBC> { Dbc(Common.DBC.Type.BIN, 0x100, 0x101) });
+                        Assert.True(WaitFor(() => server.Has("Bts4-161-1-2 sends 2 CAN, 0 RS485, 0 SMBUS frames"), 10), server.Text);
+                        client.StopSendBms(listChl, CmdSendDBC.StopType.CanBin);
+                        Assert.True(WaitFor(() => server.Has("Bts4-161-1-2 sends 0 CAN, 0 RS485, 0 SMBUS frames"), 10), server.Text);
+
+                        // A Plus channel: the frames go out (CmdSendDBCPlus), then the BMS search on its
+                        // device finds their id and the BMS's answer to the wake-up message.
+                        List<Channel> listPlus = client.LookForAllChls().Where(p => p.DevID == 164 && p.ChlID == 1).ToList();
+                        client.SendBmsDataPlus(listPlus, new List<Common.DBC> { Dbc(Common.DBC.Type.VAL, 0x200) });
+                        Assert.True(WaitFor(() => server.Has("BTS8600-164-1-1 sends 1 CAN"), 10), server.Text);
+                        SearchBmsID start = new SearchBmsID { CmdType = SearchBmsID.CmdTypes.SETCFG, DevType = DevType.type.BTS8600, DevID = 164, CanID = 1 };
+                        start.CanInfo.CanItem.SearchTime = "0";
+                        start.CanInfo.CanItem.ListActivateMsg.Add(new ActivateMsgItem { MsgID = 0x7E0, ListActivateData = new List<byte> { 2, 0x10, 1 }, SendNum = 1 });
+                        SearchBmsID result = new SearchBmsID { CmdType = SearchBmsID.CmdTypes.GETRESULT, DevType = DevType.type.BTS8600, DevID = 164, CanID = 1 };
+                        client.SendSearchBmsIdPlus(listPlus, new List<SearchBmsID> { start, result });
+                        Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.SearchBmsIdSuccess).Count == 2, 10), server.Text);
+                        PacketSearchBmsIdResp found = (PacketSearchBmsIdResp)Events(listEvent, NetEvent.type.SearchBmsIdSuccess)[1].Msg1;
+                        Assert.Equal(SearchBmsID.CmdTypes.GETRESULT, found.SearchType);
+                        Assert.Equal(new uint[] { 0x200, 0x7E8 }, Enumerable.Range(0, found.SearchResult.Length / 4).Select(i => BitConverter.ToUInt32(found.SearchResult, i * 4)).ToArray());
+
+                        // No search has run on bus 2: its result is refused.
+                        client.SendSearchBmsIdPlus(listPlus, new List<SearchBmsID> { new SearchBmsID { CmdType = SearchBmsID.CmdTypes.GETRESULT, DevType = DevType.type.BTS8600, DevID = 164, CanID = 2 } });
+                        Wait(listEvent, NetEvent.type.SearchBmsIdFail);
+                        Assert.DoesNotContain("not served", server.Text);
+                    }
+                }
+            }
+            finally
+            {
+                DeleteSavedFrames();
+            }
+        }
+
+        /// <summary>
+        /// The frames the client saved (CmdSendDBC: RightSendBinData_yyyy) for the devices here.
+        /// </summary>
+        private static void DeleteSavedFrames()
+        {
+            string strTable = "RightSendBinData" + DateTime.Now.ToString("_yyyy");
+            string strConn = string.Format("Server={0};Database=bts63;User Id=BtsClient;Password=<mysql-password>;SslMode=None", SvrIP);
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = 'bts63' AND table_name = @table", conn);
+                cmd.Parameters.AddWithValue("@table", strTable);
+                if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
+                {
+                    return;
+                }
+                foreach (uint uiDevUid in new[] { 161, 162, 163 }.Select(p => ValueValidate.MakeDevUid(DevType.type.Bts4, (ushort)p))
+                    .Concat(new[] { ValueValidate.MakeDevUid(DevType.type.BTS8600, 164) }))
+                {
+                    cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", strTable), conn);
+                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
+                    cmd.ExecuteNonQuery();
                 }
             }
         }

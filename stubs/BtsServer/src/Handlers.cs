@@ -24,6 +24,7 @@ namespace BtsServer
             Register(PacketDefine.CMD_EX, (ushort)BTSCS.CMD_ID_BTSCS.SEND_HEARTBEAT_REQUEST, OnHeartBeat);
             RegisterAnswers();
             RegisterDevService();
+            RegisterBms();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
