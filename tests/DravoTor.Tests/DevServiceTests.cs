@@ -27,7 +27,7 @@ namespace DravoTor.Tests
         private const string SvrIP = "127.0.0.1";
 
         private const string Devices =
-            "{ \"Type\": \"Bts4\", \"Id\": 161, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
+            "{ \"Type\": \"Bts4\", \"Id\": 161, \"Plc\": 2, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
             + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }, "
             + "{ \"Type\": \"BTS8600\", \"Id\": 164, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
 
@@ -370,6 +370,49 @@ namespace DravoTor.Tests
                 }
             }
         }
+        [Fact]
+        public void FormationPlcAndBedsKeepTheirStateAndPushIt()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, ChlCount))
+                {
+                    Device dev = client.LookForDev(DevType.type.Bts4, 161);
+
+                    // Jig 1 of Bts4-161's PLC (type 2): its results, then its tray put; each
+                    // answered and followed by the PLC's status.
+                    client.SendFormationResult(DevType.type.Bts4, 161, 1, 2, false, new[] { 1, 2, 3 });
+                    NetEvent result = Wait(listEvent, NetEvent.type.FormationResult);
+                    Assert.Equal(PacketDefine.RESULT_NO_ERR, result.Result);
+                    Assert.Equal(new object[] { 1, 2 }, new[] { result.Msg2, result.Msg3 });
+                    Wait(listEvent, NetEvent.type.RecPlcData);
+                    Assert.True(WaitFor(() => (int)dev.PlcTypee == 2, 5));
+                    client.SendPutTrayStatus(DevType.type.Bts4, 161, 1, 2, true);
+                    Assert.Equal(PacketDefine.RESULT_NO_ERR, Wait(listEvent, NetEvent.type.FormationResult, 1).Result);
+                    Assert.True(server.Has("PLC Bts4-161 jig 1 type 2: kept"), server.Text);
+
+                    // Bts4-162 has no PLC; jig 3 is beyond Bts4-161's two.
+                    client.SendFormationResult(DevType.type.Bts4, 162, 1, 2, false, new[] { 1 });
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.FormationResult, 2).Result);
+                    client.SendPreValue(DevType.type.Bts4, 161, 3, 2, new List<int> { 50 }, null);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.FormationResult, 3).Result);
+
+                    // The beds: floor 2 opened, then floor 1's high vacuum on; the status pushed
+                    // after each reaches the device.
+                    client.SendBedOpenClose(DevType.type.Bts4, 161, 2, true);
+                    Assert.True(WaitFor(() => dev.PlcStatusN2.Status == 1UL << 8, 10), "bed status " + dev.PlcStatusN2.Status);
+                    client.SendBedCtrl(DevType.type.Bts4, 161, 1, PlcStatus.CtrlType.HIGH_VACUUM, true);
+                    Assert.True(WaitFor(() => dev.PlcStatusN2.Status == (1UL << 8 | 1UL << 5), 10), "bed status " + dev.PlcStatusN2.Status);
+
+                    // No external devices: a chamber control fails.
+                    client.SendOtherDevCtrl(DevType.type.Bts4, 161, new List<int> { 1 }, OtherDev.type.TempBox, (OtherDev.ctrlType)1);
+                    Wait(listEvent, NetEvent.type.failedTempBoxCtrl);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
         private static Common.DBC Dbc(Common.DBC.Type type, params uint[] ids)
         {
             Common.DBC dbc = new Common.DBC { sendType = type };

@@ -16,9 +16,8 @@ namespace BtsServer
     /// add frames to the channel they name (its real channel number; on a Plus device its Plus
     /// number less one, as the client counts); a stop (CanID 0xFF) clears the kind it names (None:
     /// all). The search (PacketSearchBmsId, Plus 0x22B) on a device's bus finds the BMS's ids: the
-    /// ids of the frames
-    /// the device's channels send, and each wake-up message's id + 8 (the BMS answers a request
-    /// on the id 8 above it). SETCFG starts (or stops) it for its search time; QUERY answers one
+    /// ids of the frames the device's channels send, and each wake-up message's id + 8 (the BMS
+    /// answers a request on the id 8 above it). SETCFG starts (or stops) it for its search time; QUERY answers one
     /// byte (0 searching, 1 done, 2 stopped); GETRESULT answers the ids found (4 bytes each,
     /// little-endian), refused before a search has run.
     /// </summary>

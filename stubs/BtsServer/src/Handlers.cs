@@ -25,6 +25,7 @@ namespace BtsServer
             RegisterAnswers();
             RegisterDevService();
             RegisterBms();
+            RegisterPlc();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

@@ -60,6 +60,11 @@ namespace BtsServer
         /// </summary>
         public int FailUpgradeAt { get; set; } = -1;
 
+        /// <summary>
+        /// The jigs of the device's formation PLC and the floors of its press beds (settings' Plc; 0 none).
+        /// </summary>
+        public int Plc { get; set; }
+
         public IEnumerable<byte> Units
         {
             get { return ListChl.Select(p => p.UnitID).Distinct(); }
@@ -97,6 +102,7 @@ namespace BtsServer
                     Version = devSet.Version,
                     RtData = devSet.RtData,
                     FailUpgradeAt = devSet.FailUpgradeAt,
+                    Plc = devSet.Plc,
                 };
                 int nRealChl = 0;
                 foreach (UnitSettings unit in devSet.Units)

@@ -91,6 +91,11 @@ namespace BtsServer
         /// The program block (from 0) at which an upgrade of the device fails; -1 never.
         /// </summary>
         public int FailUpgradeAt { get; set; } = -1;
+
+        /// <summary>
+        /// The jigs of the device's formation PLC and the floors of its press beds; 0 none.
+        /// </summary>
+        public int Plc { get; set; }
     }
 
     /// <summary>
