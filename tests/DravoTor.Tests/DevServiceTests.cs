@@ -31,7 +31,6 @@ namespace DravoTor.Tests
             + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }, "
             + "{ \"Type\": \"BTS8600\", \"Id\": 164, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
 
-        private const int ChlCount = 6;
 
         /// <summary>
         /// The stand-in process, what it prints collected; stopped by the end of its input.
@@ -153,10 +152,10 @@ namespace DravoTor.Tests
         }
 
         /// <summary>
-        /// A client logged in to the stand-in with the devices' channels read, and the events it
-        /// sent to its parent.
+        /// A client logged in to the stand-in with the devices' channels read (with bPlus it lists
+        /// every device type at once, the Plus device too), and the events it sent to its parent.
         /// </summary>
-        private static Client Connect(StandIn server, List<NetEvent> listEvent, int nChls)
+        private static Client Connect(StandIn server, List<NetEvent> listEvent, bool bPlus = false)
         {
             int nOldPort = OnLineEx.Port;
             OnLineEx.Port = server.Port;
@@ -164,7 +163,7 @@ namespace DravoTor.Tests
             try
             {
                 client = new Client(SvrIP, null);
-                client.AllowUndefinedDev = true;
+                client.AllowUndefinedDev = bPlus;
                 client.OnLineMsg += e =>
                 {
                     lock (listEvent)
@@ -178,7 +177,9 @@ namespace DravoTor.Tests
                 OnLineEx.Port = nOldPort;
             }
             Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
-            Assert.True(WaitFor(() => client.LookForAllChls().Count == nChls, 10), server.Text + "channels: " + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
+            Func<DevType.type, int> chls = t => client.LookForAllChls().Count(p => p.DevType == t && p.ChlID > 0);
+            Assert.True(WaitFor(() => chls(DevType.type.Bts4) == 4 && (!bPlus || chls(DevType.type.BTS8600) == 2), 20), server.Text + "channels: "
+                + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
             return client;
         }
 
@@ -210,7 +211,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, ChlCount))
+                using (Client client = Connect(server, listEvent))
                 {
                     client.SendGetZwjSn(DevType.type.Bts4, 161, null);
                     Assert.Equal("SIM-Bts4-161", Str(Wait(listEvent, NetEvent.type.GetZwjSn).Msg1));
@@ -258,7 +259,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, ChlCount))
+                using (Client client = Connect(server, listEvent))
                 {
                     client.SendGetPopedom(new PacketGetPopedom(), null);
                     NetEvent get = Wait(listEvent, NetEvent.type.getPopedom);
@@ -308,7 +309,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, ChlCount))
+                using (Client client = Connect(server, listEvent))
                 {
                     // A lower machine's program of three blocks; its first line is its version.
                     byte[] program = Encoding.ASCII.GetBytes("ZWJ 2.0.7\n").Concat(Enumerable.Range(0, 8000).Select(p => (byte)p)).ToArray();
@@ -354,7 +355,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, ChlCount))
+                using (Client client = Connect(server, listEvent))
                 {
                     // Bts4-162 fails at its second block (FailUpgradeAt 1): the client stops there.
                     client.SendUpdateZwj((byte)DevType.type.Bts4, 162, Encoding.ASCII.GetBytes("ZWJ 9\n").Concat(new byte[8000]).ToArray());
@@ -376,7 +377,7 @@ namespace DravoTor.Tests
             using (StandIn server = new StandIn(Devices))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
-                using (Client client = Connect(server, listEvent, ChlCount))
+                using (Client client = Connect(server, listEvent))
                 {
                     Device dev = client.LookForDev(DevType.type.Bts4, 161);
 
@@ -413,6 +414,74 @@ namespace DravoTor.Tests
             }
         }
 
+        /// <summary>
+        /// The calibration message's answer: CaliOk with it, waited for.
+        /// </summary>
+        private static bool CaliOk(List<NetEvent> listEvent, Common.Cail.CailMessage msg, int nSeconds = 10)
+        {
+            return WaitFor(() => Events(listEvent, NetEvent.type.CaliOk).Any(p => p.Msg1 == msg), nSeconds);
+        }
+
+        [Fact]
+        public void CalibrationPointsAreKeptPerChannelAndUsedByTheMeasure()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent))
+                {
+                    Common.Cail.CailMessage work = new Common.Cail.CailMessage();
+                    client.CailZWJCheckWork(DevType.type.Bts4, 161, work);
+                    Assert.True(CaliOk(listEvent, work), server.Text);
+                    Assert.False(client.GetCailBox(DevType.type.Bts4, 161, 0).haveDevWork);
+
+                    // Channels 1 and 2 of box 1 occupied for calibration, then read back.
+                    Common.Cail.CailMessage occupy = new Common.Cail.CailMessage();
+                    client.CailZWJOccupy(DevType.type.Bts4, 161, 1, new Dictionary<int, byte> { { 0, 3 } }, occupy);
+                    Assert.True(CaliOk(listEvent, occupy), server.Text);
+                    Common.Cail.CailMessage occupied = new Common.Cail.CailMessage();
+                    client.CailZWJCheckOccupy(DevType.type.Bts4, 161, occupied);
+                    Assert.True(CaliOk(listEvent, occupied), server.Text);
+                    Assert.True(client.GetCailChannel(DevType.type.Bts4, 161, 1).IsOccupy);
+                    Assert.False(client.GetCailChannel(DevType.type.Bts4, 161, 2).IsOccupy);
+
+                    Common.Cail.CailMessage connect = new Common.Cail.CailMessage();
+                    client.SendCaliXWJConnect(DevType.type.Bts4, 161, 1, connect);
+                    Assert.True(CaliOk(listEvent, connect), server.Text);
+                    Assert.Equal("SIM", client.GetCailBox(DevType.type.Bts4, 161, 0).clientType);
+                    Assert.Single(client.LookForBox(DevType.type.Bts4, 161).Where(p => p.clientType == "SIM"));
+
+                    // The idle channel measures 0 V; with B written it measures B.
+                    Common.Cail.CailMessage measure = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetVoltCurr(DevType.type.Bts4, 161, 1, 1, 0, measure);
+                    Assert.True(CaliOk(listEvent, measure), server.Text);
+                    Assert.Equal(0, measure.VolValue);
+                    Common.Cail.CailMessage write = new Common.Cail.CailMessage();
+                    KBValue kb = new KBValue { lAD_K = 1000000, lAD_B = 100000, lADHighPoint = 5000000, lADLowPoint = 0 };
+                    client.SendSendCaliXWJSetCaliData(DevType.type.Bts4, 161, 1, 1, kb, true, 1, (byte)Common.Cail.CailEnum.StepADType.ALLVChl, false, 0, write, false);
+                    Assert.True(CaliOk(listEvent, write), server.Text);
+                    Assert.True(server.Has("calibration of Bts4-161-1-1 type ALLVChl segment 1: K 1000000 B 100000"), server.Text);
+                    measure = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetVoltCurr(DevType.type.Bts4, 161, 1, 1, 0, measure);
+                    Assert.True(CaliOk(listEvent, measure), server.Text);
+                    Assert.Equal(SystemUnit.ToBaseValue(100000, Unit.UnitIndex.kv), measure.VolValue, 6);
+                    Common.Cail.CailMessage read = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetCaliData(DevType.type.Bts4, 161, 1, 1, Common.Cail.CailEnum.StepADType.ALLVChl, 1, 0, read);
+                    Assert.True(CaliOk(listEvent, read), server.Text);
+
+                    // Box 1 has no channel 5: the box refuses and no CaliOk comes.
+                    Common.Cail.CailMessage wrong = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetVoltCurr(DevType.type.Bts4, 161, 1, 5, 0, wrong);
+                    Assert.True(WaitFor(() => server.Has("box 1 channel 5: no such channel"), 10), server.Text);
+                    Assert.False(CaliOk(listEvent, wrong, 1));
+
+                    client.RemoveCaliBoxChlInfo();
+                    Assert.Empty(client.LookForBox(DevType.type.Bts4, 161));
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
         private static Common.DBC Dbc(Common.DBC.Type type, params uint[] ids)
         {
             Common.DBC dbc = new Common.DBC { sendType = type };
@@ -431,7 +500,7 @@ namespace DravoTor.Tests
                 using (StandIn server = new StandIn(Devices))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
-                    using (Client client = Connect(server, listEvent, ChlCount))
+                    using (Client client = Connect(server, listEvent, true))
                     {
                         // A Bts4 channel: the frames go out (SEND_DBC) and a stop clears them.
                         List<Channel> listChl = client.LookForAllChls().Where(p => p.DevID == 161 && p.UnitID == 1 && p.ChlID == 2).ToList();

@@ -26,6 +26,7 @@ namespace BtsServer
             RegisterDevService();
             RegisterBms();
             RegisterPlc();
+            RegisterCali();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
