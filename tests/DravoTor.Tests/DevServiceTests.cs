@@ -350,6 +350,42 @@ namespace DravoTor.Tests
         }
 
         [Fact]
+        public void PlusUpgradesGoOutInPutFileBlocksAndByTftp()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, true))
+                {
+                    // The sub machine of unit 1 (bit 1 of the first byte) of BTS8600-164.
+                    byte[] program = Encoding.ASCII.GetBytes("XWJ 5.0\n").Concat(Enumerable.Range(0, 8000).Select(p => (byte)(p * 7))).ToArray();
+                    client.SendUpdateXwj((byte)DevType.type.BTS8600, 164, new List<byte> { 0x02 }, program, ChlType.type.CHLTYPE_XWJ);
+                    Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.updateXwjProgress).Count == 2, 10), "progress: " + server.Text);
+                    Assert.Equal(3, Events(listEvent, NetEvent.type.SendUpdateXwj).Count);
+                    NetEvent last = Events(listEvent, NetEvent.type.updateXwjProgress).Last();
+                    Assert.Equal(new object[] { 1u, 0u, 100u }, new[] { last.Msg1, last.Msg2, last.Msg3 });
+                    Assert.True(server.Has("BTS8600-164 sub machines 1 upgraded to XWJ 5.0 (8008 bytes)"), server.Text);
+
+                    // TFTP of the central board's program; a file that is not there fails.
+                    string strFile = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N") + ".bin");
+                    File.WriteAllBytes(strFile, Encoding.ASCII.GetBytes("CB 1.2\n"));
+                    try
+                    {
+                        client.SendSetTftp(DevType.type.BTS8600, 164, FtpUpgradeType.UpgradeType.CentralBoardNeiLuHePrg, strFile, 69);
+                        Assert.Equal(PacketDefine.RESULT_NO_ERR, Wait(listEvent, NetEvent.type.SetTftp).Result);
+                    }
+                    finally
+                    {
+                        File.Delete(strFile);
+                    }
+                    client.SendSetTftp(DevType.type.BTS8600, 164, FtpUpgradeType.UpgradeType.CentralBoardNeiLuHePrg, strFile, 69);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.SetTftp, 1).Result);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
+        [Fact]
         public void UpgradeThatFailsPartWayStopsAndKeepsTheOldVersion()
         {
             using (StandIn server = new StandIn(Devices))

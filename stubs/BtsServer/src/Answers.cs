@@ -494,7 +494,7 @@ namespace BtsServer
             }
             TProtoDeviceInfo.Builder info = TProtoDeviceInfo.CreateBuilder()
                 .SetGuidNo(ByteString.CopyFrom(Guid(dev, 0)))
-                .SetSoftVersion(ByteString.CopyFromUtf8("ZWJ " + dev.Version))
+                .SetSoftVersion(ByteString.CopyFromUtf8(dev.ZwjVer))
                 .AddZwjFunc(1);
             foreach (byte btUnit in dev.Units)
             {
@@ -504,7 +504,7 @@ namespace BtsServer
                     .SetXwjType(TProtoXWJType.XwjNormal)
                     .SetGuidNo(ByteString.CopyFrom(Guid(dev, btUnit)))
                     .SetGuidTime(ByteString.CopyFromUtf8("2024-01-01 00:00:00"))
-                    .SetSoftVersion(ByteString.CopyFromUtf8("XWJ " + dev.Version))
+                    .SetSoftVersion(ByteString.CopyFromUtf8(dev.XwjVer(btUnit)))
                     .SetXwjChannel((uint)listChl.Max(p => p.ChlID))
                     .AddDataType(TProtoXwjDataType.CreateBuilder().SetDataType(TDataType.Chl))
                     .AddChgCurRange(CurrRangeA / 10).AddChgCurRange(CurrRangeA)

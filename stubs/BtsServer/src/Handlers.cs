@@ -27,6 +27,7 @@ namespace BtsServer
             RegisterBms();
             RegisterPlc();
             RegisterCali();
+            RegisterUpgradePlus();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
