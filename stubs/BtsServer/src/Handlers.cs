@@ -25,6 +25,11 @@ namespace BtsServer
             RegisterAnswers();
             RegisterGuidFiles();
             RegisterTestControl();
+            RegisterDevService();
+            RegisterBms();
+            RegisterPlc();
+            RegisterCali();
+            RegisterUpgradePlus();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
