@@ -104,7 +104,18 @@ namespace BtsServer
             };
             session.Send(ver);
             session.IsLogined = true;
+            // The client asks for the device lists of the Bts4, Bts8, Bts16 and Bts30 families only;
+            // a binary device of another family (PELVITO, the export's) is announced by its status.
+            lock (State.Lock)
+            {
+                foreach (DevState dev in State.ListDev.Where(p => !ListedFamilies.Contains(p.DevType) && !DevType.IsPlus(p.DevType)))
+                {
+                    session.Send(new PacketUpdateDevStatusResp { DevType = (byte)dev.DevType, DevID = dev.DevID, Version = dev.Version, Status = dev.Status });
+                }
+            }
         }
+
+        private static readonly DevType.type[] ListedFamilies = { DevType.type.Bts4, DevType.type.Bts8, DevType.type.Bts16, DevType.type.Bts30 };
 
         private void OnGetDevList(Session session, RequestFrame request, byte[] frame)
         {
