@@ -35,7 +35,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The stand-in process, what it prints collected; stopped by the end of its input.
         /// </summary>
-        private sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
             private readonly Process _process;
             private readonly List<string> _listOutput = new List<string>();
@@ -137,7 +137,7 @@ namespace DravoTor.Tests
             }
         }
 
-        private static bool WaitFor(Func<bool> done, int nSeconds)
+        internal static bool WaitFor(Func<bool> done, int nSeconds)
         {
             DateTime end = DateTime.Now.AddSeconds(nSeconds);
             while (!done())
@@ -183,7 +183,7 @@ namespace DravoTor.Tests
             return client;
         }
 
-        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
+        internal static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
         {
             lock (listEvent)
             {
@@ -194,7 +194,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The first event of the type after nSkip of them, waited for.
         /// </summary>
-        private static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
+        internal static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
         {
             Assert.True(WaitFor(() => Events(listEvent, t).Count > nSkip, 10), "no " + t);
             return Events(listEvent, t)[nSkip];

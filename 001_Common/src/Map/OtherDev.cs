@@ -33,15 +33,15 @@ namespace Common
             /// <summary>
             /// Temperature control mode (温控模式).
             /// </summary>
-            TempMode = 5,
+            TempMode = 7,
             /// <summary>
             /// A level gauge (液位计).
             /// </summary>
             Liquid = 6,
             /// <summary>
-            /// The external device converter.
+            /// The external device converter: 5, the kind the Plus adapter map is sent with.
             /// </summary>
-            Adapter = 7,
+            Adapter = 5,
         }
 
         /// <summary>

@@ -378,7 +378,7 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The stand-in's devices have no temperature chambers nor other external devices.
+        /// The chamber and external-device maps the device keeps (Adapter.cs).
         /// </summary>
         private void OnGetTempMap(Session session, RequestFrame request, byte[] frame)
         {
@@ -388,12 +388,21 @@ namespace BtsServer
                 throw new ArgumentException("ProtocGetTempMap: undecodable request");
             }
             ProtocGetTempMap proto = (ProtocGetTempMap)req.Proto;
-            PacketProtoResp resp = new PacketProtoResp((ushort)CMD_ID_BTSCS.GET_TEMP_CONFIG_RESPONSE, ProtocGetTempMapResp.DefaultInstance)
+            DevState dev = State.LookForDev((byte)proto.DevType, (ushort)proto.DevID);
+            ProtocGetTempMapResp answer = ProtocGetTempMapResp.DefaultInstance;
+            if (dev != null)
+            {
+                lock (State.Lock)
+                {
+                    answer = TempMapAnswer(dev);
+                }
+            }
+            PacketProtoResp resp = new PacketProtoResp((ushort)CMD_ID_BTSCS.GET_TEMP_CONFIG_RESPONSE, answer)
             {
                 DevType = (byte)proto.DevType,
                 DevID = (ushort)proto.DevID,
             };
-            resp.Result = State.LookForDev(resp.DevType, resp.DevID) == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
+            resp.Result = dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
             session.Send(resp);
         }
 
@@ -521,6 +530,10 @@ namespace BtsServer
                     .AddChgCurRange(CurrRangeA / 10).AddChgCurRange(CurrRangeA)
                     .AddDchgCurRange(CurrRangeA / 10).AddDchgCurRange(CurrRangeA)
                     .SetVolRange(VoltRangeMv / 1000f));
+            }
+            lock (State.Lock)
+            {
+                AddAdapterInfo(dev, info);
             }
             TRespGetDeviceInfo proto = TRespGetDeviceInfo.CreateBuilder()
                 .SetVersion(dev.Version)

@@ -30,6 +30,8 @@ namespace BtsServer
             RegisterPlc();
             RegisterCali();
             RegisterUpgradePlus();
+            RegisterAdapter();
+            RegisterPlcPlus();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

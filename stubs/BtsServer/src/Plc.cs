@@ -152,19 +152,25 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// External devices (chambers, water and pressure boxes): the stand-in's devices have none,
-        /// so a control is refused.
+        /// External devices (chambers, water and pressure boxes): a control of devices the device's
+        /// maps (Adapter.cs) name is done, another refused.
         /// </summary>
         private void OnOtherDevCtrl(Session session, RequestFrame request, byte[] frame)
         {
             ProtocSetOtherDevCtrl proto = ReadProto(request, frame, ProtocSetOtherDevCtrl.DefaultInstance);
-            Console.WriteLine("BtsServer: {0}: {1}-{2} external device control {3} of {4} {5}: refused", session.Peer, (DevType.type)proto.DevType, proto.DevID,
-                (OtherDev.ctrlType)proto.CtrlType, (OtherDev.type)proto.OtherDevType, string.Join(",", proto.OtherDevIDsList));
+            DevState dev = State.LookForDev((byte)proto.DevType, (ushort)proto.DevID);
+            bool bOk;
+            lock (State.Lock)
+            {
+                bOk = dev != null && OtherDevMapped(dev, (OtherDev.type)proto.OtherDevType, proto.OtherDevIDsList);
+            }
+            Console.WriteLine("BtsServer: {0}: {1}-{2} external device control {3} of kind {4} {5}: {6}", session.Peer, (DevType.type)proto.DevType, proto.DevID,
+                (OtherDev.ctrlType)proto.CtrlType, proto.OtherDevType, string.Join(",", proto.OtherDevIDsList), bOk ? "done" : "refused");
             session.Send(new PacketProtoResp((ushort)CMD_ID_BTSCS.SEND_OTHERDEV_CTRL_RESPONSE, ProtocSetOtherDevCtrlResp.CreateBuilder().SetOtherDevType(proto.OtherDevType).Build())
             {
                 DevType = (byte)proto.DevType,
                 DevID = (ushort)proto.DevID,
-                Result = PacketDefine.RESULT_FAILED,
+                Result = Ok(bOk),
             });
         }
     }

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Common;
+using Network;
+using Xunit;
+using StandIn = DravoTor.Tests.DevServiceTests.StandIn;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// More of Network.Client's device-service calls against the BTS server stand-in (started as
+    /// DevServiceTests starts it): the adapter configuration and maps, chamber and external-device
+    /// maps, the Plus PLC, Plus device identity and calibration. Its devices use numbers 165-175.
+    /// </summary>
+    public class DevServiceTests2
+    {
+        private const string SvrIP = "127.0.0.1";
+
+        private const string Devices =
+            "{ \"Type\": \"Bts4\", \"Id\": 165, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"WWJ\", \"Id\": 166, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS8600\", \"Id\": 167, \"Plc\": 2, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS8600\", \"Id\": 168, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            return DevServiceTests.WaitFor(done, nSeconds);
+        }
+
+        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
+        {
+            return DevServiceTests.Events(listEvent, t);
+        }
+
+        private static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
+        {
+            return DevServiceTests.Wait(listEvent, t, nSkip);
+        }
+
+        /// <summary>
+        /// A client logged in to the stand-in that lists every device type at once, with the
+        /// devices' channels read.
+        /// </summary>
+        private static Client Connect(StandIn server, List<NetEvent> listEvent)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = server.Port;
+            Client client;
+            try
+            {
+                client = new Client(SvrIP, null);
+                client.AllowUndefinedDev = true;
+                client.OnLineMsg += e =>
+                {
+                    lock (listEvent)
+                    {
+                        listEvent.Add(e);
+                    }
+                };
+            }
+            finally
+            {
+                OnLineEx.Port = nOldPort;
+            }
+            Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
+            Func<DevType.type, ushort, int> chls = (t, id) => client.LookForAllChls().Count(p => p.DevType == t && p.DevID == id && p.ChlID > 0);
+            Assert.True(WaitFor(() => chls(DevType.type.Bts4, 165) == 2 && chls(DevType.type.BTS8600, 167) == 2 && chls(DevType.type.BTS8600, 168) == 1
+                && client.LookForDev(DevType.type.WWJ, 166) != null, 20), server.Text + "channels: "
+                + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
+            return client;
+        }
+
+        /// <summary>
+        /// An adapter configuration of about nLen bytes with its GUID.
+        /// </summary>
+        private static string Json(Guid guid, int nLen)
+        {
+            return "{\"GUID\":\"" + guid + "\",\"Remark\":\"" + new string('x', nLen) + "\"}";
+        }
+
+        [Fact]
+        public void AdapterConfigurationMapsAndPlcAreKeptByTheStandIn()
+        {
+            using (StandIn server = new StandIn(Devices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent))
+                {
+                    // A binary device: the JSON in PacketSendZwjFile pieces (head, two data pieces,
+                    // end with the CRC); the adapter's GUID from the head is the configuration's.
+                    Guid adapter = Guid.NewGuid();
+                    string strJson = Json(Guid.NewGuid(), 4000);
+                    client.SendAllPlcConfigJson(DevType.type.Bts4, 165, strJson, adapter.ToByteArray().ToList());
+                    Wait(listEvent, NetEvent.type.SendAdapterJsonConfSuccess);
+                    Assert.True(server.Has(string.Format("Bts4-165 adapter configuration kept ({0} bytes, GUID {1})", Encoding.Default.GetByteCount(strJson), adapter)), server.Text);
+                    Assert.True(client.AllowSendJsonConfFile(DevType.type.Bts4, 165, new AdapterInfo(), new AdapterDeployItem { IsSendZwj = true }));
+
+                    // A Plus device: put-file blocks of the PLC type; its GUID is the JSON's, which
+                    // the adapter request and the device information then report.
+                    Guid config = Guid.NewGuid();
+                    client.SendAllPlcConfigJson(DevType.type.BTS8600, 167, Json(config, 5000), null);
+                    Wait(listEvent, NetEvent.type.SendAdapterJsonConfSuccess, 1);
+                    client.SendGetZwjAdapter(client.LookForChls(DevType.type.BTS8600, 167));
+                    Assert.Equal(config.ToString(), Wait(listEvent, NetEvent.type.GetZwjAdapterSuccess).Msg1);
+                    client.SendAdapterMapPlus((byte)DevType.type.BTS8600, 167, new List<AdapterMapItem>());
+                    Wait(listEvent, NetEvent.type.SendAdapterMapSuccess);
+                    client.SendGetPlusDevInfo(DevType.type.BTS8600, 167);
+                    Device plus = client.LookForDev(DevType.type.BTS8600, 167);
+                    Assert.True(WaitFor(() => plus.AdapterGuid.SequenceEqual(config.ToByteArray()), 10), server.Text);
+                    Assert.Equal(DevType.AdapterTypes.Share, plus.AdapterType);
+                    Assert.Equal("127.0.0.1", plus.AdapterZwjIp);
+                    client.SendGetZwjAdapter(client.LookForChls(DevType.type.BTS8600, 168));
+                    Wait(listEvent, NetEvent.type.GetZwjAdapterFail);
+
+                    // Chamber maps: on the Plus device through the Plus map, on the WWJ device
+                    // through SEND_TEMP_CONFIG and read back; a control of a mapped chamber is
+                    // done, of another refused.
+                    client.SendTempMap((byte)DevType.type.BTS8600, 167, new List<TempBoxMapItem>
+                    {
+                        new TempBoxMapItem { ThermostatID = 1, FloorID = 2, ChlID = 1 },
+                        new TempBoxMapItem { ThermostatID = 1, FloorID = 2, ChlID = 2 },
+                    }, TempBoxMap.Action.Set, OtherDev.type.Temperature);
+                    Assert.True(WaitFor(() => plus.TempMap.DicMap.Values.Sum(p => p.Count) == 2, 10), server.Text);
+                    client.SendTempMap((byte)DevType.type.WWJ, 166, new List<TempBoxMapItem>
+                    {
+                        new TempBoxMapItem { ThermostatID = 3, FloorID = 1, UnitID = 1, ChlID = 2 },
+                    }, TempBoxMap.Action.Set, OtherDev.type.TempBox);
+                    Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.updateTempBoxMap).Any(p => p.DevTypee == DevType.type.WWJ), 10), server.Text);
+                    TempBoxMapItem item = client.LookForDev(DevType.type.WWJ, 166).TempMap.DicMap.Values.SelectMany(p => p).Single();
+                    Assert.Equal(new[] { 3, 1, 1, 2 }, new[] { item.ThermostatID, item.FloorID, item.UnitID, item.ChlID });
+                    client.SendOtherDevCtrl(DevType.type.WWJ, 166, new List<int> { 3 }, OtherDev.type.TempBox, (OtherDev.ctrlType)1);
+                    Assert.True(WaitFor(() => server.Has("WWJ-166 external device control 1 of kind 0 3: done"), 10), server.Text);
+                    client.SendOtherDevCtrl(DevType.type.WWJ, 166, new List<int> { 4 }, OtherDev.type.TempBox, (OtherDev.ctrlType)1);
+                    Wait(listEvent, NetEvent.type.failedTempBoxCtrl);
+
+                    // The Plus PLC: floor 1's high vacuum on, a formation result of floor 2; each
+                    // kept and followed by the PLC's status. Floor 3 is beyond the two.
+                    client.SendBedCtrl(DevType.type.BTS8600, 167, 1, PlcStatus.CtrlType.HIGH_VACUUM, true);
+                    Wait(listEvent, NetEvent.type.RecPlcData);
+                    Assert.True(WaitFor(() => plus.PlcTypee == Device.PlcType.MTW_MAIN, 5));
+                    Assert.True(server.Has("PLC BTS8600-167 floor 1 CTRL_HIGH 1: kept"), server.Text);
+                    client.SendFormationResult(DevType.type.BTS8600, 167, 2, 1, true, new[] { 1, 0 });
+                    Wait(listEvent, NetEvent.type.RecPlcData, 1);
+                    Assert.True(server.Has("PLC BTS8600-167 formation result of floor 2: kept"), server.Text);
+                    client.SendBedOpenClose(DevType.type.BTS8600, 167, 3, true);
+                    Assert.True(WaitFor(() => server.Has("PLC BTS8600-167 floor 3 Null 1: refused"), 10), server.Text);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+    }
+}
