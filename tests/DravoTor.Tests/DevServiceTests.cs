@@ -43,7 +43,7 @@ namespace DravoTor.Tests
 
             public int Port { get; }
 
-            public StandIn(string strDevices)
+            public StandIn(string strDevices, string strServerVersion = "ver1888")
             {
                 TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -52,7 +52,7 @@ namespace DravoTor.Tests
                 _strDir = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(_strDir);
                 string strSettings = Path.Combine(_strDir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"" + strServerVersion + "\", "
                     + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", \"DataDir\": \"NdcData\", "
                     + "\"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
                 string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using BTSCS;
 using Common;
+using Common.Nda;
 using Network;
 using Xunit;
 using StandIn = DravoTor.Tests.DevServiceTests.StandIn;
@@ -24,6 +26,10 @@ namespace DravoTor.Tests
             + "{ \"Type\": \"BTS8600\", \"Id\": 167, \"Plc\": 2, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
             + "{ \"Type\": \"BTS8600\", \"Id\": 168, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
 
+        private const string PlusDevices =
+            "{ \"Type\": \"BTS8600\", \"Id\": 170, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
+            + "{ \"Type\": \"BTS8600\", \"Id\": 171, \"Offline\": true, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
+
         private static bool WaitFor(Func<bool> done, int nSeconds)
         {
             return DevServiceTests.WaitFor(done, nSeconds);
@@ -39,11 +45,16 @@ namespace DravoTor.Tests
             return DevServiceTests.Wait(listEvent, t, nSkip);
         }
 
+        private static string Str(byte[] bytes)
+        {
+            return Encoding.UTF8.GetString(bytes).TrimEnd('\0');
+        }
+
         /// <summary>
         /// A client logged in to the stand-in that lists every device type at once, with the
-        /// devices' channels read.
+        /// devices' channels read (done tells when).
         /// </summary>
-        private static Client Connect(StandIn server, List<NetEvent> listEvent)
+        private static Client Connect(StandIn server, List<NetEvent> listEvent, Func<Client, bool> done = null)
         {
             int nOldPort = OnLineEx.Port;
             OnLineEx.Port = server.Port;
@@ -66,8 +77,9 @@ namespace DravoTor.Tests
             }
             Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
             Func<DevType.type, ushort, int> chls = (t, id) => client.LookForAllChls().Count(p => p.DevType == t && p.DevID == id && p.ChlID > 0);
-            Assert.True(WaitFor(() => chls(DevType.type.Bts4, 165) == 2 && chls(DevType.type.BTS8600, 167) == 2 && chls(DevType.type.BTS8600, 168) == 1
-                && client.LookForDev(DevType.type.WWJ, 166) != null, 20), server.Text + "channels: "
+            done = done ?? (c => chls(DevType.type.Bts4, 165) == 2 && chls(DevType.type.BTS8600, 167) == 2 && chls(DevType.type.BTS8600, 168) == 1
+                && c.LookForDev(DevType.type.WWJ, 166) != null);
+            Assert.True(WaitFor(() => done(client), 20), server.Text + "channels: "
                 + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
             return client;
         }
@@ -146,6 +158,55 @@ namespace DravoTor.Tests
                     Assert.True(server.Has("PLC BTS8600-167 formation result of floor 2: kept"), server.Text);
                     client.SendBedOpenClose(DevType.type.BTS8600, 167, 3, true);
                     Assert.True(WaitFor(() => server.Has("PLC BTS8600-167 floor 3 Null 1: refused"), 10), server.Text);
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void PlusDeviceIdentityIsAnsweredOnThePlusPath()
+        {
+            // A 4.0 server of 2024 allows 256 lower machines: the deletion goes the Plus way too.
+            using (StandIn server = new StandIn(PlusDevices, "Ver_4_0_pre"))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                Func<Client, bool> done = c => c.LookForAllChls().Count(p => p.DevID == 170 && p.ChlID > 0) == 3 && c.LookForDev(DevType.type.BTS8600, 171) != null;
+                using (Client client = Connect(server, listEvent, done))
+                {
+                    Assert.True(client.Allow256Zwj);
+
+                    // The version information: the lower machine's version and serial number, a
+                    // sub machine for each unit.
+                    client.SendGetVersionInfo(DevType.type.BTS8600, 170, 1, 1, 0);
+                    NdaDefine.NdaVersionInfo ver = (NdaDefine.NdaVersionInfo)Wait(listEvent, NetEvent.type.GetVersionInfo).Msg1;
+                    Assert.Equal("ZWJ 1", Str(ver.btZwjVer));
+                    Assert.Equal("BtsServer stand-in(2024.6.1)", Str(ver.btServerVer));
+                    Assert.Equal(2, ver.btAuxXwjCount);
+                    Assert.Equal("XWJ 1", Str(ver.auxXwjVer[1].btXwjVer));
+                    NdaDefine.NdaZwjSn sn = (NdaDefine.NdaZwjSn)Wait(listEvent, NetEvent.type.GetZwjSnEx).Msg1;
+                    Assert.Equal("SIM-BTS8600-170", Str(sn.btSN));
+                    Assert.Equal(2024, sn.stGuidTime.wYear);
+                    Assert.Equal(3, ((List<NdaDefine.NdaXwjSn>)Wait(listEvent, NetEvent.type.GetXwjSn).Msg1).Count);
+
+                    // A number another device has, or one past a byte, is refused; a free one is
+                    // taken, and the device answers under it.
+                    client.SendSetDevID(DevType.type.BTS8600, 170, 171);
+                    Assert.True(WaitFor(() => server.Has("SET_DEVID BTS8600-170 to 171: refused"), 10), server.Text);
+                    client.SendSetDevID(DevType.type.BTS8600, 170, 300);
+                    Assert.True(WaitFor(() => server.Has("SET_DEVID BTS8600-170 to 300: refused"), 10), server.Text);
+                    client.SendSetDevID(DevType.type.BTS8600, 170, 173);
+                    Assert.True(WaitFor(() => server.Has("SET_DEVID BTS8600-170 to 173: done"), 10), server.Text);
+                    client.SendRestartZwj(DevType.type.BTS8600, 173);
+                    Assert.True(WaitFor(() => server.Has("RESTART_ZWJ BTS8600-173"), 10), server.Text);
+
+                    // The offline device is deleted, the online one is not; the client forgets
+                    // each all the same.
+                    client.SendDelOfflineDev(DevType.type.BTS8600, 171);
+                    Assert.Equal(PacketDefine.RESULT_NO_ERR, Wait(listEvent, NetEvent.type.DelOfflineDev).Result);
+                    Assert.Null(client.LookForDev(DevType.type.BTS8600, 171));
+                    client.SendDelOfflineDev(DevType.type.BTS8600, 173);
+                    Assert.Equal(PacketDefine.RESULT_FAILED, Wait(listEvent, NetEvent.type.DelOfflineDev, 1).Result);
+                    Assert.True(server.Has("DEL_OFFLINEDEV BTS8600-171: done"), server.Text);
                     Assert.DoesNotContain("not served", server.Text);
                 }
             }

@@ -100,27 +100,12 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// A new number for the device: refused for an unknown device, a number another device of
-        /// its type has, or a device that runs a test.
+        /// A new number for the device (DevServicePlus.cs: ChangeDevID).
         /// </summary>
         private void OnSetDevID(Session session, RequestFrame request, byte[] frame)
         {
             PacketSetDevID req = Read<PacketSetDevID>(frame);
-            bool bOk;
-            lock (State.Lock)
-            {
-                DevState dev = Dev(req);
-                bOk = dev != null && req.NewDevID != 0 && State.LookForDev(req.DevType, req.NewDevID) == null
-                    && dev.ListChl.All(p => p.State != ChlRunState.Running);
-                if (bOk)
-                {
-                    dev.DevID = req.NewDevID;
-                    foreach (ChlState chl in dev.ListChl)
-                    {
-                        chl.DevID = req.NewDevID;
-                    }
-                }
-            }
+            bool bOk = ChangeDevID(req.DevType, req.DevID, req.NewDevID);
             Console.WriteLine("BtsServer: {0}: SET_DEVID {1}-{2} to {3}: {4}", session.Peer, (DevType.type)req.DevType, req.DevID, req.NewDevID, bOk ? "done" : "refused");
             session.Send(To(new PacketSetDevIDResp(), req, Ok(bOk)));
         }

@@ -32,6 +32,7 @@ namespace BtsServer
             RegisterUpgradePlus();
             RegisterAdapter();
             RegisterPlcPlus();
+            RegisterDevServicePlus();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

@@ -103,6 +103,7 @@ namespace BtsServer
                     RtData = devSet.RtData,
                     FailUpgradeAt = devSet.FailUpgradeAt,
                     Plc = devSet.Plc,
+                    Status = devSet.Offline ? (byte)0 : (byte)1,
                 };
                 int nRealChl = 0;
                 foreach (UnitSettings unit in devSet.Units)

@@ -127,6 +127,11 @@ namespace BtsServer
         /// The jigs of the device's formation PLC and the floors of its press beds; 0 none.
         /// </summary>
         public int Plc { get; set; }
+
+        /// <summary>
+        /// The device is listed offline (status 0): it serves nothing, but may be deleted.
+        /// </summary>
+        public bool Offline { get; set; }
     }
 
     /// <summary>
