@@ -211,5 +211,56 @@ namespace DravoTor.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The calibration message's answer: CaliOk with it, waited for.
+        /// </summary>
+        private static bool CaliOk(List<NetEvent> listEvent, Common.Cail.CailMessage msg, int nSeconds = 10)
+        {
+            return WaitFor(() => Events(listEvent, NetEvent.type.CaliOk).Any(p => p.Msg1 == msg), nSeconds);
+        }
+
+        [Fact]
+        public void PlusCalibrationAnswersTheBoxAndItsRangeLimits()
+        {
+            const string strDevices = "{ \"Type\": \"BTS8600\", \"Id\": 174, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+            using (StandIn server = new StandIn(strDevices))
+            {
+                List<NetEvent> listEvent = new List<NetEvent>();
+                using (Client client = Connect(server, listEvent, c => c.LookForAllChls().Count(p => p.DevID == 174 && p.ChlID > 0) == 2))
+                {
+                    // SEND_CALI_PLUS: the answers come in Plus packets (version 1).
+                    Common.Cail.CailMessage connect = new Common.Cail.CailMessage();
+                    client.SendCaliXWJConnect(DevType.type.BTS8600, 174, 1, connect);
+                    Assert.True(CaliOk(listEvent, connect), server.Text);
+                    Assert.Equal("SIM", client.GetCailBox(DevType.type.BTS8600, 174, 0).clientType);
+
+                    Common.Cail.CailMessage board = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetBaseInfo(DevType.type.BTS8600, 174, 1, board);
+                    Assert.True(CaliOk(listEvent, board), server.Text);
+                    Common.Cail.CailBox box = client.GetCailBox(DevType.type.BTS8600, 174, 0);
+                    Assert.Equal(new[] { 1, 2, 1, 2 }, new[] { box.BoardNo, box.LogicChannelNum, box.VoltRangeNum, box.CurrRangeNum });
+
+                    // The voltage range: the channels' until the box is given limits, then those.
+                    Common.Cail.CailMessage range = new Common.Cail.CailMessage { nRangeIndex = 0 };
+                    client.SendCaliXWJGetVoltBaseInfo(DevType.type.BTS8600, 174, 1, 0, range);
+                    Assert.True(CaliOk(listEvent, range), server.Text);
+                    Assert.Equal(5.0, box.CVRangeHigh[0], 6);
+                    Common.Cail.CailMessage limit = new Common.Cail.CailMessage();
+                    client.SendCaliXWJSetVoltMaxMinLimit(DevType.type.BTS8600, 174, 1, 4.2, 2.5, 1, 0, limit);
+                    Assert.True(CaliOk(listEvent, limit), server.Text);
+                    range = new Common.Cail.CailMessage { nRangeIndex = 0 };
+                    client.SendCaliXWJGetVoltBaseInfo(DevType.type.BTS8600, 174, 1, 0, range);
+                    Assert.True(CaliOk(listEvent, range), server.Text);
+                    Assert.Equal(new[] { 4.2, 2.5 }, new[] { Math.Round(box.CVRangeHigh[0], 6), Math.Round(box.CVRangeLow[0], 6) });
+
+                    // Box 2 is not there: it refuses and no CaliOk comes.
+                    Common.Cail.CailMessage wrong = new Common.Cail.CailMessage();
+                    client.SendCaliXWJGetBaseInfo(DevType.type.BTS8600, 174, 2, wrong);
+                    Assert.False(CaliOk(listEvent, wrong, 2));
+                    Assert.DoesNotContain("not served", server.Text);
+                }
+            }
+        }
     }
 }

@@ -19,8 +19,11 @@ namespace BtsServer
     /// channel's calibration points (K/B, high and low point, by step type, range and segment; K in
     /// millionths, 1 000 000 until written) and answer: connect, read (CALI_DATA) and write
     /// (NEW_CALI_DATA) of the points, and the measure (GET_VOLTCURR: the channel's voltage and
-    /// current in µV and µA through the points of ALLVChl / AllIChl, range 0, segment 1). A box or
-    /// channel the device lacks answers Result 1; another box message answers CaliXWJCaliUnSupResp.
+    /// current in µV and µA through the points of ALLVChl / AllIChl, range 0, segment 1); the box's
+    /// board (GetBaseInfo: its unit's channels, one voltage and two current ranges) and its range
+    /// limits (Set*MaxMinLimit kept per range; until set, the channels' ranges: 0 to 5000 mV, 0 to
+    /// 1000 / 10000 mA). A box or channel the device lacks answers Result 1; another box message
+    /// answers CaliXWJCaliUnSupResp. SEND_CALI_PLUS (a Plus device) carries the same packets.
     /// </summary>
     public partial class Handlers
     {
@@ -37,9 +40,43 @@ namespace BtsServer
         private readonly Dictionary<Tuple<ChlState, byte, byte, byte>, CaliPoint> _dicCali = new Dictionary<Tuple<ChlState, byte, byte, byte>, CaliPoint>();
         private readonly HashSet<ChlState> _setCaliOccupied = new HashSet<ChlState>();
 
+        /// <summary>
+        /// A box's range limits (Set*MaxMinLimit), keyed by device, box, the limit's kind (the
+        /// request's type) and range: maximum and minimum.
+        /// </summary>
+        private readonly Dictionary<Tuple<DevState, byte, byte, byte>, Tuple<int, int>> _dicCaliLimit = new Dictionary<Tuple<DevState, byte, byte, byte>, Tuple<int, int>>();
+
         private void RegisterCali()
         {
             Register(PacketDefine.CMD_EX, (ushort)CMD_ID_BTSCS.SEND_CALI_MSG_REQUEST, OnCaliMsg);
+            Register(PacketDefine.CMD_PLUS_EX, (ushort)CMD_ID_BTSCS.SEND_CALI_PLUS_REQUEST, OnCaliPlus);
+        }
+
+        /// <summary>
+        /// SEND_CALI_PLUS: the same packet in a TPacketCali, answered in a Plus packet whose
+        /// TRespCali carries the reply in version 1 (no result byte: the reply's result is the Plus
+        /// packet's ResultEx).
+        /// </summary>
+        private void OnCaliPlus(Session session, RequestFrame request, byte[] frame)
+        {
+            BTSPLUS.PacketPlus req = ReadPlus(frame);
+            BTSPLUS.TPacketCali proto = BTSPLUS.TPacketCali.ParseFrom(req.ProtoBuf);
+            DevState dev = State.LookForDev(req.DevType, req.DevID);
+            CaliBasePacketResp resp = dev == null ? null : CaliAnswer(dev, proto.Buf.ToByteArray());
+            List<byte> buf = new List<byte>();
+            if (resp != null)
+            {
+                resp.ProtocolVersion = 1;
+                resp.Encode(buf);
+            }
+            byte btResult = resp == null ? PacketDefine.RESULT_FAILED : resp.Result;
+            session.Send(new BTSPLUS.PacketPlusResp((ushort)CMD_ID_BTSCS.SEND_CALI_PLUS_RESPONSE, BTSPLUS.TRespCali.CreateBuilder().SetBuf(ByteString.CopyFrom(buf.ToArray())).Build())
+            {
+                DevType = req.DevType,
+                DevID = req.DevID,
+                Result = resp == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR,
+                ResultEx = btResult,
+            });
         }
 
         private void OnCaliMsg(Session session, RequestFrame request, byte[] frame)
@@ -155,6 +192,22 @@ namespace BtsServer
             return resp;
         }
 
+        /// <summary>
+        /// The type of the request that sets the limits a Get*BaseInfo request reads.
+        /// </summary>
+        private static byte SetLimitType(byte btGetType)
+        {
+            switch ((CaliXWJPacketType)btGetType)
+            {
+                case CaliXWJPacketType.CaliXWJ_GetVoltRangeAndValueInfo:
+                    return (byte)CaliXWJPacketType.CaliXWJ_SetVoltMaxMinLimit;
+                case CaliXWJPacketType.CaliXWJ_GetChgCurrBaseInfo:
+                    return (byte)CaliXWJPacketType.CaliXWJ_SetChgCurrMaxMinLimit;
+                default:
+                    return (byte)CaliXWJPacketType.CaliXWJ_SetDisChgCurrMaxMinLimit;
+            }
+        }
+
         private CaliPoint Point(ChlState chl, byte btType, byte btRange, byte btSeg)
         {
             Tuple<ChlState, byte, byte, byte> key = Tuple.Create(chl, btType, btRange, btSeg);
@@ -229,6 +282,53 @@ namespace BtsServer
                         measure.CurrValue = (uint)Calibrated(chl.Curr * 1e6, Point(chl, (byte)StepADType.AllIChl, 0, 1));
                     }
                     resp = measure;
+                    break;
+                case CaliXWJPacketType.CaliXWJ_GetBaseInfo:
+                    chl = CaliChl(dev, req.BoardAddr, 0);
+                    CaliXWJGetBaseInfoResp board = new CaliXWJGetBaseInfoResp();
+                    if (chl != null)
+                    {
+                        board.BoardType = 1;
+                        board.BoardNo = (byte)(req.BoardAddr + 1);
+                        board.LogicChannelNum = (byte)dev.ListChl.Where(p => p.UnitID == chl.UnitID).Max(p => p.ChlID);
+                        board.SoftWareVer = BitConverter.GetBytes((uint)dev.Version);
+                        board.MaxSampleRate = 1000;
+                        board.SupportStepType = 0x0F;
+                        board.BoardGUID = Guid(dev, chl.UnitID);
+                        board.VoltRangeNum = 1;
+                        board.CurrRangeNum = 2;
+                    }
+                    resp = board;
+                    break;
+                case CaliXWJPacketType.CaliXWJ_GetVoltRangeAndValueInfo:
+                case CaliXWJPacketType.CaliXWJ_GetChgCurrBaseInfo:
+                case CaliXWJPacketType.CaliXWJ_GetDisChgCurrBaseInfo:
+                    chl = CaliChl(dev, req.BoardAddr, 0);
+                    CaliXWJGetVoltBaseInfo getRange = (CaliXWJGetVoltBaseInfo)req;
+                    CaliXWJGetVoltBaseInfoResp range = new CaliXWJGetVoltBaseInfoResp { precision = 1 };
+                    Tuple<int, int> limit;
+                    if (_dicCaliLimit.TryGetValue(Tuple.Create(dev, req.BoardAddr, SetLimitType(req.XwjCmdID), getRange.rangeIndex), out limit))
+                    {
+                        range.maxLimit = limit.Item1;
+                        range.minLimit = limit.Item2;
+                    }
+                    else
+                    {
+                        range.maxLimit = req.XwjCmdID == (byte)CaliXWJPacketType.CaliXWJ_GetVoltRangeAndValueInfo ? (int)VoltRangeMv
+                            : (int)(CurrRangeA * 1000 / (getRange.rangeIndex == 0 ? 10 : 1));
+                    }
+                    resp = range;
+                    break;
+                case CaliXWJPacketType.CaliXWJ_SetVoltMaxMinLimit:
+                case CaliXWJPacketType.CaliXWJ_SetChgCurrMaxMinLimit:
+                case CaliXWJPacketType.CaliXWJ_SetDisChgCurrMaxMinLimit:
+                    chl = CaliChl(dev, req.BoardAddr, 0);
+                    CaliXWJSetVoltMaxMinLimit setRange = (CaliXWJSetVoltMaxMinLimit)req;
+                    if (chl != null && setRange.setOrNot == 1)
+                    {
+                        _dicCaliLimit[Tuple.Create(dev, req.BoardAddr, req.XwjCmdID, setRange.rangeIndex)] = Tuple.Create(setRange.maxLimit, setRange.minLimit);
+                    }
+                    resp = new CaliXWJSetVoltMaxMinLimitResp();
                     break;
                 default:
                     resp = new CaliXWJPacket { XwjCmdID = (byte)CaliXWJPacketType.CaliXWJCaliUnSupResp };
