@@ -35,7 +35,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The stand-in process, what it prints collected; stopped by the end of its input.
         /// </summary>
-        private sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
             private readonly Process _process;
             private readonly List<string> _listOutput = new List<string>();
@@ -43,7 +43,7 @@ namespace DravoTor.Tests
 
             public int Port { get; }
 
-            public StandIn(string strDevices)
+            public StandIn(string strDevices, string strServerVersion = "ver1888")
             {
                 TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -52,7 +52,7 @@ namespace DravoTor.Tests
                 _strDir = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(_strDir);
                 string strSettings = Path.Combine(_strDir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"" + strServerVersion + "\", "
                     + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", \"DataDir\": \"NdcData\", "
                     + "\"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
                 string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
@@ -137,7 +137,7 @@ namespace DravoTor.Tests
             }
         }
 
-        private static bool WaitFor(Func<bool> done, int nSeconds)
+        internal static bool WaitFor(Func<bool> done, int nSeconds)
         {
             DateTime end = DateTime.Now.AddSeconds(nSeconds);
             while (!done())
@@ -183,7 +183,7 @@ namespace DravoTor.Tests
             return client;
         }
 
-        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
+        internal static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
         {
             lock (listEvent)
             {
@@ -194,7 +194,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The first event of the type after nSkip of them, waited for.
         /// </summary>
-        private static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
+        internal static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
         {
             Assert.True(WaitFor(() => Events(listEvent, t).Count > nSkip, 10), "no " + t);
             return Events(listEvent, t)[nSkip];

@@ -30,6 +30,9 @@ namespace BtsServer
             RegisterPlc();
             RegisterCali();
             RegisterUpgradePlus();
+            RegisterAdapter();
+            RegisterPlcPlus();
+            RegisterDevServicePlus();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
