@@ -443,7 +443,7 @@ namespace DravoTor
             List<Common.Channel> listResChl = new List<Common.Channel>();
             try
             {
-                List<Common.Channel> listChl = _client.LookForAllChls(Common.DevType.type.arbin);
+                List<Common.Channel> listChl = _client.LookForAllChls(Common.DevType.type.Undefine);
                 if (listChl == null || listChl.Count == 0)
                 {
                     return listResChl;

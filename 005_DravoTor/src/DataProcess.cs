@@ -86,7 +86,7 @@ namespace DravoTor
                 while (true)
                 {
                     DateTime dtStart = DateTime.Now;
-                    List<Device> listDev = _client.LookForAllDev(DevType.type.None);
+                    List<Device> listDev = _client.LookForAllDev(DevType.type.Undefine);
                     // An empty list, or a first device without an IP, means the client has not
                     // finished discovery yet, so the loop retries every second instead of
                     // exporting nothing.

@@ -10,8 +10,9 @@ namespace BtsServer
     /// <summary>
     /// Writes a test's data file as it runs, in the layout Common.Ndc.NdcFile reads (the top of
     /// 001_Common/src/Ndc/NdcFile.cs): the header with the channel's aux channels, then a data
-    /// record and one aux record per aux channel for each WriteData. No custom values, DBC signals
-    /// or log records. Readers may open the file while it grows.
+    /// record and one aux record per aux channel for each WriteData, and the log records WriteLog
+    /// adds (the test's start at its first record, its end at its last). No custom values or DBC
+    /// signals. Readers may open the file while it grows.
     /// </summary>
     public class NdcWriter : IDisposable
     {
@@ -70,6 +71,36 @@ namespace BtsServer
                 _w.Write(SeqID);
                 _w.Write(Slot(aux.Kind, aux.Value));
             }
+            if (SeqID == 1)
+            {
+                WriteLog(LogStart, chl, now);
+            }
+            Flush();
+        }
+
+        /// <summary>
+        /// The log codes of a test's start and end (Common.DevLog knows both).
+        /// </summary>
+        public const uint LogStart = 1;
+        public const uint LogEnd = 2;
+
+        /// <summary>
+        /// A log record at the last data record: the code, the channel's cycle, step id and step
+        /// time as values 1 to 3, its voltage, current and energies.
+        /// </summary>
+        public void WriteLog(uint nCode, ChlState chl, DateTime now)
+        {
+            _w.Write((byte)3);
+            _w.Write(SeqID);
+            _w.Write(nCode);
+            _w.Write((long)(now - _timeBase).TotalMilliseconds);
+            foreach (double d in new double[] { chl.Cycle, chl.StepID, chl.StepTime, 0, 0, chl.Volt, chl.Curr })
+            {
+                _w.Write(d);
+            }
+            _w.Write((ulong)Math.Round(chl.TotalCEng * 1000));
+            _w.Write((ulong)Math.Round(chl.TotalDEng * 1000));
+            _w.Write(chl.StepID);
             Flush();
         }
 

@@ -244,6 +244,7 @@ namespace BtsServer
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc.SeqID;
+            _ndc.WriteLog(NdcWriter.LogEnd, Chl, now);
             Close();
             _recorder.RecordEnd(Chl, Chl.TestID, nRecords, now);
             Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} finished, {5} records",
