@@ -44,9 +44,9 @@ namespace DravoTor.Tests
             public readonly string Dir;
             public int Port { get; }
 
-            public StandIn(string strExe, Func<int, string, string> args, string strReady)
+            public StandIn(string strExe, Func<int, string, string> args, string strReady, int nPort = 0)
             {
-                Port = FreePort();
+                Port = nPort > 0 ? nPort : FreePort();
                 Dir = Path.Combine(Path.GetTempPath(), "ExportTests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Dir);
                 Assert.True(File.Exists(strExe), strExe + " is not built");
@@ -149,10 +149,10 @@ namespace DravoTor.Tests
         /// <summary>
         /// The web interface stand-in; the bodies it receives are kept in its folder.
         /// </summary>
-        private static StandIn WebInterface()
+        private static StandIn WebInterface(int nPort = 0)
         {
             return new StandIn(RepoPath("stubs", "WebInterface", "bin", "Debug", "net48", "WebInterface.exe"),
-                (nPort, strDir) => string.Format("{0} \"{1}\"", nPort, Path.Combine(strDir, "received")), "listening on");
+                (nPort2, strDir) => string.Format("{0} \"{1}\"", nPort2, Path.Combine(strDir, "received")), "listening on", nPort);
         }
 
         private static List<string> Received(StandIn web)
@@ -329,6 +329,22 @@ namespace DravoTor.Tests
             }
         }
 
+        private static string Tables(string strPrefix)
+        {
+            return string.Join(", ", TargetTables(strPrefix).Select(t => t + " " + Count(t)));
+        }
+
+        /// <summary>
+        /// The export's progress row in bts63 (pelvito_info, or pelvito_h_info for a history run)
+        /// of the device's channel 1-1 and a data type; 0 when there is none.
+        /// </summary>
+        private static uint ExportIndex(ushort nDevId, ExportEnum.ExportDataType t, bool bHis = false)
+        {
+            DataTable table = Query(BtsConn, "SELECT export_index FROM " + (bHis ? "pelvito_h_info" : "pelvito_info")
+                + " WHERE dev_uid = @p0 AND unit_id = 1 AND chl_id = 1 AND data_type = @p1", ValueValidate.MakeDevUid(DevType.type.PELVITO, nDevId), (int)t);
+            return table.Rows.Count == 0 ? 0 : Convert.ToUInt32(table.Rows[0][0]);
+        }
+
         [Fact]
         public void RunningTest_LandsInTheMySqlTarget()
         {
@@ -341,11 +357,216 @@ namespace DravoTor.Tests
                 using (Export export = new Export(Settings(strPrefix), server.Port))
                 {
                     export.WaitStarted();
-                    Assert.True(WaitFor(() => Count(strPrefix + "record") >= 10 && Count(strPrefix + "cycle") >= 2, 40),
-                        "tables: " + string.Join(", ", TargetTables(strPrefix).Select(t => t + " " + Count(t))) + Environment.NewLine + server.Text);
-                    foreach (string strTable in new[] { "channel_status", "devinfo", "schedule", "step", "log" })
+                    // 2 cycles of 5 records, a log record at the first and the last; the last cycle
+                    // of a test that is not a capacity test (WorkType Dc) is held back as unfinished.
+                    Assert.True(WaitFor(() => Count(strPrefix + "record") == 10 && Count(strPrefix + "log") == 2 && Count(strPrefix + "cycle") >= 1
+                        && Count(strPrefix + "step") >= 5 && Count(strPrefix + "schedule") == 3 && Count(strPrefix + "channel_status") == 1
+                        && Count(strPrefix + "devinfo") == 1, 40), "tables: " + Tables(strPrefix) + Environment.NewLine + server.Text);
+                    DataTable status = Query(TargetConn, "SELECT Device_Code, Unit_Code, Channel_Code, packBarCode FROM `" + strPrefix + "channel_status`");
+                    Assert.Equal(new object[] { "25", "1", "1", "EXP-25" }, status.Rows[0].ItemArray);
+                    DataTable records = Query(TargetConn, "SELECT seq_id, voltage, barcode FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)");
+                    Assert.Equal(Enumerable.Range(1, 10).Select(n => n.ToString()), records.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Assert.All(records.Rows.Cast<DataRow>(), r => Assert.Equal("EXP-25", r[2].ToString()));
+                    // The step program from bts63: charge, rest, discharge.
+                    Assert.Equal(3, Query(TargetConn, "SELECT * FROM `" + strPrefix + "schedule`").Rows.Count);
+                    Assert.Equal(10u, ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer));
+                    Assert.Equal(1, Query(BtsConn, "SELECT * FROM report_export WHERE dev_uid = @p0", ValueValidate.MakeDevUid(DevType.type.PELVITO, nDevId)).Rows.Count);
+                }
+            }
+            finally
+            {
+                Clean(strPrefix, nDevId);
+            }
+        }
+
+        [Fact(Skip = "open: a restarted export sends the records again from 1 although pelvito_info holds the last exported index (see the [F] report)")]
+        public void StoppedExport_ResumesAfterTheLastExportedSequence()
+        {
+            const string strPrefix = "xt26_";
+            const ushort nDevId = 26;
+            Clean(strPrefix, nDevId);
+            try
+            {
+                using (StandIn server = BtsServer(nDevId, 0, 3))
+                {
+                    SystemConfig cfg = Settings(strPrefix);
+                    uint nFirst;
+                    using (Export export = new Export(cfg, server.Port))
                     {
-                        Assert.True(Count(strPrefix + strTable) > 0, strTable + " empty; tables: " + string.Join(", ", TargetTables(strPrefix).Select(t => t + " " + Count(t))));
+                        export.WaitStarted();
+                        Assert.True(WaitFor(() => Count(strPrefix + "record") > 0, 30), "tables: " + Tables(strPrefix));
+                    }
+                    // Stopped while the test runs: the last exported record is kept in bts63.
+                    Thread.Sleep(2000);
+                    nFirst = ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer);
+                    Assert.True(nFirst > 0 && nFirst < 15, "export index " + nFirst);
+                    Query(TargetConn, "DELETE FROM `" + strPrefix + "record`");
+                    Assert.True(WaitFor(() => server.Text.Contains("finished, 15 records"), 30), server.Text);
+                    using (Export export = new Export(cfg, server.Port))
+                    {
+                        export.WaitStarted();
+                        // Only the records after the last exported one come again.
+                        Assert.True(WaitFor(() => ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer) == 15 && Count(strPrefix + "record") >= 15 - nFirst, 30), "tables: " + Tables(strPrefix));
+                        Thread.Sleep(1000);
+                        DataTable records = Query(TargetConn, "SELECT seq_id FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)");
+                        Assert.Equal(Enumerable.Range((int)nFirst + 1, 15 - (int)nFirst).Select(n => n.ToString()), records.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    }
+                }
+            }
+            finally
+            {
+                Clean(strPrefix, nDevId);
+            }
+        }
+
+        [Fact]
+        public void DeadTarget_FailsTheStart()
+        {
+            const string strPrefix = "xt27_";
+            const ushort nDevId = 27;
+            try
+            {
+                using (StandIn server = BtsServer(nDevId, 1000))
+                {
+                    SystemConfig cfg = Settings(strPrefix);
+                    cfg.ExportSql.SqlPort = FreePort().ToString();
+                    using (Export export = new Export(cfg, server.Port))
+                    {
+                        Assert.True(WaitFor(() => export.Started.HasValue, 40), "no StartInitFinish");
+                        Assert.False(export.Started.Value);
+                        Assert.Empty(TargetTables(strPrefix));
+                    }
+                }
+            }
+            finally
+            {
+                Clean(strPrefix, nDevId);
+            }
+        }
+
+        /// <summary>
+        /// Settings that send only the channel status, to the web interface at the URL.
+        /// </summary>
+        private static SystemConfig WebSettings(string strUrl)
+        {
+            SystemConfig cfg = Settings("xtweb_");
+            ExportSet set = cfg.ExportSql;
+            set.HasStepSet = set.HasCycle = set.HasStep = set.HasRecord = set.HasLog = set.HasDevInfo = false;
+            set.ChlStatusExportType = ExportEnum.ExportType.InterfaceUpload;
+            set.ChlStatusUrl = strUrl;
+            set.bChlStatusWebserver = false;
+            return cfg;
+        }
+
+        [Fact]
+        public void ChannelStatus_GoesToTheWebInterface()
+        {
+            const ushort nDevId = 28;
+            try
+            {
+                using (StandIn server = BtsServer(nDevId, 0, 1))
+                using (StandIn web = WebInterface())
+                using (Export export = new Export(WebSettings("http://127.0.0.1:" + web.Port + "/"), server.Port))
+                {
+                    export.WaitStarted();
+                    Assert.True(WaitFor(() => Received(web).Any(b => b.Contains("EXP-28")), 20), web.Text + Environment.NewLine + server.Text);
+                    string strBody = Received(web).First(b => b.Contains("EXP-28"));
+                    Assert.Contains("\"Channel_Code\"", strBody);
+                    Assert.Contains("\"Device_Code\"", strBody);
+                }
+            }
+            finally
+            {
+                Clean("xtweb_", nDevId);
+            }
+        }
+
+        [Fact]
+        public void FailedUpload_IsSentAgain()
+        {
+            const ushort nDevId = 29;
+            try
+            {
+                using (StandIn server = BtsServer(nDevId, 0, 1))
+                {
+                    StandIn web = WebInterface();
+                    int nPort = web.Port;
+                    using (Export export = new Export(WebSettings("http://127.0.0.1:" + nPort + "/"), server.Port))
+                    {
+                        export.WaitStarted();
+                        Assert.True(WaitFor(() => Received(web).Any(b => b.Contains("EXP-29")), 20), web.Text);
+                        // The interface goes away: the uploads fail; when it is back they arrive again.
+                        web.Dispose();
+                        Thread.Sleep(3000);
+                        web = WebInterface(nPort);
+                        Assert.True(WaitFor(() => Received(web).Any(b => b.Contains("EXP-29")), 20), web.Text);
+                    }
+                    web.Dispose();
+                }
+            }
+            finally
+            {
+                Clean("xtweb_", nDevId);
+            }
+        }
+
+        [Fact]
+        public void DebugMode_SendsNothing()
+        {
+            const ushort nDevId = 30;
+            string strIni = Path.Combine(BTS.ConfigDir(), "DravoTor.ini");
+            string strOld = File.Exists(strIni) ? File.ReadAllText(strIni) : null;
+            try
+            {
+                IniFile.Write(strIni, "PELVITO", "DEBUG", "1");
+                using (StandIn server = BtsServer(nDevId, 0, 1))
+                using (StandIn web = WebInterface())
+                using (Export export = new Export(WebSettings("http://127.0.0.1:" + web.Port + "/"), server.Port))
+                {
+                    export.WaitStarted();
+                    Thread.Sleep(5000);
+                    Assert.Empty(Received(web));
+                }
+            }
+            finally
+            {
+                if (strOld == null)
+                {
+                    File.Delete(strIni);
+                }
+                else
+                {
+                    File.WriteAllText(strIni, strOld);
+                }
+                Clean("xtweb_", nDevId);
+            }
+        }
+
+        [Fact(Skip = "open: RunHisData finds the finished test's channel but exports no rows yet (see the [F] report)")]
+        public void FinishedTest_IsExportedFromHistory()
+        {
+            const string strPrefix = "xt31_";
+            const ushort nDevId = 31;
+            Clean(strPrefix, nDevId);
+            try
+            {
+                using (StandIn server = BtsServer(nDevId, 0, 1))
+                {
+                    Assert.True(WaitFor(() => server.Text.Contains("finished, 5 records"), 20), server.Text);
+                    SystemConfig cfg = Settings(strPrefix);
+                    cfg.ExportSql.HasChlStatus = cfg.ExportSql.HasDevInfo = false;
+                    cfg.IsExportHisData = true;
+                    cfg.ExecuteType = ExportEnum.ExecuteTypes.OnlyHis;
+                    cfg.IsHisDataFromFirst = cfg.IsHisDataToCurr = false;
+                    cfg.HisDataTimeType = ExportEnum.HistoryTimeTypes.StartTime;
+                    cfg.HisDataFromTime = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss");
+                    cfg.HisDataToTime = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss");
+                    using (Export export = new Export(cfg, server.Port))
+                    {
+                        export.WaitStarted();
+                        Assert.True(WaitFor(() => Count(strPrefix + "record") == 5 && Count(strPrefix + "step") == 3 && Count(strPrefix + "log") == 2, 30),
+                            "tables: " + Tables(strPrefix));
+                        Assert.True(WaitFor(() => ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer, true) == 5, 10), "no pelvito_h_info row");
                     }
                 }
             }
