@@ -40,7 +40,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The stand-in process: its settings in a folder of its own, what it prints collected.
         /// </summary>
-        private sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
             private readonly Process _process;
             private readonly List<string> _output = new List<string>();
@@ -134,7 +134,7 @@ namespace DravoTor.Tests
             }
         }
 
-        private static bool WaitFor(Func<bool> done, int nSeconds)
+        internal static bool WaitFor(Func<bool> done, int nSeconds)
         {
             DateTime end = DateTime.Now.AddSeconds(nSeconds);
             while (!done())
@@ -152,7 +152,7 @@ namespace DravoTor.Tests
         /// A logged-in client of every device type on the stand-in, the events it sent its parent
         /// collected; returns once the devices' channels are known.
         /// </summary>
-        private static Client Connect(StandIn server, List<NetEvent> listEvent)
+        internal static Client Connect(StandIn server, List<NetEvent> listEvent, int nChls = 6)
         {
             int nOldPort = OnLineEx.Port;
             OnLineEx.Port = server.Port;
@@ -173,12 +173,12 @@ namespace DravoTor.Tests
                     listEvent.Add(e);
                 }
             };
-            Assert.True(WaitFor(() => client.LookForAllChls().Count == 6 && client.LookForAllChls().All(p => p.IsOnline), 15),
+            Assert.True(WaitFor(() => client.LookForAllChls().Count == nChls && client.LookForAllChls().All(p => p.IsOnline), 15),
                 "channels: " + client.LookForAllChls().Count + Environment.NewLine + server.Text);
             return client;
         }
 
-        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t, DevType.type devType)
+        internal static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t, DevType.type devType)
         {
             lock (listEvent)
             {
@@ -186,7 +186,7 @@ namespace DravoTor.Tests
             }
         }
 
-        private static Channel Chl(Client client, DevType.type devType, int nChlID)
+        internal static Channel Chl(Client client, DevType.type devType, int nChlID)
         {
             return client.LookForAllChls().Single(p => p.DevType == devType && p.ChlID == nChlID);
         }
@@ -206,7 +206,7 @@ namespace DravoTor.Tests
             return step;
         }
 
-        private static void SetDb()
+        internal static void SetDb()
         {
             MySqlHelper.DbName = "bts63";
             MySqlHelper.UserName = "BtsClient";
@@ -214,7 +214,7 @@ namespace DravoTor.Tests
             MySqlHelper.DicCharSet["127.0.0.1-3306"] = "utf8";
         }
 
-        private static int TestRows(uint uiDevUid)
+        internal static int TestRows(uint uiDevUid)
         {
             string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
             using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
@@ -326,7 +326,7 @@ namespace DravoTor.Tests
         /// <summary>
         /// The rows of the device in every bts63 table that has a dev_uid column.
         /// </summary>
-        private static void DeleteRows(uint uiDevUid)
+        internal static void DeleteRows(uint uiDevUid)
         {
             DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
             if (tables == null)

@@ -62,5 +62,37 @@ namespace Common
             EncodeDecodeBase.EncodeValue(data, TimeOut, false);
             EncodeDecodeBase.EncodeValue(data, (byte)(PreTime ? 1 : 0));
         }
+
+        /// <summary>
+        /// Reads what Encode wrote; the bytes read, or -1 when data is too short.
+        /// </summary>
+        public int Decode(byte[] data)
+        {
+            if (data.Length < 1 || data.Length < 1 + data[0] * 8 + 6)
+            {
+                return -1;
+            }
+            int nPos = 0;
+            byte btCount = 0;
+            nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref btCount);
+            ListReserveStepOrCycle.Clear();
+            for (int i = 0; i < btCount; i++)
+            {
+                uint nCycle = 0;
+                uint nStep = 0;
+                nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nCycle, false);
+                nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nStep, false);
+                ListReserveStepOrCycle.Add(new ReservePauseStepOrCycle { CycleID = nCycle, StepID = nStep });
+            }
+            byte btFlag = 0;
+            uint nTimeOut = 0;
+            nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref btFlag);
+            HaveTimeOut = btFlag != 0;
+            nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref nTimeOut, false);
+            TimeOut = nTimeOut;
+            nPos += EncodeDecodeBase.DecodeValue(data, nPos, ref btFlag);
+            PreTime = btFlag != 0;
+            return nPos;
+        }
     }
 }

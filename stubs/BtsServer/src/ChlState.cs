@@ -12,6 +12,12 @@ namespace BtsServer
         Idle,
         Running,
         Finished,
+
+        /// <summary>
+        /// A test that is held (a client's pause or a reserved pause reached): it goes on with the
+        /// same step when continued.
+        /// </summary>
+        Paused,
     }
 
     /// <summary>
@@ -33,6 +39,21 @@ namespace BtsServer
         public List<AuxState> ListAux { get; } = new List<AuxState>();
 
         public ChlRunState State { get; set; } = ChlRunState.Idle;
+
+        /// <summary>
+        /// A test is on the channel: running or paused.
+        /// </summary>
+        public bool HasTest
+        {
+            get { return State == ChlRunState.Running || State == ChlRunState.Paused; }
+        }
+
+        /// <summary>
+        /// The reserved pause of the test: it pauses when it enters step ReserveStep (of cycle
+        /// ReserveCycle, any cycle when 0); ReserveStep 0 for none.
+        /// </summary>
+        public uint ReserveCycle { get; set; }
+        public uint ReserveStep { get; set; }
 
         /// <summary>
         /// The test running or last run on the channel, 0 for none.

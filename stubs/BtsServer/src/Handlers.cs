@@ -25,6 +25,7 @@ namespace BtsServer
             RegisterAnswers();
             RegisterGuidFiles();
             RegisterTestControl();
+            RegisterTestControl2();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

@@ -49,6 +49,8 @@ namespace BtsServer
                     return WorkType.type.WT_CHG;
                 case ChlRunState.Finished:
                     return WorkType.type.WT_FINISH;
+                case ChlRunState.Paused:
+                    return WorkType.type.WT_PAUSE;
                 default:
                     return WorkType.type.WT_STOP;
             }

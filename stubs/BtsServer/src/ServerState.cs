@@ -138,7 +138,7 @@ namespace BtsServer
                 {
                     throw new ArgumentException(string.Format("test on {0}-{1}-{2}-{3}: no such channel", test.Type, test.DevId, test.Unit, test.Chl));
                 }
-                if (chl.State == ChlRunState.Running)
+                if (chl.HasTest)
                 {
                     throw new InvalidOperationException(string.Format("channel {0}-{1}-{2}-{3} runs a test already", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID));
                 }
@@ -150,13 +150,24 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Stops the test running on the channel; false when none runs there.
+        /// The test on the channel (running or paused), or null.
+        /// </summary>
+        public TestRun RunOf(ChlState chl)
+        {
+            lock (Lock)
+            {
+                return _listTest.FirstOrDefault(p => p.Chl == chl && chl.HasTest);
+            }
+        }
+
+        /// <summary>
+        /// Stops the test running (or paused) on the channel; false when there is none.
         /// </summary>
         public bool StopTest(ChlState chl)
         {
             lock (Lock)
             {
-                TestRun run = _listTest.FirstOrDefault(p => p.Chl == chl && chl.State == ChlRunState.Running);
+                TestRun run = RunOf(chl);
                 if (run == null)
                 {
                     return false;
@@ -200,7 +211,7 @@ namespace BtsServer
                         _listTest.Remove(run);
                         continue;
                     }
-                    if (run.Chl.State != ChlRunState.Running)
+                    if (!run.Chl.HasTest)
                     {
                         _listTest.Remove(run);
                     }

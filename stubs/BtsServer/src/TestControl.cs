@@ -184,7 +184,7 @@ namespace BtsServer
                 List<TestSettings> listTest = new List<TestSettings>();
                 foreach (ChlState chl in listChl)
                 {
-                    if (chl.State == ChlRunState.Running)
+                    if (chl.HasTest)
                     {
                         Console.Error.WriteLine("BtsServer: start refused: {0}-{1}-{2}-{3} runs a test", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                         return null;
@@ -332,9 +332,9 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Stops the unit's channels of the mask; ChannelID 0 stops every running channel of the
-        /// device (UnitID 253: not the paused ones, which the stand-in does not have). Failed when
-        /// a channel is missing or none of them runs.
+        /// Stops the unit's channels of the mask; ChannelID 0 stops every channel of the device
+        /// with a test (UnitID 253: not the paused ones). Failed when a channel is missing or none
+        /// of them has a test.
         /// </summary>
         private void OnStopChl(Session session, RequestFrame request, byte[] frame)
         {
@@ -344,7 +344,7 @@ namespace BtsServer
             lock (State.Lock)
             {
                 listChl = req.ChannelID == 0
-                    ? dev?.ListChl.Where(p => p.State == ChlRunState.Running).ToList()
+                    ? dev?.ListChl.Where(p => p.State == ChlRunState.Running || (p.State == ChlRunState.Paused && req.UnitID != 253)).ToList()
                     : MaskChls(dev, req.UnitID, req.ChannelID);
             }
             bool bOk = listChl != null && listChl.Count(p => State.StopTest(p)) > 0;
@@ -446,7 +446,7 @@ namespace BtsServer
             bool bOk;
             lock (State.Lock)
             {
-                bOk = dev != null && dev.ListChl.Any(p => p.State == ChlRunState.Running && p.TestID == confirm.TestId);
+                bOk = dev != null && dev.ListChl.Any(p => p.HasTest && p.TestID == confirm.TestId);
             }
             TRespStartConfirm resp = TRespStartConfirm.CreateBuilder().SetTestId(confirm.TestId).Build();
             session.Send(PlusResp(req, NDCPlusApp.CommandConstPlus.NORESP_SEND_START_INFO_CONFIRM, resp, bOk));

@@ -109,6 +109,7 @@ namespace BtsServer
             Chl.TotalCCap = Chl.TotalDCap = Chl.TotalCEng = Chl.TotalDEng = 0;
             _nCycle = 1;
             _dChargeAh = 0;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
             EnterStep(0);
             Chl.Volt = Ocv();
             Console.WriteLine("BtsServer: test {0} started on {1}-{2}-{3}-{4}, data file {5}",
@@ -125,6 +126,62 @@ namespace BtsServer
             Chl.StepType = item.StepTypee;
             Chl.StepTime = 0;
             Chl.CCap = Chl.DCap = Chl.CEng = Chl.DEng = 0;
+            if (Chl.ReserveStep == item.StepID && (Chl.ReserveCycle == 0 || Chl.ReserveCycle == _nCycle))
+            {
+                Chl.ReserveCycle = Chl.ReserveStep = 0;
+                Pause();
+            }
+        }
+
+        /// <summary>
+        /// Holds the test where it is (a client's pause, or its reserved pause reached); false
+        /// when it does not run.
+        /// </summary>
+        public bool Pause()
+        {
+            if (Chl.State != ChlRunState.Running)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Paused;
+            Chl.Curr = 0;
+            Chl.Volt = Ocv();
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} paused at cycle {5} step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.Cycle, Chl.StepID);
+            return true;
+        }
+
+        /// <summary>
+        /// A paused test goes on with the step it was paused in; false when it is not paused.
+        /// </summary>
+        public bool Continue()
+        {
+            if (Chl.State != ChlRunState.Paused)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Running;
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} continued at cycle {5} step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.Cycle, Chl.StepID);
+            return true;
+        }
+
+        /// <summary>
+        /// The test (running or paused) goes on at the start of the step of that number in the
+        /// cycle it is in; false when the program has no such step.
+        /// </summary>
+        public bool Jump(int nStepID)
+        {
+            int nStep = Step.ListStep.FindIndex(p => p.StepID == nStepID);
+            if (!Chl.HasTest || nStep < 0)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Running;
+            EnterStep(nStep);
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} jumped to step {5}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.StepID);
+            return true;
         }
 
         private double Ocv()
@@ -241,6 +298,7 @@ namespace BtsServer
         private void Finish(DateTime now)
         {
             Chl.State = ChlRunState.Finished;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc.SeqID;
@@ -257,6 +315,7 @@ namespace BtsServer
         public void Stop(DateTime now)
         {
             Chl.State = ChlRunState.Idle;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc == null ? Chl.SeqID : _ndc.SeqID;

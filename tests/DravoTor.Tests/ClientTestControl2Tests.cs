@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using Network;
+using Xunit;
+using StandIn = DravoTor.Tests.ClientTestControlTests.StandIn;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// The client's control of tests under way (Network.Client: pause, continue, jump, reserved
+    /// pause, control codes, clear flags ...) against the BTS server stand-in, started as in
+    /// ClientTestControlTests: a 76-series binary device (BTS4000V8 254) and a Plus device (SD20A
+    /// 255). The bts63 rows the stand-in's tests make for them are deleted afterwards.
+    /// </summary>
+    public class ClientTestControl2Tests
+    {
+        private const string Devices =
+            "{ \"Type\": \"BTS4000V8\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 255, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private static readonly uint[] DevUids =
+        {
+            ValueValidate.MakeDevUid(DevType.type.BTS4000V8, 254),
+            ValueValidate.MakeDevUid(DevType.type.SD20A, 255),
+        };
+
+        private static readonly DevType.type[] Types = { DevType.type.BTS4000V8, DevType.type.SD20A };
+
+        /// <summary>
+        /// A rest of 4 s, then a long constant-current charge (run until stopped).
+        /// </summary>
+        private static Step RestThenCharge()
+        {
+            Step step = new Step { StepFileName = "rest-charge.xml", TestName = "ClientTestControl2Tests", GUID = Guid.NewGuid() };
+            StepItem rest = new StepItem { StepID = 1, StepTypee = StepType.type.Rest };
+            rest.Limit.limitTime = "4";
+            rest.Prt.recordTime = "1";
+            StepItem charge = new StepItem { StepID = 2, StepTypee = StepType.type.CC_Chg };
+            charge.Limit.limitCurr = "0.5";
+            charge.Limit.limitVolt = "4.2";
+            charge.Limit.limitTime = "600";
+            charge.Prt.recordTime = "1";
+            step.ListStep.Add(rest);
+            step.ListStep.Add(charge);
+            return step;
+        }
+
+        private static string Show(IEnumerable<Channel> listChl)
+        {
+            return string.Join(", ", listChl.Select(p => string.Format("{0} {1} step {2} {3:0.000} A", p.DevType, p.WorkTypee, p.StepID, p.Curr)));
+        }
+
+        [Fact]
+        public void PauseContinueJumpAndClear()
+        {
+            ClientTestControlTests.SetDb();
+            try
+            {
+                using (StandIn server = new StandIn(Devices))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = ClientTestControlTests.Connect(server, listEvent, 4))
+                    {
+                        Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
+                        Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
+                        Func<Func<Channel, bool>, bool> all = f => ClientTestControlTests.WaitFor(() => Types.All(t => f(chl(t, 1))), 10);
+                        Func<string> show = () => Show(Types.Select(t => chl(t, 1))) + Environment.NewLine + server.Text;
+                        ReservePause atStep2 = new ReservePause();
+                        atStep2.ListReserveStepOrCycle.Add(new ReservePause.ReservePauseStepOrCycle { CycleID = 1, StepID = 2 });
+
+                        // A reserved pause of a channel without a test is refused.
+                        client.SendReservePause(Types.Select(t => chl(t, 2)).ToList(), atStep2, ReservePause.Action.Set);
+                        Assert.True(ClientTestControlTests.WaitFor(() => Types.All(t => events(NetEvent.type.failedReservePause, t).Count == 1), 10), "no failedReservePause" + Environment.NewLine + show());
+
+                        foreach (DevType.type t in Types)
+                        {
+                            client.SendStartStep(new List<Channel> { chl(t, 1) }, RestThenCharge());
+                        }
+                        Assert.True(ClientTestControlTests.WaitFor(() => Types.All(t => events(NetEvent.type.successSendStart, t).Count > 0), 15), "not started" + Environment.NewLine + show());
+
+                        // The reserved pause at step 2: set, then asked for (binary and Plus), then
+                        // reached.
+                        client.SendReservePause(Types.Select(t => chl(t, 1)).ToList(), atStep2, ReservePause.Action.Set);
+                        foreach (DevType.type t in Types)
+                        {
+                            client.SendGetReservePause(chl(t, 1));
+                        }
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 1
+                            && events(NetEvent.type.getReservePausePlus, DevType.type.SD20A).Count == 1, 10), "no reserved pause" + Environment.NewLine + show());
+                        Assert.Equal(0u, events(NetEvent.type.getReservePause, DevType.type.BTS4000V8)[0].Result);
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_PAUSE && p.StepID == 2 && p.Curr == 0), "not paused at step 2: " + show());
+                        // Reached, it is gone.
+                        client.SendGetReservePause(chl(DevType.type.BTS4000V8, 1));
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 2, 10), show());
+                        Assert.NotEqual(0u, events(NetEvent.type.getReservePause, DevType.type.BTS4000V8)[1].Result);
+
+                        // Continue goes on with step 2.
+                        client.SendContinue(Types.Select(t => chl(t, 1)).ToList());
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.StepID == 2 && p.Curr > 0.4), "not continued: " + show());
+
+                        // The control code WT_PAUSE pauses; a jump goes on at step 1.
+                        foreach (DevType.type t in Types)
+                        {
+                            client.SendChlCtrl(chl(t, 1), (int)WorkType.type.WT_PAUSE);
+                        }
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_PAUSE), "not paused: " + show());
+                        client.SendJump(Types.Select(t => chl(t, 1)).ToList(), new List<int> { 1 });
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.StepID == 1), "not jumped: " + show());
+
+                        // A running channel's flags are not cleared; stop, then clear.
+                        client.SendClearFlag(new List<Channel> { chl(DevType.type.BTS4000V8, 1) });
+                        client.SendStop(Types.Select(t => chl(t, 1)).ToList(), true);
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_STOP), "not stopped: " + show());
+                        Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" stopped, ")));
+                        Assert.Equal(1, events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count);
+                        client.SendClearFlag(Types.Select(t => chl(t, 1)).ToList());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count == 2, 10), show());
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_STOP && p.StepID == 0), "not cleared: " + show());
+                        Assert.Empty(listEvent.Where(p => p.MsgType == NetEvent.type.failedReservePause).Skip(2));
+                        Assert.All(DevUids, p => Assert.Equal(1, ClientTestControlTests.TestRows(p)));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(DevUids, ClientTestControlTests.DeleteRows);
+            }
+        }
+    }
+}
