@@ -464,9 +464,9 @@ namespace Network
         private void SendResetStep85(Channel chl, Step step, object parent, 
             bool bIsBusIndexMap = false, bool bRestDbcMap = true)
         {
-            // The 85 reset always goes through PreResetStep with device type Dnh, whatever the
-            // channel's own type.
-            PreResetStep(DevType.type.Dnh, chl, step, parent, bIsBusIndexMap, bRestDbcMap);
+            // The 85 reset goes through PreResetStep with the channel's own (Plus) type, which
+            // SendRestStepAdapterMap sends on as a Plus reset.
+            PreResetStep(chl.DevType, chl, step, parent, bIsBusIndexMap, bRestDbcMap);
         }
 
         // 85复位工步

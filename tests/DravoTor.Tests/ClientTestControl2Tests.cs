@@ -128,5 +128,85 @@ namespace DravoTor.Tests
                 Array.ForEach(DevUids, ClientTestControlTests.DeleteRows);
             }
         }
+
+        /// <summary>
+        /// A 80-series (BTS80 254), a 83-series (BTS83 255) and a Plus device (SD20A 254), each with
+        /// a charge of 0.5 A running on its channel 1 from the stand-in's start (the frame's head
+        /// carries a device id in one byte, so the ids are 254 and 255, the types telling them apart).
+        /// </summary>
+        private const string ModifyDevices =
+            "{ \"Type\": \"BTS80\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS83\", \"Id\": 255, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private static readonly DevType.type[] ModifyTypes = { DevType.type.BTS80, DevType.type.BTS83, DevType.type.SD20A };
+
+        private static string ModifyTests()
+        {
+            return string.Join(", ", new[] { Tuple.Create("BTS80", 254), Tuple.Create("BTS83", 255), Tuple.Create("SD20A", 254) }.Select(p =>
+                "{ \"Type\": \"" + p.Item1 + "\", \"DevId\": " + p.Item2 + ", \"Unit\": 1, \"Chl\": 1, \"TestName\": \"modify\", \"StartAfter\": 0, "
+                + "\"Steps\": [ { \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 600, \"RecordTime\": 1 } ] }"));
+        }
+
+        [Fact]
+        public void ModifyAPausedTestAndTheGlobalProtection()
+        {
+            ClientTestControlTests.SetDb();
+            uint[] devUids = { ValueValidate.MakeDevUid(DevType.type.BTS80, 254), ValueValidate.MakeDevUid(DevType.type.BTS83, 255), ValueValidate.MakeDevUid(DevType.type.SD20A, 254) };
+            try
+            {
+                using (StandIn server = new StandIn(ModifyDevices, ModifyTests(), "Ver_4_0_pre"))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
+                    {
+                        Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
+                        Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
+                        Func<Func<Channel, bool>, bool> all = f => ClientTestControlTests.WaitFor(() => ModifyTypes.All(t => f(chl(t, 1))), 10);
+                        Func<string> show = () => Show(ModifyTypes.Select(t => chl(t, 1))) + Environment.NewLine + server.Text;
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4), "not running: " + show());
+
+                        // A running test is not changed.
+                        client.SendResetStep(chl(DevType.type.BTS80, 1), RestThenCharge());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count == 1, 10), "no ResetStepResult" + Environment.NewLine + show());
+                        Assert.NotEqual(0u, events(NetEvent.type.ResetStepResult, DevType.type.BTS80)[0].Result);
+
+                        // Paused, each takes the new program and goes on at its step 2 (1 A).
+                        foreach (DevType.type t in ModifyTypes)
+                        {
+                            client.SendChlCtrl(chl(t, 1), (int)WorkType.type.WT_PAUSE);
+                        }
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_PAUSE), "not paused: " + show());
+                        foreach (DevType.type t in ModifyTypes)
+                        {
+                            Step step = RestThenCharge();
+                            step.ListStep[1].Limit.limitCurr = "1";
+                            step.StartStepID = 2;
+                            client.SendResetStep(chl(t, 1), step);
+                        }
+                        Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.StepID == 2 && p.Curr > 0.9), "not changed: " + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count(p => p.Result == 0) == 1
+                            && events(NetEvent.type.ResetStepResult, DevType.type.BTS83).Count(p => p.Result == 0) == 1, 10), "no ResetStepResult" + Environment.NewLine + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => server.Text.Split('\n').Count(p => p.Contains(" modified: 2 steps, at step 2")) == 3, 5), show());
+
+                        // The global protection: the 83-series device takes it; the Plus device
+                        // keeps it and gives it back when asked.
+                        SysGlobalPrt prt = new SysGlobalPrt { FireTempH = "80", ZeroRecord = 5 };
+                        Device dev83 = client.LookForDev(DevType.type.BTS83, 255);
+                        Device devPlus = client.LookForDev(DevType.type.SD20A, 254);
+                        client.SendGlobalPrt(prt, dev83, false);
+                        client.SendGlobalPrtByDev(prt, devPlus, true);
+                        client.SendGlobalPrtByDev(new SysGlobalPrt(), devPlus, false);
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SendGlobalPrtSuccess, DevType.type.SD20A).Count == 1, 10), "no SendGlobalPrtSuccess" + Environment.NewLine + show());
+                        Assert.Equal("80", devPlus.GlobPrt.FireTempH);
+                        Assert.Equal(5, devPlus.GlobPrt.ZeroRecord);
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+            }
+        }
     }
 }

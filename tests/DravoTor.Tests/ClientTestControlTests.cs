@@ -47,7 +47,7 @@ namespace DravoTor.Tests
             public readonly string Dir;
             public readonly int Port;
 
-            public StandIn(string strDevices)
+            public StandIn(string strDevices, string strTests = "", string strVersion = "ver1888")
             {
                 TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -56,10 +56,10 @@ namespace DravoTor.Tests
                 Dir = Path.Combine(Path.GetTempPath(), "ClientTestControlTests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Dir);
                 string strSettings = Path.Combine(Dir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
+                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"" + strVersion + "\", "
                     + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
                     + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
-                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
+                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ " + strTests + " ] }");
                 string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                     "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
                 Assert.True(File.Exists(strExe), strExe + " is not built");

@@ -26,6 +26,7 @@ namespace BtsServer
             RegisterGuidFiles();
             RegisterTestControl();
             RegisterTestControl2();
+            RegisterTestControl3();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

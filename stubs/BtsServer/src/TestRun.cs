@@ -31,7 +31,7 @@ namespace BtsServer
         /// <summary>
         /// The step program the test was given, as Common holds it.
         /// </summary>
-        public Step Step { get; }
+        public Step Step { get; private set; }
 
         public string NdcPath { get; private set; }
 
@@ -293,6 +293,28 @@ namespace BtsServer
             {
                 Finish(now);
             }
+        }
+
+        /// <summary>
+        /// A paused test takes a new program (its settings' steps) and goes on, once continued, at
+        /// the start of its step nStepID (0: the step of the number it is in, or the first); false
+        /// when the test is not paused.
+        /// </summary>
+        public bool Modify(TestSettings test, int nStepID)
+        {
+            if (Chl.State != ChlRunState.Paused)
+            {
+                return false;
+            }
+            Step step = MakeStep(test);
+            int nStep = step.ListStep.FindIndex(p => p.StepID == (nStepID > 0 ? nStepID : (int)Chl.StepID));
+            Step = step;
+            _test.Steps.Clear();
+            _test.Steps.AddRange(test.Steps);
+            EnterStep(Math.Max(0, nStep));
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} modified: {5} steps, at step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, step.ListStep.Count, Chl.StepID);
+            return true;
         }
 
         private void Finish(DateTime now)
