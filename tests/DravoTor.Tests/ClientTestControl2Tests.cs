@@ -208,5 +208,87 @@ namespace DravoTor.Tests
                 Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
             }
         }
+
+        /// <summary>
+        /// A 76-series (BTS4000V8 254), a 83-series (BTS83 255) and a Plus device (SD20A 254), each
+        /// with a charge of 0.5 A running on its channel 1 from the stand-in's start.
+        /// </summary>
+        private const string MoveDevices =
+            "{ \"Type\": \"BTS4000V8\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS83\", \"Id\": 255, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private static string ChargeTests(params Tuple<string, int>[] devs)
+        {
+            return string.Join(", ", devs.Select(p =>
+                "{ \"Type\": \"" + p.Item1 + "\", \"DevId\": " + p.Item2 + ", \"Unit\": 1, \"Chl\": 1, \"TestName\": \"charge\", \"StartAfter\": 0, "
+                + "\"Steps\": [ { \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 600, \"RecordTime\": 1 } ] }"));
+        }
+
+        private static Step Charge()
+        {
+            Step step = new Step { StepFileName = "charge.xml", TestName = "ClientTestControl2Tests", GUID = Guid.NewGuid() };
+            StepItem charge = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
+            charge.Limit.limitCurr = "0.5";
+            charge.Limit.limitVolt = "4.2";
+            charge.Limit.limitTime = "600";
+            charge.Prt.recordTime = "1";
+            step.ListStep.Add(charge);
+            return step;
+        }
+
+        [Fact]
+        public void MoveAndContinueAHistoryTest()
+        {
+            ClientTestControlTests.SetDb();
+            uint[] devUids = { ValueValidate.MakeDevUid(DevType.type.BTS4000V8, 254), ValueValidate.MakeDevUid(DevType.type.BTS83, 255), ValueValidate.MakeDevUid(DevType.type.SD20A, 254) };
+            DevType.type[] types = { DevType.type.BTS4000V8, DevType.type.BTS83, DevType.type.SD20A };
+            try
+            {
+                using (StandIn server = new StandIn(MoveDevices, ChargeTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("BTS83", 255), Tuple.Create("SD20A", 254))))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
+                    {
+                        Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
+                        Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
+                        Func<string> show = () => Show(types.SelectMany(t => new[] { chl(t, 1), chl(t, 2) })) + Environment.NewLine + server.Text;
+                        Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
+                        Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
+                        Assert.True(ClientTestControlTests.WaitFor(() => types.All(t => running(chl(t, 1))), 10), "not running: " + show());
+
+                        // Move: channel 1's test goes on on channel 2 (binary and Plus).
+                        DevType.type[] moved = { DevType.type.BTS4000V8, DevType.type.SD20A };
+                        foreach (DevType.type t in moved)
+                        {
+                            client.SendMoveChl(chl(t, 1), chl(t, 2), false);
+                        }
+                        Assert.True(ClientTestControlTests.WaitFor(() => moved.All(t => events(NetEvent.type.MoveSuccess, t).Count == 1), 15), "no MoveSuccess" + Environment.NewLine + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => moved.All(t => running(chl(t, 2)) && stopped(chl(t, 1))), 10), "not moved: " + show());
+                        Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
+
+                        // A channel without a test is not moved.
+                        client.SendMoveChl(chl(DevType.type.BTS4000V8, 1), chl(DevType.type.BTS4000V8, 2), false);
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedMove, DevType.type.BTS4000V8).Count > 0, 10), "no failedMove" + Environment.NewLine + show());
+
+                        // History continue: a stopped test goes on on its channel (83-series and Plus).
+                        Channel chl83 = chl(DevType.type.BTS83, 1);
+                        Channel chlPlus = chl(DevType.type.SD20A, 2);
+                        client.SendStop(new List<Channel> { chl83, chlPlus }, true);
+                        Assert.True(ClientTestControlTests.WaitFor(() => stopped(chl83) && stopped(chlPlus), 10), "not stopped: " + show());
+                        client.SendHisContinue(chl83, 0, chl83, chl83.TestID, null, null, Charge(), 0, true);
+                        client.SendHisContinue(chlPlus, 0, chlPlus, chlPlus.TestID, null, null, Charge(), 0, true);
+                        Assert.True(ClientTestControlTests.WaitFor(() => running(chl83) && running(chlPlus), 15), "not continued: " + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.HisContinueSuccess, DevType.type.BTS83).Count == 1
+                            && events(NetEvent.type.HisContinueSuccess, DevType.type.SD20A).Count == 1, 10), "no HisContinueSuccess" + Environment.NewLine + show());
+                        Assert.Equal(4, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+            }
+        }
     }
 }

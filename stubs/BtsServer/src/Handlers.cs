@@ -27,6 +27,7 @@ namespace BtsServer
             RegisterTestControl();
             RegisterTestControl2();
             RegisterTestControl3();
+            RegisterTestControl4();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

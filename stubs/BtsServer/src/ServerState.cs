@@ -43,6 +43,12 @@ namespace BtsServer
         private readonly List<TestRun> _listTest = new List<TestRun>();
         private readonly List<Tuple<DateTime, TestSettings>> _listPending = new List<Tuple<DateTime, TestSettings>>();
 
+        /// <summary>
+        /// The test each channel ran last, once stopped or finished (a move or a history continue
+        /// takes it on).
+        /// </summary>
+        private readonly Dictionary<ChlState, TestRun> _dicEnded = new Dictionary<ChlState, TestRun>();
+
         public object Lock { get; } = new object();
 
         public List<DevState> ListDev { get; } = new List<DevState>();
@@ -174,7 +180,60 @@ namespace BtsServer
                 }
                 run.Stop(DateTime.Now);
                 _listTest.Remove(run);
+                _dicEnded[chl] = run;
                 return true;
+            }
+        }
+
+        /// <summary>
+        /// Takes the test of chlFrom (the one running or paused there, or the last one that ended
+        /// there; when nTestID is not 0, only if it is the channel's last test) onto chlTo: it ends on chlFrom and goes on
+        /// on chlTo as a new test of its program (or of the steps of program when given), paused at
+        /// the step it was in, until continued. Null when there is no such test or chlTo has one.
+        /// </summary>
+        public TestRun MoveTest(ChlState chlFrom, ChlState chlTo, uint nTestID, TestSettings program)
+        {
+            lock (Lock)
+            {
+                TestRun run = RunOf(chlFrom);
+                if (run == null)
+                {
+                    _dicEnded.TryGetValue(chlFrom, out run);
+                }
+                if (run == null || (chlTo != chlFrom && chlTo.HasTest) || (nTestID != 0 && chlFrom.TestID != nTestID))
+                {
+                    return null;
+                }
+                int nStepID = (int)chlFrom.StepID;
+                if (chlFrom.HasTest)
+                {
+                    StopTest(chlFrom);
+                }
+                _dicEnded.Remove(chlFrom);
+                TestSettings test = new TestSettings
+                {
+                    Type = chlTo.DevType.ToString(),
+                    DevId = chlTo.DevID,
+                    Unit = chlTo.UnitID,
+                    Chl = chlTo.ChlID,
+                    StepName = run.Settings.StepName,
+                    TestName = run.Settings.TestName,
+                    Creator = run.Settings.Creator,
+                    Barcode = run.Settings.Barcode,
+                    Cycles = run.Settings.Cycles,
+                    CapacityAh = run.Settings.CapacityAh,
+                };
+                test.Steps.AddRange((program ?? run.Settings).Steps);
+                TestRun moved = StartTest(test);
+                if (!moved.Jump(nStepID))
+                {
+                    moved.Jump(1);
+                }
+                moved.Pause();
+                Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} goes on as test {5} on {6}-{7}-{8}-{9}",
+                    run.Chl.TestID, chlFrom.DevType, chlFrom.DevID, chlFrom.UnitID, chlFrom.ChlID,
+                    chlTo.TestID, chlTo.DevType, chlTo.DevID, chlTo.UnitID, chlTo.ChlID);
+                return moved;
             }
         }
 
@@ -213,6 +272,7 @@ namespace BtsServer
                     }
                     if (!run.Chl.HasTest)
                     {
+                        _dicEnded[run.Chl] = run;
                         _listTest.Remove(run);
                     }
                 }

@@ -453,7 +453,8 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Stops the channels; failed when one is missing or none of them runs.
+        /// Stops the channels (a channel without a test stays stopped: a move stops its target
+        /// first); failed when one is missing.
         /// </summary>
         private void OnPlusStop(Session session, RequestFrame request, byte[] frame)
         {
@@ -461,7 +462,11 @@ namespace BtsServer
             TPacketStop stop = TPacketStop.ParseFrom(req.ProtoBuf);
             DevState dev = State.LookForDev(req.DevType, req.DevID);
             List<ChlState> listChl = stop.ChNoList.Select(p => PlusChl(dev, p)).ToList();
-            bool bOk = listChl.Count > 0 && listChl.All(p => p != null) && listChl.Count(p => State.StopTest(p)) > 0;
+            bool bOk = listChl.Count > 0 && listChl.All(p => p != null);
+            if (bOk)
+            {
+                listChl.ForEach(p => State.StopTest(p));
+            }
             session.Send(PlusResp(req, NDCPlusApp.CommandConstPlus.NORESP_SEND_STOP, TRespStop.DefaultInstance, bOk));
         }
 

@@ -125,12 +125,14 @@ namespace BtsServer
 
         /// <summary>
         /// The special continue: the paused tests of the mask's channels go on (after a change
-        /// the step it named).
+        /// the step it named, after a move or history continue the step the test was in); CT_Stop
+        /// stops them instead.
         /// </summary>
         private void OnSpecialContinue(Session session, RequestFrame request, byte[] frame)
         {
             PacketSpecialContinue req = Read<PacketSpecialContinue>(frame);
-            bool bOk = OnTests(MaskChls(Dev(req), req.UnitID, req.Channel), p => p.Continue());
+            bool bStop = req.ContinueType == PacketSpecialContinue.Type.CT_Stop;
+            bool bOk = OnTests(MaskChls(Dev(req), req.UnitID, req.Channel), p => bStop ? State.StopTest(p.Chl) : p.Continue());
             session.Send(To(new PacketSpecialContinueResp { ContinueType = req.ContinueType, Channel = req.Channel, Guid = req.Guid }, req, Result(bOk)));
         }
 

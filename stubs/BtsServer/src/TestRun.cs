@@ -35,6 +35,14 @@ namespace BtsServer
 
         public string NdcPath { get; private set; }
 
+        /// <summary>
+        /// The test as it was given (its steps those of the program now).
+        /// </summary>
+        public TestSettings Settings
+        {
+            get { return _test; }
+        }
+
         public TestRun(ChlState chl, TestSettings test, TestRecorder recorder, string strDataDir)
         {
             Chl = chl;
