@@ -320,7 +320,7 @@ namespace Network
                 // When the flag is off, nothing is requested.
                 if (AllowGetLastDfTime == false) { return; }
                 // 获取在线中位机
-                List<Device> listDev = LookForAllDev(DevType.type.unknow);
+                List<Device> listDev = LookForAllDev(DevType.type.Undefine);
                 // Only online controllers are listed. With none online, no request goes out.
                 listDev = (from table in listDev where table.IsOnline == true select table).ToList();
                 if (listDev.Count <= 0) { return; }

@@ -205,7 +205,7 @@ namespace Network
             {
                 // Broadcast goes to every known device of every type; offline devices are skipped,
                 // while the single-device path below does not check online state here.
-                List<Device> listDev = LookForAllDev(Common.DevType.type.UNKNOW);
+                List<Device> listDev = LookForAllDev(Common.DevType.type.Undefine);
                 foreach (Device dev in listDev)
                 {
                     if (!dev.IsOnline)

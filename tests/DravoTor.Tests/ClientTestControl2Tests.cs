@@ -290,5 +290,128 @@ namespace DravoTor.Tests
                 Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
             }
         }
+
+        /// <summary>
+        /// A 76-series (BTS4000V8 254), a 80-series (BTS8000 255) and a Plus device (SD20A 254); a
+        /// rest of 2 s runs on channel 1 of the first and the last from the stand-in's start and
+        /// finishes, raising the channel's alarm.
+        /// </summary>
+        private const string MapDevices =
+            "{ \"Type\": \"BTS4000V8\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS8000\", \"Id\": 255, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        private static string RestTests(params Tuple<string, int>[] devs)
+        {
+            return string.Join(", ", devs.Select(p =>
+                "{ \"Type\": \"" + p.Item1 + "\", \"DevId\": " + p.Item2 + ", \"Unit\": 1, \"Chl\": 1, \"TestName\": \"rest\", \"StartAfter\": 0, "
+                + "\"Steps\": [ { \"Type\": \"Rest\", \"Time\": 2, \"RecordTime\": 1 } ] }"));
+        }
+
+        [Fact]
+        public void ParallelMapsAlarmsAndLight()
+        {
+            ClientTestControlTests.SetDb();
+            uint[] devUids = { ValueValidate.MakeDevUid(DevType.type.BTS4000V8, 254), ValueValidate.MakeDevUid(DevType.type.BTS8000, 255), ValueValidate.MakeDevUid(DevType.type.SD20A, 254) };
+            DevType.type[] types = { DevType.type.BTS4000V8, DevType.type.BTS8000, DevType.type.SD20A };
+            try
+            {
+                using (StandIn server = new StandIn(MapDevices, RestTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("SD20A", 254)), "Ver_4_0_pre"))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
+                    {
+                        Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
+                        Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
+                        Func<NetEvent.type, List<NetEvent>> anyEvents = e => { lock (listEvent) { return listEvent.Where(p => p.MsgType == e).ToList(); } };
+                        Func<string> show = () => Show(types.SelectMany(t => new[] { chl(t, 1), chl(t, 2) })) + Environment.NewLine + server.Text;
+                        Func<string, int> lines = str => server.Text.Split('\n').Count(p => p.Contains(str));
+                        DevType.type bin = DevType.type.BTS4000V8;
+                        DevType.type plus = DevType.type.SD20A;
+
+                        // Alarms: the finished tests raised them; the client clears them.
+                        Assert.True(ClientTestControlTests.WaitFor(() => chl(bin, 1).WorkTypee == WorkType.type.WT_FINISH && chl(plus, 1).WorkTypee == WorkType.type.WT_FINISH
+                            && chl(plus, 1).VoiceLightState == 1, 15), "not finished: " + show());
+                        client.SendGetAlarm(bin, 254, true, new List<Channel>());
+                        client.SendSetAlarmPlus(new List<Channel> { chl(plus, 1), chl(plus, 2) });
+                        Assert.True(ClientTestControlTests.WaitFor(() => lines("BTS4000V8-254: alarms set: 1-1=0") == 1 && chl(plus, 1).VoiceLightState == 0, 10), "alarms not cleared: " + show());
+
+                        // Parallel groups: set, refused for a channel in a group, ended.
+                        client.SendSetParalDB(new List<Channel> { chl(bin, 1), chl(bin, 2) });
+                        client.SendSetParalDB(new List<Channel> { chl(plus, 1), chl(plus, 2) });
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 1 && events(NetEvent.type.SetParalToDb, plus).Count == 1, 10), "no SetParalToDb" + Environment.NewLine + show());
+                        Assert.Equal(0u, events(NetEvent.type.SetParalToDb, bin)[0].Result);
+                        Assert.Equal(0u, events(NetEvent.type.SetParalToDb, plus)[0].Result);
+                        Assert.Same(chl(bin, 1), chl(bin, 2).ParallMainChl);
+                        Assert.Same(chl(plus, 1), chl(plus, 2).ParallMainChl);
+                        client.SendSetParalDB(new List<Channel> { chl(bin, 2), chl(bin, 1) });
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 2, 10), show());
+                        Assert.NotEqual(0u, events(NetEvent.type.SetParalToDb, bin)[1].Result);
+                        client.SendDelParalDB(chl(bin, 1));
+                        client.SendDelParalDB(chl(plus, 1));
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.DelParalToDb, bin).Count == 1 && events(NetEvent.type.DelParalToDb, plus).Count == 1, 10), "no DelParalToDb" + Environment.NewLine + show());
+                        Assert.Equal(0u, events(NetEvent.type.DelParalToDb, bin)[0].Result);
+                        Assert.Empty(chl(bin, 1).ParallChls);
+
+                        // Channel map: the two channels trade numbers; the client reads the map again.
+                        client.SendSetChlMapDb(bin, 254,
+                            new List<BTSCS.PacketDelChlMap.ChlMap>
+                            {
+                                new BTSCS.PacketDelChlMap.ChlMap { SubDevID = 1, MainChlMap = 1, RealChlID = 1 },
+                                new BTSCS.PacketDelChlMap.ChlMap { SubDevID = 1, MainChlMap = 2, RealChlID = 2 },
+                            },
+                            new List<BTSCS.PacketSetChlMapDb.ChlMap>
+                            {
+                                new BTSCS.PacketSetChlMapDb.ChlMap { SubDevID = 1, MainChlMap = 2, RealChlID = 1 },
+                                new BTSCS.PacketSetChlMapDb.ChlMap { SubDevID = 1, MainChlMap = 1, RealChlID = 2 },
+                            });
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSetMapDb, bin).Count == 1, 10), "no successSetMapDb" + Environment.NewLine + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => chl(bin, 1).RealChlID == 2 && chl(bin, 2).RealChlID == 1
+                            && chl(bin, 2).WorkTypee == WorkType.type.WT_FINISH, 10), "map not read again: " + show());
+                        client.SendSetMapDbEx(DevType.type.BTS8000, 99, new List<BTSCS.ProtocSetMapToDBEx.Types.ChlMap>());
+                        client.SendSetMapPlus(plus, 254, BTSPLUS.TPacketSetAuxMap.DefaultInstance);
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedSetMapDb, DevType.type.BTS8000).Count == 1
+                            && events(NetEvent.type.successSendMap, plus).Count == 1, 10), "no map answers" + Environment.NewLine + show());
+
+                        // A combined device of channels of two devices: set, read back, removed.
+                        client.SendSetCombMap(200, new List<BTSCS.CombMap>
+                        {
+                            new BTSCS.CombMap { DevType = (byte)bin, CombDevID = 200, CombUnitID = 1, CombChlID = 1, RealDevID = 254, RealUnitID = 1, RealChlID = 1 },
+                            new BTSCS.CombMap { DevType = (byte)bin, CombDevID = 200, CombUnitID = 1, CombChlID = 2, RealDevID = 254, RealUnitID = 1, RealChlID = 2 },
+                        });
+                        Assert.True(ClientTestControlTests.WaitFor(() => client.LookForCombMap(200).Count == 2, 10), "no combined map" + Environment.NewLine + show());
+                        client.SendDelCombMap(200);
+                        Assert.True(ClientTestControlTests.WaitFor(() => anyEvents(NetEvent.type.DelCombMap).Count == 1 && client.LookForCombMap(200).Count == 0, 10), "combined map not removed" + Environment.NewLine + show());
+                        Assert.Equal(1, lines("combined device 200 removed"));
+
+                        // Light: 76, 82 and Plus; a lit binary channel shows WT_LIGHT_EMIT until put
+                        // out (the Plus real-time data has no such state: the stand-in's log shows it).
+                        client.SendLight(new List<Channel> { chl(bin, 1) }, true);
+                        client.SendLight(new List<Channel> { chl(DevType.type.BTS8000, 2) }, true);
+                        client.SendLight(new List<Channel> { chl(plus, 2) }, true);
+                        Func<Channel, bool> lit = p => p.WorkTypee == WorkType.type.WT_LIGHT_EMIT;
+                        Assert.True(ClientTestControlTests.WaitFor(() => lit(chl(bin, 1)) && lit(chl(DevType.type.BTS8000, 2)) && lines("SD20A-254: light 1-2 on") == 1
+                            && !lit(chl(bin, 2)) && !lit(chl(DevType.type.BTS8000, 1)), 10), "not lit: " + show());
+                        client.SendLight(new List<Channel> { chl(bin, 1) }, false);
+                        client.SendLight(new List<Channel> { chl(plus, 2) }, false);
+                        Assert.True(ClientTestControlTests.WaitFor(() => !lit(chl(bin, 1)) && lines("SD20A-254: light 1-2 off") == 1 && lit(chl(DevType.type.BTS8000, 2)), 10), "not put out: " + show());
+
+                        // Clock and the last record times.
+                        client.SendSetRtc(bin, 254);
+                        client.SendSetRtc(plus, 254);
+                        client.SendGetLastRecDfTime();
+                        Assert.True(ClientTestControlTests.WaitFor(() => lines(": clock set to ") == 2 && anyEvents(NetEvent.type.GetLastDfTime).Count == 1, 10), "no clock or last record time" + Environment.NewLine + show());
+                        BTSCS.ProtocLastRecDfResp last = (BTSCS.ProtocLastRecDfResp)anyEvents(NetEvent.type.GetLastDfTime)[0].Msg1;
+                        Assert.Equal(3, last.DevsCount);
+                        Assert.True(last.DevsList.Single(p => p.DevType == (int)bin).Time > 0);
+                        Assert.Equal(0ul, last.DevsList.Single(p => p.DevType == (int)DevType.type.BTS8000).Time);
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+            }
+        }
     }
 }

@@ -214,12 +214,25 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The stand-in's channels run alone: no parallel groups.
+        /// The device's parallel groups (DevState.ListParal), each group's channels under one
+        /// InsetTime (its number), the main channel first.
         /// </summary>
         private void OnGetParal(Session session, RequestFrame request, byte[] frame)
         {
             PacketGetParal req = Read<PacketGetParal>(frame);
-            session.Send(To(new PacketGetParalResp(), req, Dev(req) == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR));
+            DevState dev = Dev(req);
+            PacketGetParalResp resp = To(new PacketGetParalResp(), req, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR);
+            if (dev != null)
+            {
+                lock (State.Lock)
+                {
+                    for (int i = 0; i < dev.ListParal.Count; i++)
+                    {
+                        resp.ListParalChl.AddRange(dev.ListParal[i].Select(p => new PacketGetParalResp.ParalUnitChl { UnitID = p.UnitID, ChlID = (byte)p.ChlID, InsetTime = (uint)i + 1 }));
+                    }
+                }
+            }
+            session.Send(resp);
         }
 
         /// <summary>

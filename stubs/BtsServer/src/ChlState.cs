@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Common;
 
@@ -54,6 +55,23 @@ namespace BtsServer
         /// </summary>
         public uint ReserveCycle { get; set; }
         public uint ReserveStep { get; set; }
+
+        /// <summary>
+        /// The channel's sound-and-light alarm (0 none; bit 0: a test finished), until a client
+        /// clears it.
+        /// </summary>
+        public uint Alarm { get; set; }
+
+        /// <summary>
+        /// The channel's locating light is on (an idle channel shows WT_LIGHT_EMIT; a start puts
+        /// it out).
+        /// </summary>
+        public bool Lit { get; set; }
+
+        /// <summary>
+        /// When the test's data file last took a record of the channel.
+        /// </summary>
+        public DateTime LastRecTime { get; set; }
 
         /// <summary>
         /// The test running or last run on the channel, 0 for none.

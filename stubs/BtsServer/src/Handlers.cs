@@ -28,6 +28,7 @@ namespace BtsServer
             RegisterTestControl2();
             RegisterTestControl3();
             RegisterTestControl4();
+            RegisterTestControl5();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

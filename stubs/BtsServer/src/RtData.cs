@@ -43,6 +43,10 @@ namespace BtsServer
 
         public static WorkType.type WorkTypeOf(ChlState chl)
         {
+            if (chl.Lit && !chl.HasTest)
+            {
+                return WorkType.type.WT_LIGHT_EMIT;
+            }
             switch (chl.State)
             {
                 case ChlRunState.Running:
@@ -190,7 +194,8 @@ namespace BtsServer
                     .SetTotolRunTime((ulong)(chl.TotalTime * 1000))
                     .SetTestID(chl.TestID)
                     .SetTotalCap((chl.TotalCCap + chl.TotalDCap) * 1000)
-                    .SetTotalEng((chl.TotalCEng + chl.TotalDEng) * 1e6);
+                    .SetTotalEng((chl.TotalCEng + chl.TotalDEng) * 1e6)
+                    .SetVoiceLightState(chl.Alarm);
                 builder.AddRtData(TProtoOneRt.CreateBuilder().SetChNo(Handlers.PlusChNo(chl)).SetMainRt(main));
             }
             return new PacketPlus((ushort)NDCPlusApp.CommandConstPlus.CMD_NDC_RELIADE, builder.Build())

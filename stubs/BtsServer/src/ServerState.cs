@@ -27,6 +27,11 @@ namespace BtsServer
 
         public List<ChlState> ListChl { get; } = new List<ChlState>();
 
+        /// <summary>
+        /// The device's parallel groups, each its main channel first.
+        /// </summary>
+        public List<List<ChlState>> ListParal { get; } = new List<List<ChlState>>();
+
         public IEnumerable<byte> Units
         {
             get { return ListChl.Select(p => p.UnitID).Distinct(); }

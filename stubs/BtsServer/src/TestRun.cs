@@ -118,6 +118,7 @@ namespace BtsServer
             _nCycle = 1;
             _dChargeAh = 0;
             Chl.ReserveCycle = Chl.ReserveStep = 0;
+            Chl.Lit = false;
             EnterStep(0);
             Chl.Volt = Ocv();
             Console.WriteLine("BtsServer: test {0} started on {1}-{2}-{3}-{4}, data file {5}",
@@ -282,6 +283,7 @@ namespace BtsServer
             {
                 _ndc.WriteData(Chl, now);
                 Chl.SeqID = _ndc.SeqID;
+                Chl.LastRecTime = now;
             }
             if (!bEnd)
             {
@@ -329,6 +331,7 @@ namespace BtsServer
         {
             Chl.State = ChlRunState.Finished;
             Chl.ReserveCycle = Chl.ReserveStep = 0;
+            Chl.Alarm |= 1;
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc.SeqID;
