@@ -413,5 +413,66 @@ namespace DravoTor.Tests
                 Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
             }
         }
+
+        /// <summary>
+        /// A 83-series (BTS_2CH 254), a 82-series (BTS3000Plus 255) and a Plus device (SD20A 254,
+        /// a charge running on its channel 1 from the stand-in's start).
+        /// </summary>
+        private const string StartDevices =
+            "{ \"Type\": \"BTS_2CH\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"BTS3000Plus\", \"Id\": 255, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }, "
+            + "{ \"Type\": \"SD20A\", \"Id\": 254, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+
+        [Fact]
+        public void Starts82And83AndUpgradeMoves()
+        {
+            ClientTestControlTests.SetDb();
+            uint[] devUids = { ValueValidate.MakeDevUid(DevType.type.BTS_2CH, 254), ValueValidate.MakeDevUid(DevType.type.BTS3000Plus, 255), ValueValidate.MakeDevUid(DevType.type.SD20A, 254) };
+            DevType.type[] types = { DevType.type.BTS_2CH, DevType.type.BTS3000Plus, DevType.type.SD20A };
+            try
+            {
+                using (StandIn server = new StandIn(StartDevices, ChargeTests(Tuple.Create("SD20A", 254))))
+                {
+                    List<NetEvent> listEvent = new List<NetEvent>();
+                    using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
+                    {
+                        Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
+                        Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
+                        Func<string> show = () => Show(types.SelectMany(t => new[] { chl(t, 1), chl(t, 2) })) + Environment.NewLine + server.Text;
+                        Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
+                        Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
+                        DevType.type t83 = DevType.type.BTS_2CH;
+                        DevType.type t82 = DevType.type.BTS3000Plus;
+                        DevType.type plus = DevType.type.SD20A;
+
+                        // The 83 start (its answer and confirmation are protobuf messages) and the 82 start.
+                        client.SendStartStep(new List<Channel> { chl(t83, 1) }, Charge());
+                        client.SendStartStep(new List<Channel> { chl(t82, 1) }, Charge());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSendStart, t83).Count > 0 && running(chl(t83, 1)) && running(chl(t82, 1)), 15),
+                            "not started: " + show());
+                        Assert.Empty(events(NetEvent.type.failedSendStart, t83));
+
+                        // A channel that runs already: refused.
+                        Channel stale = new Channel { DevType = t83, DevID = 254, UnitID = chl(t83, 1).UnitID, ChlID = 1, RealChlID = chl(t83, 1).RealChlID, IsOnline = true };
+                        client.SendStartStep(new List<Channel> { stale }, Charge());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedSendStart, t83).Count > 0, 10), "no failedSendStart" + Environment.NewLine + show());
+
+                        // Upgrade moves: a stopped test goes on on another channel (83 and Plus).
+                        client.SendStop(new List<Channel> { chl(t83, 1), chl(plus, 1) }, true);
+                        Assert.True(ClientTestControlTests.WaitFor(() => stopped(chl(t83, 1)) && stopped(chl(plus, 1)), 10), "not stopped: " + show());
+                        client.SendUpgradeMove(chl(t83, 1), chl(t83, 2), Charge(), 7, Guid.NewGuid().ToByteArray());
+                        client.SendUpgradeMove(chl(plus, 1), chl(plus, 2), Charge(), 8, null);
+                        Assert.True(ClientTestControlTests.WaitFor(() => running(chl(t83, 2)) && running(chl(plus, 2)), 15), "not moved: " + show());
+                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.MoveSuccess, t83).Count == 1 && events(NetEvent.type.MoveSuccess, plus).Count == 1, 10),
+                            "no MoveSuccess" + Environment.NewLine + show());
+                        Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+            }
+        }
     }
 }

@@ -29,6 +29,7 @@ namespace BtsServer
             RegisterTestControl3();
             RegisterTestControl4();
             RegisterTestControl5();
+            RegisterTestControl6();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

@@ -33,6 +33,11 @@ namespace BtsServer
             public readonly Dictionary<string, string> Barcodes = new Dictionary<string, string>();
             public string TestName = string.Empty;
             public bool Is80;
+
+            /// <summary>
+            /// An upgrade move's source channel: the start takes its test on (TestControl6).
+            /// </summary>
+            public ChlState MoveFrom;
         }
 
         private readonly Dictionary<Tuple<Session, uint>, PendingStart> _dicPendingStart = new Dictionary<Tuple<Session, uint>, PendingStart>();
@@ -100,6 +105,7 @@ namespace BtsServer
 
         /// <summary>
         /// The channels of a unit's bit mask (bit n = channel n + 1); null when the device lacks one.
+        /// Unit 0 of a Plus device (as the client numbers its channels) names them by number.
         /// </summary>
         private static List<ChlState> MaskChls(DevState dev, byte btUnit, ulong ulMask)
         {
@@ -110,7 +116,9 @@ namespace BtsServer
                 {
                     continue;
                 }
-                ChlState chl = dev?.ListChl.FirstOrDefault(p => p.UnitID == btUnit && p.ChlID == i + 1);
+                ChlState chl = btUnit == 0 && dev != null && Common.DevType.IsPlus(dev.DevType)
+                    ? PlusChl(dev, (uint)(i + 1))
+                    : dev?.ListChl.FirstOrDefault(p => p.UnitID == btUnit && p.ChlID == i + 1);
                 if (chl == null)
                 {
                     return null;

@@ -16,7 +16,7 @@ namespace BtsServer
     /// the device information and the resume) and a history test continued on a channel
     /// (SendHisContinue83: the start's step packets, map and barcodes, the history continue and the
     /// special continue; SendHisContinue on a Plus device: the step program, CMD_SEND_HIS_CONTINUE
-    /// and the resume). The test goes on paused on the new channel at the step it was in
+    /// and the resume); SendUpgradeMovePlus is the Plus move after the step program, with it. The test goes on paused on the new channel at the step it was in
     /// (ServerState.MoveTest) until the continue that ends the command lets it run (CT_Stop: stop).
     /// A channel that is missing, a source without a test or a target that has one gets
     /// RESULT_FAILED.
@@ -96,8 +96,19 @@ namespace BtsServer
         {
             PacketPlus req = ReadPlus(frame);
             TPacketMove move = TPacketMove.ParseFrom(req.ProtoBuf);
-            bool bOk = MoveTest(AnyChl((byte)move.FromDevType, (ushort)move.FromDevID, 0, (int)move.FromChNo),
-                PlusChls(req, new[] { move.ChNo })[0], 0, null);
+            // An upgrade move sent the program first: the test goes on with it.
+            ChlState chlTo = PlusChls(req, new[] { move.ChNo })[0];
+            bool bOk;
+            try
+            {
+                bOk = MoveTest(AnyChl((byte)move.FromDevType, (ushort)move.FromDevID, 0, (int)move.FromChNo),
+                    chlTo, 0, SentProgram(chlTo, TakePending(session, req)));
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is InvalidProtocolBufferException || ex is FormatException)
+            {
+                Console.Error.WriteLine("BtsServer: move refused: " + ex.Message);
+                bOk = false;
+            }
             session.Send(PlusResp(req, NDCPlusApp.CommandConstPlus.NORESP_MOVE, TRespMove.DefaultInstance, bOk));
         }
 
