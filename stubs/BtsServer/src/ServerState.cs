@@ -192,7 +192,8 @@ namespace BtsServer
 
         /// <summary>
         /// Takes the test of chlFrom (the one running or paused there, or the last one that ended
-        /// there; when nTestID is not 0, only if it is the channel's last test) onto chlTo: it ends on chlFrom and goes on
+        /// there; when nTestID is not 0, only if it is the channel's last test) onto chlTo (bts63
+        /// records the move in h_bts_step_move): it ends on chlFrom and goes on
         /// on chlTo as a new test of its program (or of the steps of program when given), paused at
         /// the step it was in, until continued. Null when there is no such test or chlTo has one.
         /// </summary>
@@ -210,10 +211,12 @@ namespace BtsServer
                     return null;
                 }
                 int nStepID = (int)chlFrom.StepID;
+                uint nFromTestID = chlFrom.TestID;
                 if (chlFrom.HasTest)
                 {
                     StopTest(chlFrom);
                 }
+                uint nMaxSeqID = chlFrom.SeqID;
                 _dicEnded.Remove(chlFrom);
                 TestSettings test = new TestSettings
                 {
@@ -235,8 +238,9 @@ namespace BtsServer
                     moved.Jump(1);
                 }
                 moved.Pause();
+                new TestRecorder(_settings.Database).RecordMove(chlFrom, nFromTestID, nMaxSeqID, chlTo, chlTo.TestID);
                 Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} goes on as test {5} on {6}-{7}-{8}-{9}",
-                    run.Chl.TestID, chlFrom.DevType, chlFrom.DevID, chlFrom.UnitID, chlFrom.ChlID,
+                    nFromTestID, chlFrom.DevType, chlFrom.DevID, chlFrom.UnitID, chlFrom.ChlID,
                     chlTo.TestID, chlTo.DevType, chlTo.DevID, chlTo.UnitID, chlTo.ChlID);
                 return moved;
             }

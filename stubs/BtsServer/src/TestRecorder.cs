@@ -106,6 +106,81 @@ namespace BtsServer
             }
         }
 
+        /// <summary>
+        /// A change of the test's program (Client.SendResetStep): the new program under the next
+        /// modify_index (bts_step_modify per step, or bts_step_modify85 whole on a Plus device,
+        /// where the start's program is index 1), its names in test_modify, and on a binary device
+        /// bts613_step holds it from now on.
+        /// </summary>
+        public void RecordModify(ChlState chl, uint nTestID, TestSettings test, Step step)
+        {
+            bool bPlus = DevType.IsPlus(chl.DevType);
+            using (MySqlConnection conn = Open())
+            {
+                using (MySqlTransaction tran = conn.BeginTransaction())
+                {
+                    object[] key = { "@dev_uid", chl.DevUid, "@unit_id", chl.UnitID, "@chl_id", chl.ChlID, "@test_id", nTestID };
+                    object max = bPlus
+                        ? Command(conn, "SELECT MAX(modify_index) FROM bts_step_modify85 WHERE dev_uid = @dev_uid AND chl_id = @chl_id AND test_id = @test_id", key).ExecuteScalar()
+                        : Command(conn, "SELECT MAX(modify_index) FROM bts_step_modify WHERE dev_uid = @dev_uid AND unit_id = @unit_id AND chl_id = @chl_id AND test_id = @test_id", key).ExecuteScalar();
+                    int nIndex = (max == null || max is DBNull ? 0 : Convert.ToInt32(max)) + 1;
+                    key = key.Concat(new object[] { "@index", nIndex }).ToArray();
+                    if (bPlus)
+                    {
+                        Command(conn, "INSERT INTO bts_step_modify85 (dev_uid, chl_id, test_id, modify_index, step_data) VALUES (@dev_uid, @chl_id, @test_id, @index, @data)",
+                            key.Concat(new object[] { "@data", Hex(step.ListStep, step) }).ToArray()).ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        Command(conn, "DELETE FROM bts613_step WHERE dev_uid = @dev_uid AND unit_id = @unit_id AND chl_id = @chl_id", key).ExecuteNonQuery();
+                        foreach (StepItem item in step.ListStep)
+                        {
+                            object[] row = key.Concat(new object[] { "@type", (byte)item.StepTypee, "@step_id", item.StepID,
+                                "@data", Hex(new List<StepItem> { item }, step) }).ToArray();
+                            Command(conn, "INSERT INTO bts_step_modify (dev_uid, unit_id, chl_id, test_id, modify_index, step_type, step_id, step_data) "
+                                + "VALUES (@dev_uid, @unit_id, @chl_id, @test_id, @index, @type, @step_id, @data)", row).ExecuteNonQuery();
+                            Command(conn, "INSERT INTO bts613_step (dev_uid, unit_id, chl_id, step_type, step_id, step_data) "
+                                + "VALUES (@dev_uid, @unit_id, @chl_id, @type, @step_id, @data)", row).ExecuteNonQuery();
+                        }
+                    }
+                    Command(conn, "INSERT INTO test_modify (dev_uid, unit_id, chl_id, test_id, modify_index, step_id, creator, batch_no, info, step_name, test_name, test_guid) "
+                        + "VALUES (@dev_uid, @unit_id, @chl_id, @test_id, @index, @step_id, @creator, @batch, '', @step_name, @test_name, @guid)",
+                        key.Concat(new object[] { "@step_id", step.ListStep[0].StepID, "@creator", test.Creator, "@batch", test.TestName,
+                            "@step_name", test.StepName, "@test_name", test.TestName, "@guid", Guid.NewGuid().ToString() }).ToArray()).ExecuteNonQuery();
+                    tran.Commit();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A test taken onto another channel (a move, an upgrade move or a history continue) as the
+        /// new channel's test nToTestID: a row of h_bts_step_move, chained to the move that made the
+        /// source test when there was one (first_test_index the chain's first test, dev_uid in the
+        /// high 32 bits; cur_move_index counting from 1), with the source's last record.
+        /// </summary>
+        public void RecordMove(ChlState chlFrom, uint nFromTestID, uint nMaxSeqID, ChlState chlTo, uint nToTestID)
+        {
+            using (MySqlConnection conn = Open())
+            {
+                object[] from = { "@dev_uid", chlFrom.DevUid, "@unit_id", chlFrom.UnitID, "@chl_id", chlFrom.ChlID, "@test_id", nFromTestID };
+                ulong nFirst = ((ulong)chlFrom.DevUid << 32) | nFromTestID;
+                int nIndex = 1;
+                using (MySqlDataReader reader = Command(conn, "SELECT first_test_index, cur_move_index FROM h_bts_step_move WHERE move_dev_uid = @dev_uid "
+                    + "AND move_unit_id = @unit_id AND move_chl_id = @chl_id AND move_test_id = @test_id", from).ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        nFirst = Convert.ToUInt64(reader[0]);
+                        nIndex = Convert.ToInt32(reader[1]) + 1;
+                    }
+                }
+                Command(conn, "REPLACE INTO h_bts_step_move (dev_uid, unit_id, chl_id, test_id, move_dev_uid, move_unit_id, move_chl_id, move_test_id, "
+                    + "cur_move_index, first_test_index, max_seq_id) VALUES (@dev_uid, @unit_id, @chl_id, @test_id, @to_uid, @to_unit, @to_chl, @to_test, "
+                    + "@index, @first, @seq)", from.Concat(new object[] { "@to_uid", chlTo.DevUid, "@to_unit", chlTo.UnitID, "@to_chl", chlTo.ChlID,
+                        "@to_test", nToTestID, "@index", nIndex, "@first", nFirst, "@seq", nMaxSeqID }).ToArray()).ExecuteNonQuery();
+            }
+        }
+
         public void RecordEnd(ChlState chl, uint nTestID, uint nRecords, DateTime end)
         {
             using (MySqlConnection conn = Open())

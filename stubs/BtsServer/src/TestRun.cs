@@ -306,9 +306,9 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// A paused test takes a new program (its settings' steps) and goes on, once continued, at
-        /// the start of its step nStepID (0: the step of the number it is in, or the first); false
-        /// when the test is not paused.
+        /// A paused test takes a new program (its settings' steps; bts63 records the change) and
+        /// goes on, once continued, at the start of its step nStepID (0: the step of the number it
+        /// is in, or the first); false when the test is not paused.
         /// </summary>
         public bool Modify(TestSettings test, int nStepID)
         {
@@ -321,6 +321,7 @@ namespace BtsServer
             Step = step;
             _test.Steps.Clear();
             _test.Steps.AddRange(test.Steps);
+            _recorder.RecordModify(Chl, Chl.TestID, _test, step);
             EnterStep(Math.Max(0, nStep));
             Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} modified: {5} steps, at step {6}",
                 Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, step.ListStep.Count, Chl.StepID);
