@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Common;
 
@@ -12,6 +13,12 @@ namespace BtsServer
         Idle,
         Running,
         Finished,
+
+        /// <summary>
+        /// A test that is held (a client's pause or a reserved pause reached): it goes on with the
+        /// same step when continued.
+        /// </summary>
+        Paused,
     }
 
     /// <summary>
@@ -33,6 +40,38 @@ namespace BtsServer
         public List<AuxState> ListAux { get; } = new List<AuxState>();
 
         public ChlRunState State { get; set; } = ChlRunState.Idle;
+
+        /// <summary>
+        /// A test is on the channel: running or paused.
+        /// </summary>
+        public bool HasTest
+        {
+            get { return State == ChlRunState.Running || State == ChlRunState.Paused; }
+        }
+
+        /// <summary>
+        /// The reserved pause of the test: it pauses when it enters step ReserveStep (of cycle
+        /// ReserveCycle, any cycle when 0); ReserveStep 0 for none.
+        /// </summary>
+        public uint ReserveCycle { get; set; }
+        public uint ReserveStep { get; set; }
+
+        /// <summary>
+        /// The channel's sound-and-light alarm (0 none; bit 0: a test finished), until a client
+        /// clears it.
+        /// </summary>
+        public uint Alarm { get; set; }
+
+        /// <summary>
+        /// The channel's locating light is on (an idle channel shows WT_LIGHT_EMIT; a start puts
+        /// it out).
+        /// </summary>
+        public bool Lit { get; set; }
+
+        /// <summary>
+        /// When the test's data file last took a record of the channel.
+        /// </summary>
+        public DateTime LastRecTime { get; set; }
 
         /// <summary>
         /// The test running or last run on the channel, 0 for none.

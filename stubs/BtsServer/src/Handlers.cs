@@ -33,6 +33,11 @@ namespace BtsServer
             RegisterAdapter();
             RegisterPlcPlus();
             RegisterDevServicePlus();
+            RegisterTestControl2();
+            RegisterTestControl3();
+            RegisterTestControl4();
+            RegisterTestControl5();
+            RegisterTestControl6();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)

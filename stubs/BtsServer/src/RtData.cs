@@ -43,12 +43,18 @@ namespace BtsServer
 
         public static WorkType.type WorkTypeOf(ChlState chl)
         {
+            if (chl.Lit && !chl.HasTest)
+            {
+                return WorkType.type.WT_LIGHT_EMIT;
+            }
             switch (chl.State)
             {
                 case ChlRunState.Running:
                     return WorkType.type.WT_CHG;
                 case ChlRunState.Finished:
                     return WorkType.type.WT_FINISH;
+                case ChlRunState.Paused:
+                    return WorkType.type.WT_PAUSE;
                 default:
                     return WorkType.type.WT_STOP;
             }
@@ -188,7 +194,8 @@ namespace BtsServer
                     .SetTotolRunTime((ulong)(chl.TotalTime * 1000))
                     .SetTestID(chl.TestID)
                     .SetTotalCap((chl.TotalCCap + chl.TotalDCap) * 1000)
-                    .SetTotalEng((chl.TotalCEng + chl.TotalDEng) * 1e6);
+                    .SetTotalEng((chl.TotalCEng + chl.TotalDEng) * 1e6)
+                    .SetVoiceLightState(chl.Alarm);
                 builder.AddRtData(TProtoOneRt.CreateBuilder().SetChNo(Handlers.PlusChNo(chl)).SetMainRt(main));
             }
             return new PacketPlus((ushort)NDCPlusApp.CommandConstPlus.CMD_NDC_RELIADE, builder.Build())

@@ -65,6 +65,11 @@ namespace BtsServer
         /// </summary>
         public int Plc { get; set; }
 
+        /// <summary>
+        /// The device's parallel groups, each its main channel first.
+        /// </summary>
+        public List<List<ChlState>> ListParal { get; } = new List<List<ChlState>>();
+
         public IEnumerable<byte> Units
         {
             get { return ListChl.Select(p => p.UnitID).Distinct(); }
@@ -80,6 +85,12 @@ namespace BtsServer
         private readonly Settings _settings;
         private readonly List<TestRun> _listTest = new List<TestRun>();
         private readonly List<Tuple<DateTime, TestSettings>> _listPending = new List<Tuple<DateTime, TestSettings>>();
+
+        /// <summary>
+        /// The test each channel ran last, once stopped or finished (a move or a history continue
+        /// takes it on).
+        /// </summary>
+        private readonly Dictionary<ChlState, TestRun> _dicEnded = new Dictionary<ChlState, TestRun>();
 
         public object Lock { get; } = new object();
 
@@ -179,7 +190,7 @@ namespace BtsServer
                 {
                     throw new ArgumentException(string.Format("test on {0}-{1}-{2}-{3}: no such channel", test.Type, test.DevId, test.Unit, test.Chl));
                 }
-                if (chl.State == ChlRunState.Running)
+                if (chl.HasTest)
                 {
                     throw new InvalidOperationException(string.Format("channel {0}-{1}-{2}-{3} runs a test already", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID));
                 }
@@ -191,20 +202,88 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Stops the test running on the channel; false when none runs there.
+        /// The test on the channel (running or paused), or null.
+        /// </summary>
+        public TestRun RunOf(ChlState chl)
+        {
+            lock (Lock)
+            {
+                return _listTest.FirstOrDefault(p => p.Chl == chl && chl.HasTest);
+            }
+        }
+
+        /// <summary>
+        /// Stops the test running (or paused) on the channel; false when there is none.
         /// </summary>
         public bool StopTest(ChlState chl)
         {
             lock (Lock)
             {
-                TestRun run = _listTest.FirstOrDefault(p => p.Chl == chl && chl.State == ChlRunState.Running);
+                TestRun run = RunOf(chl);
                 if (run == null)
                 {
                     return false;
                 }
                 run.Stop(DateTime.Now);
                 _listTest.Remove(run);
+                _dicEnded[chl] = run;
                 return true;
+            }
+        }
+
+        /// <summary>
+        /// Takes the test of chlFrom (the one running or paused there, or the last one that ended
+        /// there; when nTestID is not 0, only if it is the channel's last test) onto chlTo (bts63
+        /// records the move in h_bts_step_move): it ends on chlFrom and goes on
+        /// on chlTo as a new test of its program (or of the steps of program when given), paused at
+        /// the step it was in, until continued. Null when there is no such test or chlTo has one.
+        /// </summary>
+        public TestRun MoveTest(ChlState chlFrom, ChlState chlTo, uint nTestID, TestSettings program)
+        {
+            lock (Lock)
+            {
+                TestRun run = RunOf(chlFrom);
+                if (run == null)
+                {
+                    _dicEnded.TryGetValue(chlFrom, out run);
+                }
+                if (run == null || (chlTo != chlFrom && chlTo.HasTest) || (nTestID != 0 && chlFrom.TestID != nTestID))
+                {
+                    return null;
+                }
+                int nStepID = (int)chlFrom.StepID;
+                uint nFromTestID = chlFrom.TestID;
+                if (chlFrom.HasTest)
+                {
+                    StopTest(chlFrom);
+                }
+                uint nMaxSeqID = chlFrom.SeqID;
+                _dicEnded.Remove(chlFrom);
+                TestSettings test = new TestSettings
+                {
+                    Type = chlTo.DevType.ToString(),
+                    DevId = chlTo.DevID,
+                    Unit = chlTo.UnitID,
+                    Chl = chlTo.ChlID,
+                    StepName = run.Settings.StepName,
+                    TestName = run.Settings.TestName,
+                    Creator = run.Settings.Creator,
+                    Barcode = run.Settings.Barcode,
+                    Cycles = run.Settings.Cycles,
+                    CapacityAh = run.Settings.CapacityAh,
+                };
+                test.Steps.AddRange((program ?? run.Settings).Steps);
+                TestRun moved = StartTest(test);
+                if (!moved.Jump(nStepID))
+                {
+                    moved.Jump(1);
+                }
+                moved.Pause();
+                new TestRecorder(_settings.Database).RecordMove(chlFrom, nFromTestID, nMaxSeqID, chlTo, chlTo.TestID);
+                Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} goes on as test {5} on {6}-{7}-{8}-{9}",
+                    nFromTestID, chlFrom.DevType, chlFrom.DevID, chlFrom.UnitID, chlFrom.ChlID,
+                    chlTo.TestID, chlTo.DevType, chlTo.DevID, chlTo.UnitID, chlTo.ChlID);
+                return moved;
             }
         }
 
@@ -241,8 +320,9 @@ namespace BtsServer
                         _listTest.Remove(run);
                         continue;
                     }
-                    if (run.Chl.State != ChlRunState.Running)
+                    if (!run.Chl.HasTest)
                     {
+                        _dicEnded[run.Chl] = run;
                         _listTest.Remove(run);
                     }
                 }

@@ -33,6 +33,11 @@ namespace BtsServer
             public readonly Dictionary<string, string> Barcodes = new Dictionary<string, string>();
             public string TestName = string.Empty;
             public bool Is80;
+
+            /// <summary>
+            /// An upgrade move's source channel: the start takes its test on (TestControl6).
+            /// </summary>
+            public ChlState MoveFrom;
         }
 
         private readonly Dictionary<Tuple<Session, uint>, PendingStart> _dicPendingStart = new Dictionary<Tuple<Session, uint>, PendingStart>();
@@ -100,6 +105,7 @@ namespace BtsServer
 
         /// <summary>
         /// The channels of a unit's bit mask (bit n = channel n + 1); null when the device lacks one.
+        /// Unit 0 of a Plus device (as the client numbers its channels) names them by number.
         /// </summary>
         private static List<ChlState> MaskChls(DevState dev, byte btUnit, ulong ulMask)
         {
@@ -110,7 +116,9 @@ namespace BtsServer
                 {
                     continue;
                 }
-                ChlState chl = dev?.ListChl.FirstOrDefault(p => p.UnitID == btUnit && p.ChlID == i + 1);
+                ChlState chl = btUnit == 0 && dev != null && Common.DevType.IsPlus(dev.DevType)
+                    ? PlusChl(dev, (uint)(i + 1))
+                    : dev?.ListChl.FirstOrDefault(p => p.UnitID == btUnit && p.ChlID == i + 1);
                 if (chl == null)
                 {
                     return null;
@@ -184,7 +192,7 @@ namespace BtsServer
                 List<TestSettings> listTest = new List<TestSettings>();
                 foreach (ChlState chl in listChl)
                 {
-                    if (chl.State == ChlRunState.Running)
+                    if (chl.HasTest)
                     {
                         Console.Error.WriteLine("BtsServer: start refused: {0}-{1}-{2}-{3} runs a test", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                         return null;
@@ -332,9 +340,9 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Stops the unit's channels of the mask; ChannelID 0 stops every running channel of the
-        /// device (UnitID 253: not the paused ones, which the stand-in does not have). Failed when
-        /// a channel is missing or none of them runs.
+        /// Stops the unit's channels of the mask; ChannelID 0 stops every channel of the device
+        /// with a test (UnitID 253: not the paused ones). Failed when a channel is missing or none
+        /// of them has a test.
         /// </summary>
         private void OnStopChl(Session session, RequestFrame request, byte[] frame)
         {
@@ -344,7 +352,7 @@ namespace BtsServer
             lock (State.Lock)
             {
                 listChl = req.ChannelID == 0
-                    ? dev?.ListChl.Where(p => p.State == ChlRunState.Running).ToList()
+                    ? dev?.ListChl.Where(p => p.State == ChlRunState.Running || (p.State == ChlRunState.Paused && req.UnitID != 253)).ToList()
                     : MaskChls(dev, req.UnitID, req.ChannelID);
             }
             bool bOk = listChl != null && listChl.Count(p => State.StopTest(p)) > 0;
@@ -446,14 +454,15 @@ namespace BtsServer
             bool bOk;
             lock (State.Lock)
             {
-                bOk = dev != null && dev.ListChl.Any(p => p.State == ChlRunState.Running && p.TestID == confirm.TestId);
+                bOk = dev != null && dev.ListChl.Any(p => p.HasTest && p.TestID == confirm.TestId);
             }
             TRespStartConfirm resp = TRespStartConfirm.CreateBuilder().SetTestId(confirm.TestId).Build();
             session.Send(PlusResp(req, NDCPlusApp.CommandConstPlus.NORESP_SEND_START_INFO_CONFIRM, resp, bOk));
         }
 
         /// <summary>
-        /// Stops the channels; failed when one is missing or none of them runs.
+        /// Stops the channels (a channel without a test stays stopped: a move stops its target
+        /// first); failed when one is missing.
         /// </summary>
         private void OnPlusStop(Session session, RequestFrame request, byte[] frame)
         {
@@ -461,7 +470,11 @@ namespace BtsServer
             TPacketStop stop = TPacketStop.ParseFrom(req.ProtoBuf);
             DevState dev = State.LookForDev(req.DevType, req.DevID);
             List<ChlState> listChl = stop.ChNoList.Select(p => PlusChl(dev, p)).ToList();
-            bool bOk = listChl.Count > 0 && listChl.All(p => p != null) && listChl.Count(p => State.StopTest(p)) > 0;
+            bool bOk = listChl.Count > 0 && listChl.All(p => p != null);
+            if (bOk)
+            {
+                listChl.ForEach(p => State.StopTest(p));
+            }
             session.Send(PlusResp(req, NDCPlusApp.CommandConstPlus.NORESP_SEND_STOP, TRespStop.DefaultInstance, bOk));
         }
 

@@ -31,9 +31,17 @@ namespace BtsServer
         /// <summary>
         /// The step program the test was given, as Common holds it.
         /// </summary>
-        public Step Step { get; }
+        public Step Step { get; private set; }
 
         public string NdcPath { get; private set; }
+
+        /// <summary>
+        /// The test as it was given (its steps those of the program now).
+        /// </summary>
+        public TestSettings Settings
+        {
+            get { return _test; }
+        }
 
         public TestRun(ChlState chl, TestSettings test, TestRecorder recorder, string strDataDir)
         {
@@ -109,6 +117,8 @@ namespace BtsServer
             Chl.TotalCCap = Chl.TotalDCap = Chl.TotalCEng = Chl.TotalDEng = 0;
             _nCycle = 1;
             _dChargeAh = 0;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
+            Chl.Lit = false;
             EnterStep(0);
             Chl.Volt = Ocv();
             Console.WriteLine("BtsServer: test {0} started on {1}-{2}-{3}-{4}, data file {5}",
@@ -125,6 +135,62 @@ namespace BtsServer
             Chl.StepType = item.StepTypee;
             Chl.StepTime = 0;
             Chl.CCap = Chl.DCap = Chl.CEng = Chl.DEng = 0;
+            if (Chl.ReserveStep == item.StepID && (Chl.ReserveCycle == 0 || Chl.ReserveCycle == _nCycle))
+            {
+                Chl.ReserveCycle = Chl.ReserveStep = 0;
+                Pause();
+            }
+        }
+
+        /// <summary>
+        /// Holds the test where it is (a client's pause, or its reserved pause reached); false
+        /// when it does not run.
+        /// </summary>
+        public bool Pause()
+        {
+            if (Chl.State != ChlRunState.Running)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Paused;
+            Chl.Curr = 0;
+            Chl.Volt = Ocv();
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} paused at cycle {5} step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.Cycle, Chl.StepID);
+            return true;
+        }
+
+        /// <summary>
+        /// A paused test goes on with the step it was paused in; false when it is not paused.
+        /// </summary>
+        public bool Continue()
+        {
+            if (Chl.State != ChlRunState.Paused)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Running;
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} continued at cycle {5} step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.Cycle, Chl.StepID);
+            return true;
+        }
+
+        /// <summary>
+        /// The test (running or paused) goes on at the start of the step of that number in the
+        /// cycle it is in; false when the program has no such step.
+        /// </summary>
+        public bool Jump(int nStepID)
+        {
+            int nStep = Step.ListStep.FindIndex(p => p.StepID == nStepID);
+            if (!Chl.HasTest || nStep < 0)
+            {
+                return false;
+            }
+            Chl.State = ChlRunState.Running;
+            EnterStep(nStep);
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} jumped to step {5}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.StepID);
+            return true;
         }
 
         private double Ocv()
@@ -217,6 +283,7 @@ namespace BtsServer
             {
                 _ndc.WriteData(Chl, now);
                 Chl.SeqID = _ndc.SeqID;
+                Chl.LastRecTime = now;
             }
             if (!bEnd)
             {
@@ -238,9 +305,34 @@ namespace BtsServer
             }
         }
 
+        /// <summary>
+        /// A paused test takes a new program (its settings' steps; bts63 records the change) and
+        /// goes on, once continued, at the start of its step nStepID (0: the step of the number it
+        /// is in, or the first); false when the test is not paused.
+        /// </summary>
+        public bool Modify(TestSettings test, int nStepID)
+        {
+            if (Chl.State != ChlRunState.Paused)
+            {
+                return false;
+            }
+            Step step = MakeStep(test);
+            int nStep = step.ListStep.FindIndex(p => p.StepID == (nStepID > 0 ? nStepID : (int)Chl.StepID));
+            Step = step;
+            _test.Steps.Clear();
+            _test.Steps.AddRange(test.Steps);
+            _recorder.RecordModify(Chl, Chl.TestID, _test, step);
+            EnterStep(Math.Max(0, nStep));
+            Console.WriteLine("BtsServer: test {0} on {1}-{2}-{3}-{4} modified: {5} steps, at step {6}",
+                Chl.TestID, Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, step.ListStep.Count, Chl.StepID);
+            return true;
+        }
+
         private void Finish(DateTime now)
         {
             Chl.State = ChlRunState.Finished;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
+            Chl.Alarm |= 1;
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc.SeqID;
@@ -258,6 +350,7 @@ namespace BtsServer
         public void Stop(DateTime now)
         {
             Chl.State = ChlRunState.Idle;
+            Chl.ReserveCycle = Chl.ReserveStep = 0;
             Chl.Curr = 0;
             Chl.Volt = Ocv();
             uint nRecords = _ndc == null ? Chl.SeqID : _ndc.SeqID;
