@@ -1,0 +1,339 @@
+extern alias mysqldata;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using MongoDB.Bson;
+using Network;
+using Xunit;
+using MySqlClient = mysqldata::MySql.Data.MySqlClient;
+
+namespace DravoTor.Tests
+{
+    /// <summary>
+    /// The export (DataProcess, started as the main window starts it) to MongoDB, TDengine and SQL
+    /// Server, each against its stand-in (stubs/MongoServer, stubs/TDengine, stubs/SqlServer) and the
+    /// BTS server stand-in, all started as processes on free ports. The BTS server stand-in runs a
+    /// test on channel 1-1 of a PELVITO device (35 MongoDB, 36 TDengine, 37 SQL Server: the one-byte device numbers of 291-293) with
+    /// steps of a few seconds; the bts63 rows it and the export make for the device are deleted
+    /// afterwards.
+    /// </summary>
+    public class ExportTargetTests
+    {
+        private const string SvrIP = "127.0.0.1";
+        private const string TargetDb = "dravotor_export";
+
+        /// <summary>
+        /// A stand-in process in a folder of its own, what it prints collected.
+        /// </summary>
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+            private readonly List<string> _output = new List<string>();
+            public readonly string Dir;
+
+            public StandIn(string strName, string strArgs, string strSettings = null)
+            {
+                Dir = Path.Combine(Path.GetTempPath(), "ExportTargetTests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Dir);
+                if (strSettings != null)
+                {
+                    string strPath = Path.Combine(Dir, strName + ".json");
+                    File.WriteAllText(strPath, strSettings);
+                    strArgs += " --settings \"" + strPath + "\"";
+                }
+                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    "..", "..", "..", "..", "..", "stubs", strName, "bin", "Debug", "net48", strName + ".exe"));
+                Assert.True(File.Exists(strExe), strExe + " is not built");
+                bool bMono = Type.GetType("Mono.Runtime") != null;
+                _process = new Process
+                {
+                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        RedirectStandardError = true,
+                        WorkingDirectory = Dir,
+                    },
+                };
+                _process.OutputDataReceived += (s, e) => Add(e.Data);
+                _process.ErrorDataReceived += (s, e) => Add(e.Data);
+                _process.Start();
+                _process.BeginOutputReadLine();
+                _process.BeginErrorReadLine();
+                Assert.True(WaitFor(() => Text.Contains("listening on"), 20), strName + " does not listen: " + Text);
+            }
+
+            private void Add(string strLine)
+            {
+                if (strLine != null)
+                {
+                    lock (_output)
+                    {
+                        _output.Add(strLine);
+                    }
+                }
+            }
+
+            public string Text
+            {
+                get
+                {
+                    lock (_output)
+                    {
+                        return string.Join(Environment.NewLine, _output);
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Stops the stand-in as its usage says: the end of its standard input.
+            /// </summary>
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    try
+                    {
+                        _process.StandardInput.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                    if (!_process.WaitForExit(10000))
+                    {
+                        _process.Kill();
+                        _process.WaitForExit(5000);
+                    }
+                }
+                _process.Dispose();
+                try
+                {
+                    Directory.Delete(Dir, true);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return nPort;
+        }
+
+        private static bool WaitFor(Func<bool> done, int nSeconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(nSeconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(200);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The BTS server stand-in with one PELVITO device whose channel 1-1 runs a test of two
+        /// cycles: charge, rest, discharge, 1 s each, a record every second.
+        /// </summary>
+        private static StandIn StartBtsServer(int nPort, ushort nDevId)
+        {
+            string strSettings = "{ \"Port\": " + nPort + ", \"ServerVersion\": \"ver1888\", "
+                + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
+                + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
+                + "\"DataDir\": \"NdcData\", "
+                + "\"Devices\": [ { \"Type\": \"PELVITO\", \"Id\": " + nDevId + ", \"Version\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] } ], "
+                + "\"Tests\": [ { \"Type\": \"PELVITO\", \"DevId\": " + nDevId + ", \"Unit\": 1, \"Chl\": 1, \"StepName\": \"export.xml\", \"TestName\": \"export " + nDevId + "\", "
+                + "\"Creator\": \"ExportTargetTests\", \"Barcode\": \"EXP-" + nDevId + "\", \"Cycles\": 2, \"CapacityAh\": 0.05, \"StartAfter\": 0, \"Steps\": [ "
+                + "{ \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 1, \"RecordTime\": 1 }, "
+                + "{ \"Type\": \"Rest\", \"Time\": 1, \"RecordTime\": 1 }, "
+                + "{ \"Type\": \"CC_DChg\", \"Curr\": 0.5, \"Volt\": 3.0, \"Time\": 1, \"RecordTime\": 1 } ] } ] }";
+            return new StandIn("BtsServer", "--port " + nPort, strSettings);
+        }
+
+        /// <summary>
+        /// Settings as a fresh program has them, with every part (channel status, device info, step
+        /// set, cycle, step, record, log) going to the target database, tables made when missing.
+        /// </summary>
+        private static SystemConfig ExportSettings(ExportEnum.DataBaseType sqlType, int nPort, string strUser, string strPwd)
+        {
+            SystemConfig sysConfig = new SystemConfig();
+            sysConfig.Init(true);
+            ExportSet export = sysConfig.ExportSql;
+            export.SqlType = sqlType;
+            export.SqlIP = SvrIP;
+            export.SqlPort = nPort.ToString();
+            export.SqlName = TargetDb;
+            export.SqlUser = strUser;
+            export.SqlPwd = strPwd;
+            export.AutoCreateTable = true;
+            export.AutoCreateTableColumn = true;
+            export.HasChlStatus = true;
+            export.ChlStatusExportType = ExportEnum.ExportType.ExportSql;
+            export.HasDevInfo = true;
+            export.DevInfoExportType = ExportEnum.ExportType.ExportSql;
+            export.HasStepSet = true;
+            export.StepSetExportType = ExportEnum.ExportType.ExportSql;
+            export.HasCycle = true;
+            export.CycleExportType = ExportEnum.ExportType.ExportSql;
+            export.HasStep = true;
+            export.StepExportType = ExportEnum.ExportType.ExportSql;
+            export.HasRecord = true;
+            export.RecordExportType = ExportEnum.ExportType.ExportSql;
+            export.HasLog = true;
+            export.LogExportType = ExportEnum.ExportType.ExportSql;
+            return sysConfig;
+        }
+
+        /// <summary>
+        /// The tables of a test's step set, cycles, steps and records.
+        /// </summary>
+        private static string[] TestDataTables(ExportSet export)
+        {
+            return new[] { export.StepSetTableName, export.CycleTableName, export.StepTableName, export.RecordTableName };
+        }
+
+        /// <summary>
+        /// Starts the export as the main window does (StartExportThread, Run on a successful
+        /// StartInitFinish) with the client on the BTS server stand-in's port, waits until
+        /// each count is above 0, then stops it.
+        /// </summary>
+        private static void RunExport(SystemConfig sysConfig, int nBtsPort, Func<long>[] counts)
+        {
+            int nOldPort = OnLineEx.Port;
+            OnLineEx.Port = nBtsPort;
+            DataProcess dataProcess = null;
+            try
+            {
+                // The export's tips go to the log file only when a text box is set (that needs a
+                // display).
+                dataProcess = new DataProcess(sysConfig, new OutPut(TipBox(), "ExportTargetTests"), new Common.SysConfigParam(), false);
+                int nInit = 0;
+                dataProcess.StartInitFinish += (s, e) =>
+                {
+                    if (s is bool b && b)
+                    {
+                        dataProcess.Run();
+                        nInit = 1;
+                    }
+                    else
+                    {
+                        nInit = -1;
+                    }
+                };
+                // The first cycle of the test is done before the export looks at it.
+                Thread.Sleep(4000);
+                dataProcess.StartExportThread(0);
+                Assert.True(WaitFor(() => nInit != 0, 30), "the export's start check does not finish");
+                Assert.True(nInit == 1, "the export's start check fails: " + LastLog());
+                Assert.True(WaitFor(() => counts.All(c => c() > 0), 30), "rows per table (step set, cycle, step, record): "
+                    + string.Join(", ", counts.Select(c => c())) + "; log: " + LastLog());
+            }
+            finally
+            {
+                dataProcess?.StopExportThread();
+                OnLineEx.Port = nOldPort;
+            }
+        }
+
+        private static System.Windows.Forms.RichTextBox TipBox()
+        {
+            try
+            {
+                return new System.Windows.Forms.RichTextBox();
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The end of today's program log (LogData beside the tests), for failure messages.
+        /// </summary>
+        private static string LastLog()
+        {
+            try
+            {
+                string strPath = LogFile.GetInstance().CurrentLogPath;
+                using (FileStream stream = new FileStream(strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    string[] lines = reader.ReadToEnd().Split('\n');
+                    return string.Join("\n", lines.Skip(Math.Max(0, lines.Length - 40)));
+                }
+            }
+            catch (IOException ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// The rows of the device in every bts63 table that has a dev_uid column (the BTS server
+        /// stand-in's test and the export's progress).
+        /// </summary>
+        private static void DeleteRows(ushort nDevId)
+        {
+            uint uiDevUid = ValueValidate.MakeDevUid((byte)DevType.type.PELVITO, nDevId);
+            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
+            if (tables == null)
+            {
+                return;
+            }
+            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                foreach (DataRowView row in tables)
+                {
+                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
+                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void Export_ToMongoDbStandIn_WritesTheRunningTest()
+        {
+            const ushort nDevId = 35;
+            int nBtsPort = FreePort();
+            int nMongoPort = FreePort();
+            try
+            {
+                using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
+                using (StandIn mongo = new StandIn("MongoServer", "--port " + nMongoPort))
+                {
+                    SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.MongoDB, nMongoPort, string.Empty, string.Empty);
+                    ExportSet export = sysConfig.ExportSql;
+                    Func<string, long> count = strTable =>
+                    {
+                        MongoDbHelper.Port = nMongoPort.ToString();
+                        return MongoDbHelper.ExistsTable<BsonDocument>(SvrIP, TargetDb, strTable) ? MongoDbHelper.GetTableCount<BsonDocument>(SvrIP, TargetDb, strTable) : 0;
+                    };
+                    RunExport(sysConfig, nBtsPort, TestDataTables(export).Select(t => (Func<long>)(() => count(t))).ToArray());
+                }
+            }
+            finally
+            {
+                DeleteRows(nDevId);
+            }
+        }
+    }
+}
