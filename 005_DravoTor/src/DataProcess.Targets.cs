@@ -175,7 +175,7 @@ namespace DravoTor
 
         /// <summary>
         /// Queues the step rows of a test for TDengine: into the channel's sub table of the step-set
-        /// super table, tagged with the channel.
+        /// super table, tagged with the channel and the PC name.
         /// </summary>
         private void ExportStepSetDataTDengine(string strTableName, List<string> listTDengineData, ExportDataInfo stepSetDataInfo, ChlTestData item)
         {
@@ -183,11 +183,7 @@ namespace DravoTor
             {
                 this.CheckSqlTableTDengine<ExportEnum.StepSet>(m_DicStepSetExport, m_DicStepSetDataType, strTableName,
                     this._sysConfig.ExportSql.DicStepSetDisplayTitle[ExportEnum.StepSet.Chl], ExportEnum.ExportDataType.StepSet, this._sysConfig.ExportSql.AutoCreateTable);
-                string strDev = item.devUnitChl_ID_ToString();
-                List<string> listTitle = new List<string> { "ts" };
-                listTitle.AddRange(m_DicStepSetExport.Values);
-                string strHead = string.Format("insert into `{0}` (`{1}`) USING `{2}` TAGS ('{3}','{4}') values ", GetSubTableName(strTableName, strDev),
-                    string.Join("`,`", listTitle), strTableName, strDev, strHostName);
+                string strHead = GetSqlStrHeadTDengine(m_DicStepSetExport, strTableName, strTableName, item);
                 List<Tuple<ExportDataInfo, string, List<string>>> listUpload = new List<Tuple<ExportDataInfo, string, List<string>>>();
                 listUpload.Add(new Tuple<ExportDataInfo, string, List<string>>(stepSetDataInfo.Clone(), strHead, listTDengineData));
                 AddUploadSqlTDengine(listUpload);
@@ -240,7 +236,8 @@ namespace DravoTor
                     startTime = chlTestInfo.StartTime;
                 }
                 List<string> listValue = new List<string> { (TaosHelper.GetDateTimeToLong(startTime) + stepItem.StepID).ToString() };
-                foreach (string strTitle in m_DicStepSetExport.Values)
+                // The channel and the PC name are the sub table's tags, not columns (GetSqlStrHeadTDengine).
+                foreach (string strTitle in m_DicStepSetExport.Where(p => p.Key != ExportEnum.StepSet.Chl && p.Key != ExportEnum.StepSet.PC_Name).Select(p => p.Value))
                 {
                     dicStepSet.TryGetValue(strTitle, out object value);
                     listValue.Add(string.Format("'{0}'", Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)?.Replace("'", "\\'")));

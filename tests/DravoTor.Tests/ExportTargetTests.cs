@@ -335,5 +335,50 @@ namespace DravoTor.Tests
                 DeleteRows(nDevId);
             }
         }
+
+        [Fact]
+        public void Export_ToTDengineStandIn_WritesTheRunningTest()
+        {
+            const ushort nDevId = 36;
+            int nBtsPort = FreePort();
+            int nTaosPort = FreePort();
+            try
+            {
+                using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
+                using (StandIn taos = new StandIn("TDengine", "--port " + nTaosPort + " --user root --password taosdata"))
+                {
+                    SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.TDengine, nTaosPort, "root", "taosdata");
+                    // The rows of a super table, all its sub tables together.
+                    Func<string, long> count = strTable => TaosHelper.Execute(SvrIP, "root", "taosdata", nTaosPort.ToString(), TargetDb, "SELECT * FROM `" + strTable + "`")?.Count ?? 0;
+                    RunExport(sysConfig, nBtsPort, TestDataTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
+                }
+            }
+            finally
+            {
+                DeleteRows(nDevId);
+            }
+        }
+
+        [Fact]
+        public void Export_ToSqlServerStandIn_WritesTheRunningTest()
+        {
+            const ushort nDevId = 37;
+            int nBtsPort = FreePort();
+            int nSqlPort = FreePort();
+            try
+            {
+                using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
+                using (StandIn sql = new StandIn("SqlServer", "--port " + nSqlPort + " --db " + TargetDb))
+                {
+                    SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.SqlServer, nSqlPort, "sa", "export");
+                    Func<string, long> count = strTable => SqlServerHelper.Execute(SvrIP, TargetDb, "sa", "export", nSqlPort, "select * from [" + strTable + "]")?.Count ?? 0;
+                    RunExport(sysConfig, nBtsPort, TestDataTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
+                }
+            }
+            finally
+            {
+                DeleteRows(nDevId);
+            }
+        }
     }
 }
