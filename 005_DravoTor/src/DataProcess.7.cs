@@ -150,9 +150,10 @@ namespace DravoTor
                 if (_sysConfig.ExportSql == null || !_sysConfig.ExportSql.HaveExportSql()) return true;
 
                 // MongoDB skips the schema check and all table checks and reports completion
-                // straight away.
+                // once the server answers.
                 if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MongoDB)
                 {
+                    if (!CheckServerMongo()) return false;
                     SendTip(Common.Resource.Resource.checkdatabasecomplete);
                     return true;
                 }

@@ -9,9 +9,9 @@ using System.Text.RegularExpressions;
 namespace DravoTor
 {
     /// <summary>
-    /// The members of the export that no first-commit file holds: the TDengine target's calls, the
-    /// step-set rows for SQL Server and TDengine (after the MySQL and MongoDB ones in
-    /// DataProcess.22.cs), and the lock of the run flags.
+    /// The members of the export that no first-commit file holds: the MongoDB server check, the
+    /// TDengine target's calls, the step-set rows for SQL Server and TDengine (after the MySQL and
+    /// MongoDB ones in DataProcess.22.cs), and the lock of the run flags.
     /// </summary>
     public partial class DataProcess
     {
@@ -19,6 +19,33 @@ namespace DravoTor
         /// Guards the run flags between the control calls and the export threads.
         /// </summary>
         private readonly object _lockObj = new object();
+
+        #region MongoDB
+
+        /// <summary>
+        /// Whether the target MongoDB server answers (asked whether the channel-status collection
+        /// exists), with the settings' port and login; one that can't be reached is an error in
+        /// the log.
+        /// </summary>
+        public bool CheckServerMongo()
+        {
+            try
+            {
+                Common.MongoDbHelper.Port = _sysConfig.ExportSql.SqlPort;
+                Common.MongoDbHelper.UserName = _sysConfig.ExportSql.SqlUser;
+                Common.MongoDbHelper.Pwd = _sysConfig.ExportSql.SqlPwd;
+                Common.MongoDbHelper.ExistsTable<object>(_sysConfig.ExportSql.SqlIP, _sysConfig.ExportSql.SqlName, _sysConfig.ExportSql.ChlStatusTableName);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                SendTip(Common.Log.Leaver.Error, Common.Resource.Resource.Databaseabnormal);
+                return false;
+            }
+        }
+
+        #endregion
 
         #region TDengine
 
