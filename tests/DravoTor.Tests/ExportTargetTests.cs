@@ -20,9 +20,9 @@ namespace DravoTor.Tests
     /// The export (DataProcess, started as the main window starts it) to MongoDB, TDengine and SQL
     /// Server, each against its stand-in (stubs/MongoServer, stubs/TDengine, stubs/SqlServer) and the
     /// BTS server stand-in, all started as processes on free ports. The BTS server stand-in runs a
-    /// test on channel 1-1 of a PELVITO device (35 MongoDB, 36 TDengine, 37 SQL Server: the one-byte device numbers of 291-293) with
-    /// steps of a few seconds; the bts63 rows it and the export make for the device are deleted
-    /// afterwards.
+    /// test on channel 1-1 of a PELVITO device (35 MongoDB, 36 TDengine, 37 SQL Server: 291-293
+    /// as the one byte a device number travels in) with steps of a second; the bts63 rows it and
+    /// the export make for the device are deleted afterwards.
     /// </summary>
     public class ExportTargetTests
     {
@@ -197,15 +197,20 @@ namespace DravoTor.Tests
             export.RecordExportType = ExportEnum.ExportType.ExportSql;
             export.HasLog = true;
             export.LogExportType = ExportEnum.ExportType.ExportSql;
+            // Status ("Status") has no value in DataProcess.GetChlStatusValue, so a TDengine row
+            // with it has a value fewer than its columns (as ExportTests leaves it out for MySQL).
+            export.ListChlStatus.Remove(ExportEnum.ChlStatus.Status);
             return sysConfig;
         }
 
         /// <summary>
-        /// The tables of a test's step set, cycles, steps and records.
+        /// The tables of the channel status, the device info and a test's step set, cycles, steps,
+        /// records and log.
         /// </summary>
-        private static string[] TestDataTables(ExportSet export)
+        private static string[] ExportTables(ExportSet export)
         {
-            return new[] { export.StepSetTableName, export.CycleTableName, export.StepTableName, export.RecordTableName };
+            return new[] { export.ChlStatusTableName, export.DevInfoTableName, export.StepSetTableName, export.CycleTableName,
+                export.StepTableName, export.RecordTableName, export.LogTableName };
         }
 
         /// <summary>
@@ -241,7 +246,7 @@ namespace DravoTor.Tests
                 dataProcess.StartExportThread(0);
                 Assert.True(WaitFor(() => nInit != 0, 30), "the export's start check does not finish");
                 Assert.True(nInit == 1, "the export's start check fails: " + LastLog());
-                Assert.True(WaitFor(() => counts.All(c => c() > 0), 30), "rows per table (step set, cycle, step, record): "
+                Assert.True(WaitFor(() => counts.All(c => c() > 0), 30), "rows per table (channel status, device info, step set, cycle, step, record, log): "
                     + string.Join(", ", counts.Select(c => c())) + "; log: " + LastLog());
             }
             finally
@@ -310,7 +315,7 @@ namespace DravoTor.Tests
         }
 
         [Fact]
-        public void Export_ToMongoDbStandIn_WritesTheRunningTest()
+        public void Export_ToMongoDbStandIn_WritesStatusDevicesAndTheRunningTest()
         {
             const ushort nDevId = 35;
             int nBtsPort = FreePort();
@@ -327,7 +332,7 @@ namespace DravoTor.Tests
                         MongoDbHelper.Port = nMongoPort.ToString();
                         return MongoDbHelper.ExistsTable<BsonDocument>(SvrIP, TargetDb, strTable) ? MongoDbHelper.GetTableCount<BsonDocument>(SvrIP, TargetDb, strTable) : 0;
                     };
-                    RunExport(sysConfig, nBtsPort, TestDataTables(export).Select(t => (Func<long>)(() => count(t))).ToArray());
+                    RunExport(sysConfig, nBtsPort, ExportTables(export).Select(t => (Func<long>)(() => count(t))).ToArray());
                 }
             }
             finally
@@ -337,7 +342,7 @@ namespace DravoTor.Tests
         }
 
         [Fact]
-        public void Export_ToTDengineStandIn_WritesTheRunningTest()
+        public void Export_ToTDengineStandIn_WritesStatusDevicesAndTheRunningTest()
         {
             const ushort nDevId = 36;
             int nBtsPort = FreePort();
@@ -350,7 +355,7 @@ namespace DravoTor.Tests
                     SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.TDengine, nTaosPort, "root", "taosdata");
                     // The rows of a super table, all its sub tables together.
                     Func<string, long> count = strTable => TaosHelper.Execute(SvrIP, "root", "taosdata", nTaosPort.ToString(), TargetDb, "SELECT * FROM `" + strTable + "`")?.Count ?? 0;
-                    RunExport(sysConfig, nBtsPort, TestDataTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
+                    RunExport(sysConfig, nBtsPort, ExportTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
                 }
             }
             finally
@@ -360,7 +365,7 @@ namespace DravoTor.Tests
         }
 
         [Fact]
-        public void Export_ToSqlServerStandIn_WritesTheRunningTest()
+        public void Export_ToSqlServerStandIn_WritesStatusDevicesAndTheRunningTest()
         {
             const ushort nDevId = 37;
             int nBtsPort = FreePort();
@@ -372,7 +377,7 @@ namespace DravoTor.Tests
                 {
                     SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.SqlServer, nSqlPort, "sa", "export");
                     Func<string, long> count = strTable => SqlServerHelper.Execute(SvrIP, TargetDb, "sa", "export", nSqlPort, "select * from [" + strTable + "]")?.Count ?? 0;
-                    RunExport(sysConfig, nBtsPort, TestDataTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
+                    RunExport(sysConfig, nBtsPort, ExportTables(sysConfig.ExportSql).Select(t => (Func<long>)(() => count(t))).ToArray());
                 }
             }
             finally
