@@ -111,7 +111,7 @@ namespace DravoTor
                     {
                         dic[sta_type] = MySql.GetBarcode(chl);
                     }
-                    else if (ExportEnum.ChlStatus.SystemStatus == sta_type)
+                    else if (ExportEnum.ChlStatus.SystemStatus == sta_type || ExportEnum.ChlStatus.Status == sta_type)
                     {
                         dic[sta_type] = WorkType.Text(chl.WorkTypee);
                     }

@@ -197,9 +197,6 @@ namespace DravoTor.Tests
             export.RecordExportType = ExportEnum.ExportType.ExportSql;
             export.HasLog = true;
             export.LogExportType = ExportEnum.ExportType.ExportSql;
-            // Status ("Status") has no value in DataProcess.GetChlStatusValue, so a TDengine row
-            // with it has a value fewer than its columns (as ExportTests leaves it out for MySQL).
-            export.ListChlStatus.Remove(ExportEnum.ChlStatus.Status);
             return sysConfig;
         }
 
