@@ -38,6 +38,7 @@ namespace BtsServer
             RegisterTestControl4();
             RegisterTestControl5();
             RegisterTestControl6();
+            RegisterDevice83();
         }
 
         private static uint Key(byte btCmd, ushort sCmdEx)
