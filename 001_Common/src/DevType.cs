@@ -50,12 +50,16 @@ namespace Common
             /// </summary>
             FCT = 31,
             /// <summary>
+            /// Between FCT and BTS3000Plus: it describes itself with the 83 device information
+            /// and starts unit by unit with the 81 start (Client.Start.cs).
+            /// </summary>
+            BTS9000 = 32,
+            /// <summary>
             /// The Plus families; every type before BTS3000Plus starts unit by unit (Client.Start.cs).
             /// </summary>
             BTS3000Plus = 41,
             BTS8600 = 42,
             SD20A = 43,
-            BTS9000 = 50,
             type_virPwr = 51,
             arbin = 60,
             /// <summary>
