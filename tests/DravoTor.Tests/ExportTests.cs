@@ -379,7 +379,7 @@ namespace DravoTor.Tests
             }
         }
 
-        [Fact(Skip = "open: a restarted export sends the records again from 1 although pelvito_info holds the last exported index (see the [F] report)")]
+        [Fact]
         public void StoppedExport_ResumesAfterTheLastExportedSequence()
         {
             const string strPrefix = "xt26_";
@@ -387,29 +387,37 @@ namespace DravoTor.Tests
             Clean(strPrefix, nDevId);
             try
             {
-                using (StandIn server = BtsServer(nDevId, 0, 3))
+                // 7 cycles, 35 records: enough to stop after more than 20 exported records.
+                using (StandIn server = BtsServer(nDevId, 0, 7))
                 {
                     SystemConfig cfg = Settings(strPrefix);
                     uint nFirst;
                     using (Export export = new Export(cfg, server.Port))
                     {
                         export.WaitStarted();
-                        Assert.True(WaitFor(() => Count(strPrefix + "record") > 0, 30), "tables: " + Tables(strPrefix));
+                        Assert.True(WaitFor(() => Count(strPrefix + "record") >= 25, 40), "tables: " + Tables(strPrefix));
                     }
                     // Stopped while the test runs: the last exported record is kept in bts63.
                     Thread.Sleep(2000);
                     nFirst = ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer);
-                    Assert.True(nFirst > 0 && nFirst < 15, "export index " + nFirst);
-                    Query(TargetConn, "DELETE FROM `" + strPrefix + "record`");
-                    Assert.True(WaitFor(() => server.Text.Contains("finished, 15 records"), 30), server.Text);
+                    Assert.True(nFirst >= 25 && nFirst < 35, "export index " + nFirst);
+                    // For a database target the export resumes from the last sequence in the
+                    // target table (the table pelvito_info names); the rows stay and are marked to
+                    // tell them from the ones the second run sends.
+                    Assert.Equal(Enumerable.Range(1, (int)nFirst).Select(n => n.ToString()),
+                        Query(TargetConn, "SELECT seq_id FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Query(TargetConn, "UPDATE `" + strPrefix + "record` SET barcode = 'first run'");
+                    Assert.True(WaitFor(() => server.Text.Contains("finished, 35 records"), 30), server.Text);
                     using (Export export = new Export(cfg, server.Port))
                     {
                         export.WaitStarted();
-                        // Only the records after the last exported one come again.
-                        Assert.True(WaitFor(() => ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer) == 15 && Count(strPrefix + "record") >= 15 - nFirst, 30), "tables: " + Tables(strPrefix));
+                        Assert.True(WaitFor(() => ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer) == 35 && Count(strPrefix + "record") >= 35, 30), "tables: " + Tables(strPrefix));
                         Thread.Sleep(1000);
-                        DataTable records = Query(TargetConn, "SELECT seq_id FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)");
-                        Assert.Equal(Enumerable.Range((int)nFirst + 1, 15 - (int)nFirst).Select(n => n.ToString()), records.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                        // The records after the last exported one come, and the 20 before it again
+                        // (DataProcess.GetRecordStartSeq; the row of the same key is replaced).
+                        DataTable records = Query(TargetConn, "SELECT seq_id, barcode FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)");
+                        Assert.Equal(Enumerable.Range(1, 35).Select(n => n.ToString()), records.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                        Assert.Equal(Enumerable.Range(1, 35).Select(n => n < nFirst - 20 ? "first run" : "EXP-26"), records.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
                     }
                 }
             }
@@ -542,7 +550,7 @@ namespace DravoTor.Tests
             }
         }
 
-        [Fact(Skip = "open: RunHisData finds the finished test's channel but exports no rows yet (see the [F] report)")]
+        [Fact]
         public void FinishedTest_IsExportedFromHistory()
         {
             const string strPrefix = "xt31_";
