@@ -567,8 +567,11 @@ namespace DravoTor.Tests
                     cfg.ExecuteType = ExportEnum.ExecuteTypes.OnlyHis;
                     cfg.IsHisDataFromFirst = cfg.IsHisDataToCurr = false;
                     cfg.HisDataTimeType = ExportEnum.HistoryTimeTypes.StartTime;
-                    cfg.HisDataFromTime = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss");
-                    cfg.HisDataToTime = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss");
+                    // The range is in days (GetHistoryExportTask ends it at 23:59:59 of the last
+                    // day; GetTableName takes the day tables h_test<day> from the first day on and
+                    // would leave out today's with a time of day after midnight).
+                    cfg.HisDataFromTime = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd");
+                    cfg.HisDataToTime = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd");
                     using (Export export = new Export(cfg, server.Port))
                     {
                         export.WaitStarted();
