@@ -208,9 +208,6 @@ namespace DravoTor.Tests
             set.HasChlStatus = set.HasStepSet = set.HasCycle = set.HasStep = set.HasRecord = set.HasLog = set.HasDevInfo = true;
             set.ChlStatusExportType = set.StepSetExportType = set.CycleExportType = set.StepExportType = set.RecordExportType
                 = set.LogExportType = set.DevInfoExportType = ExportEnum.ExportType.ExportSql;
-            // Status ("Status") has no value in DataProcess.GetChlStatusValue, so a row with it has
-            // one value less than columns and MySQL refuses it: it is left out.
-            set.ListChlStatus.Remove(ExportEnum.ChlStatus.Status);
             set.ChlStatusTableName = strPrefix + "channel_status";
             set.StepSetTableName = strPrefix + "schedule";
             set.CycleTableName = strPrefix + "cycle";
