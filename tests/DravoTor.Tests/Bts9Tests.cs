@@ -1,17 +1,15 @@
 extern alias mysqldata;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Common;
 using Network;
 using Xunit;
+using static DravoTor.Tests.StandIns;
 using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
@@ -26,129 +24,25 @@ namespace DravoTor.Tests
     {
         private const string SvrIP = "127.0.0.1";
 
-        private sealed class StandIn : IDisposable
+        /// <summary>
+        /// The stand-in in its 9.x mode on free ports (the 9.x one in nPort9), with a GUID folder
+        /// (GuidFiles) in its own.
+        /// </summary>
+        private static StandIn Bts9Server(string strDevices, out int nPort9, string strTempBoxes = "")
         {
-            private readonly Process _process;
-            private readonly List<string> _output = new List<string>();
-
-            public string Dir { get; }
-            public string GuidDir { get; }
-            public int Port { get; } = FreePort();
-            public int Port9 { get; } = FreePort();
-
-            public StandIn(string strDevices, string strTempBoxes = "")
+            int nPort = FreePort();
+            int nPort9Free = FreePort();
+            nPort9 = nPort9Free;
+            return new StandIn("BtsServer", (nPort2, strDir) =>
             {
-                Dir = Path.Combine(Path.GetTempPath(), "Bts9Tests-" + Guid.NewGuid().ToString("N"));
-                GuidDir = Path.Combine(Dir, "GuidFiles");
-                Directory.CreateDirectory(GuidDir);
-                string strSettings = Path.Combine(Dir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"Port9\": " + Port9 + ", "
+                Directory.CreateDirectory(Path.Combine(strDir, "GuidFiles"));
+                string strSettings = Path.Combine(strDir, "BtsServer.json");
+                File.WriteAllText(strSettings, "{ \"Port\": " + nPort2 + ", \"Port9\": " + nPort9Free + ", "
                     + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
                     + "\"Database9\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts902\" }, "
                     + "\"Devices\": [ " + strDevices + " ], \"TempBoxes9\": [ " + strTempBoxes + " ] }");
-                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                string strArgs = string.Format("--settings \"{0}\" --bts9", strSettings);
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = Dir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Has("listening on 127.0.0.1:" + Port), 20), "the stand-in does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (_output)
-                    {
-                        _output.Add(strLine);
-                    }
-                }
-            }
-
-            public bool Has(string strPart)
-            {
-                lock (_output)
-                {
-                    return _output.Any(p => p.Contains(strPart));
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (_output)
-                    {
-                        return string.Join(Environment.NewLine, _output);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                {
-                    try
-                    {
-                        _process.StandardInput.Close();
-                    }
-                    catch (IOException)
-                    {
-                    }
-                    if (!_process.WaitForExit(10000))
-                    {
-                        _process.Kill();
-                        _process.WaitForExit(5000);
-                    }
-                }
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return nPort;
-        }
-
-        private static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(50);
-            }
-            return true;
+                return string.Format("--settings \"{0}\" --bts9", strSettings);
+            }, nPort, "listening on 127.0.0.1:" + nPort);
         }
 
         private static NetEvent Last(List<NetEvent> listEvent, NetEvent.type t)
@@ -200,9 +94,9 @@ namespace DravoTor.Tests
             try
             {
                 DeleteRows9(nNuid, nNuid2);
-                using (StandIn server = new StandIn(strDevices, "{ \"Nuid\": 279, \"Name\": \"TB-279\", \"Boxes\": 1, \"Areas\": 2 }"))
+                using (StandIn server = Bts9Server(strDevices, out int nPort9, "{ \"Nuid\": 279, \"Name\": \"TB-279\", \"Boxes\": 1, \"Areas\": 2 }"))
                 {
-                    OnLine9.Port = server.Port9;
+                    OnLine9.Port = nPort9;
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client9 client = new Client9(SvrIP, null, "10.0.0"))
                     {
@@ -291,9 +185,9 @@ namespace DravoTor.Tests
             try
             {
                 DeleteRows9(nNuid, nNuid2);
-                using (StandIn server = new StandIn(strDevices))
+                using (StandIn server = Bts9Server(strDevices, out int nPort9))
                 {
-                    OnLine9.Port = server.Port9;
+                    OnLine9.Port = nPort9;
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client9 client = new Client9(SvrIP, null, "10.0.0"))
                     {
@@ -392,12 +286,12 @@ namespace DravoTor.Tests
         [Fact]
         public void StepGuidFilesAreDownloadedAndDecoded()
         {
-            using (StandIn server = new StandIn("{ \"Type\": \"Bts4\", \"Id\": 273, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }"))
+            using (StandIn server = Bts9Server("{ \"Type\": \"Bts4\", \"Id\": 273, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }", out _))
             {
                 Guid expression = Guid.NewGuid();
                 Guid sim = Guid.NewGuid();
-                File.WriteAllBytes(Path.Combine(server.GuidDir, expression.ToString("N") + ".step"), System.Text.Encoding.UTF8.GetBytes("Volt>4.1\0\0\0"));
-                File.WriteAllLines(Path.Combine(server.GuidDir, sim.ToString("N") + ".sim"), new[] { "0 1500", "1000 -2500", "2000 0" });
+                File.WriteAllBytes(Path.Combine(server.Dir, "GuidFiles", expression.ToString("N") + ".step"), System.Text.Encoding.UTF8.GetBytes("Volt>4.1\0\0\0"));
+                File.WriteAllLines(Path.Combine(server.Dir, "GuidFiles", sim.ToString("N") + ".sim"), new[] { "0 1500", "1000 -2500", "2000 0" });
 
                 Step step = new Step();
                 StepItem jump = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
@@ -420,7 +314,7 @@ namespace DravoTor.Tests
         [Fact]
         public void MissingGuidFileEndsInTheFailurePath()
         {
-            using (StandIn server = new StandIn("{ \"Type\": \"Bts4\", \"Id\": 274, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }"))
+            using (StandIn server = Bts9Server("{ \"Type\": \"Bts4\", \"Id\": 274, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }", out _))
             {
                 Guid missing = Guid.NewGuid();
                 Step step = new Step();

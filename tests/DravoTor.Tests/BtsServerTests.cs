@@ -1,17 +1,10 @@
-extern alias mysqldata;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Common;
 using Network;
 using Xunit;
-using MySqlClient = mysqldata::MySql.Data.MySqlClient;
+using static DravoTor.Tests.StandIns;
 
 // Client takes its port from the static OnLineEx.Port when it is made; these tests and OnLineTests
 // set it for the clients they make, so the test classes run one after another.
@@ -27,176 +20,9 @@ namespace DravoTor.Tests
     /// </summary>
     public class BtsServerTests
     {
-        private const string SvrIP = "127.0.0.1";
-
-        /// <summary>
-        /// The stand-in process: its settings in a folder of its own, what it prints collected.
-        /// </summary>
-        private sealed class StandIn : IDisposable
+        private static int Count(List<NetEvent> listEvent, NetEvent.type t)
         {
-            private readonly Process _process;
-            public readonly List<string> Output = new List<string>();
-            public readonly string Dir;
-
-            public int Port { get; }
-
-            public StandIn(string strDevices, string strTests, int nPort = 0)
-            {
-                Port = nPort > 0 ? nPort : FreePort();
-                Dir = Path.Combine(Path.GetTempPath(), "BtsServerTests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Dir);
-                string strSettings = Path.Combine(Dir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"ver1888\", "
-                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
-                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
-                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ " + strTests + " ] }");
-
-                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = Dir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Has("listening on"), 20), "the stand-in does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (Output)
-                    {
-                        Output.Add(strLine);
-                    }
-                }
-            }
-
-            public bool Has(string strPart)
-            {
-                lock (Output)
-                {
-                    return Output.Any(p => p.Contains(strPart));
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (Output)
-                    {
-                        return string.Join(Environment.NewLine, Output);
-                    }
-                }
-            }
-
-            /// <summary>
-            /// Stops the stand-in as its usage says: the end of its standard input.
-            /// </summary>
-            public void Stop()
-            {
-                if (_process.HasExited)
-                {
-                    return;
-                }
-                try
-                {
-                    _process.StandardInput.Close();
-                }
-                catch (IOException)
-                {
-                }
-                if (!_process.WaitForExit(10000))
-                {
-                    _process.Kill();
-                    _process.WaitForExit(5000);
-                }
-            }
-
-            public void Dispose()
-            {
-                Stop();
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return nPort;
-        }
-
-        private static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(50);
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// A client on the stand-in's port, and the events it sent to its parent.
-        /// </summary>
-        private static Client Connect(int nPort, List<NetEvent.type> listEvent, bool bPlus)
-        {
-            int nOldPort = OnLineEx.Port;
-            OnLineEx.Port = nPort;
-            try
-            {
-                Client client = new Client(SvrIP, null);
-                client.AllowUndefinedDev = bPlus;
-                client.OnLineMsg += e =>
-                {
-                    lock (listEvent)
-                    {
-                        listEvent.Add(e.MsgType);
-                    }
-                };
-                return client;
-            }
-            finally
-            {
-                OnLineEx.Port = nOldPort;
-            }
-        }
-
-        private static int Count(List<NetEvent.type> listEvent, NetEvent.type t)
-        {
-            lock (listEvent)
-            {
-                return listEvent.Count(p => p == t);
-            }
+            return Events(listEvent, t).Count;
         }
 
         private const string Devices =
@@ -207,9 +33,9 @@ namespace DravoTor.Tests
         [Fact]
         public void LogsInAndFindsTheSettingsDevicesAndChannels()
         {
-            using (StandIn server = new StandIn(Devices, string.Empty))
+            using (StandIn server = StandIns.BtsServer(Devices, string.Empty))
             {
-                List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server.Port, listEvent, true))
                 {
                     Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOnline) > 0, 10), "no svrOnline");
@@ -251,9 +77,9 @@ namespace DravoTor.Tests
                 string strTest = "{ \"Type\": \"Bts8\", \"DevId\": 242, \"Unit\": 2, \"Chl\": 2, \"StepName\": \"t.xml\", \"TestName\": \"BtsServerTests\", "
                     + "\"Cycles\": 1, \"CapacityAh\": 0.05, \"StartAfter\": 3, "
                     + "\"Steps\": [ { \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 4, \"RecordTime\": 1 } ] }";
-                using (StandIn server = new StandIn(Devices, strTest))
+                using (StandIn server = StandIns.BtsServer(Devices, strTest))
                 {
-                    List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                    List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = Connect(server.Port, listEvent, false))
                     {
                         Func<Channel> chl = () => client.LookForAllChls().FirstOrDefault(p => p.DevType == DevType.type.Bts8 && p.DevID == 242 && p.UnitID == 2 && p.ChlID == 2);
@@ -276,8 +102,8 @@ namespace DravoTor.Tests
         [Fact]
         public void StoppedServerIsNoticedAndTheClientReconnects()
         {
-            List<NetEvent.type> listEvent = new List<NetEvent.type>();
-            StandIn server = new StandIn(Devices, string.Empty);
+            List<NetEvent> listEvent = new List<NetEvent>();
+            StandIn server = StandIns.BtsServer(Devices, string.Empty);
             int nPort = server.Port;
             Client client = null;
             try
@@ -288,7 +114,7 @@ namespace DravoTor.Tests
                 Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOffline) > 0, 10), "no svrOffline");
                 Assert.False(client.Connected);
 
-                server = new StandIn(Devices, string.Empty, nPort);
+                server = StandIns.BtsServer(Devices, string.Empty, nPort: nPort);
                 Assert.True(WaitFor(() => Count(listEvent, NetEvent.type.svrOnline) > 1 && Count(listEvent, NetEvent.type.GetSvrVersion) > 1, 15), "no login again");
                 Assert.True(client.Connected);
                 Assert.True(WaitFor(() => client.LookForAllChls().Count(p => p.DevType == DevType.type.Bts8) == 3, 10));
@@ -300,37 +126,14 @@ namespace DravoTor.Tests
             }
         }
 
-        /// <summary>
-        /// The rows of the device in every bts63 table that has a dev_uid column.
-        /// </summary>
-        private static void DeleteRows(uint uiDevUid)
-        {
-            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
-            if (tables == null)
-            {
-                return;
-            }
-            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                foreach (DataRowView row in tables)
-                {
-                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
-                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-        }
-
         [Fact]
         public void PlusMessageLongerThanOnePart_GoesOutSplit_AndComesBackJoined()
         {
             // 60 sub machines make the device information longer than one part (3996 bytes).
             string strUnits = string.Join(", ", Enumerable.Range(1, 60).Select(n => "{ \"Id\": " + n + ", \"Channels\": [ 1 ] }"));
-            using (StandIn server = new StandIn("{ \"Type\": \"BTS8600\", \"Id\": 249, \"Units\": [ " + strUnits + " ] }", string.Empty))
+            using (StandIn server = StandIns.BtsServer("{ \"Type\": \"BTS8600\", \"Id\": 249, \"Units\": [ " + strUnits + " ] }", string.Empty))
             {
-                List<NetEvent.type> listEvent = new List<NetEvent.type>();
+                List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server.Port, listEvent, true))
                 {
                     // The stand-in's answer comes in parts; the client joins them into the device's channels.

@@ -29,7 +29,7 @@ namespace DravoTor.Tests
             ClientTestControlTests.SetDb();
             try
             {
-                using (ClientTestControlTests.StandIn server = new ClientTestControlTests.StandIn(Devices))
+                using (StandIn server = StandIns.BtsServer(Devices))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 3))
@@ -52,13 +52,13 @@ namespace DravoTor.Tests
                         {
                             new BarcodeDefine { DevType = (byte)DevType.type.BTS9000, DevID = 250, UnitID = 1, ChlID = 2, Barcode = "CELL-250-2" },
                         });
-                        Assert.True(ClientTestControlTests.WaitFor(() => ClientTestControlTests.Events(listEvent, NetEvent.type.successStartStep, DevType.type.BTS9000).Count > 0, 15),
+                        Assert.True(StandIns.WaitFor(() => ClientTestControlTests.Events(listEvent, NetEvent.type.successStartStep, DevType.type.BTS9000).Count > 0, 15),
                             "no successStartStep" + Environment.NewLine + server.Text);
-                        Assert.True(ClientTestControlTests.WaitFor(() => ClientTestControlTests.Events(listEvent, NetEvent.type.StartTestID, DevType.type.BTS9000).Count > 0, 5), "no test ids");
+                        Assert.True(StandIns.WaitFor(() => ClientTestControlTests.Events(listEvent, NetEvent.type.StartTestID, DevType.type.BTS9000).Count > 0, 5), "no test ids");
                         // Each device information answer (the device is announced twice) rebuilds the
                         // client's channels, so the channel is looked up anew.
                         Func<Channel> started = () => client.LookForChl(DevType.type.BTS9000, 250, 1, 2);
-                        Assert.True(ClientTestControlTests.WaitFor(() => started().WorkTypee == WorkType.type.WT_CHG && started().Curr > 0.4, 10),
+                        Assert.True(StandIns.WaitFor(() => started().WorkTypee == WorkType.type.WT_CHG && started().Curr > 0.4, 10),
                             "not running: " + started().WorkTypee + " " + started().Curr + Environment.NewLine + server.Text);
                         Assert.Equal(WorkType.type.WT_STOP, client.LookForChl(DevType.type.BTS9000, 250, 1, 1).WorkTypee);
                         Assert.Equal(1, ClientTestControlTests.TestRows(DevUid));
@@ -68,7 +68,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                ClientTestControlTests.DeleteRows(DevUid);
+                StandIns.DeleteRows(DevUid);
             }
         }
     }

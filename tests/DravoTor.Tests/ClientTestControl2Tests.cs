@@ -6,7 +6,6 @@ using Common;
 using Network;
 using Xunit;
 using MySqlClient = mysqldata::MySql.Data.MySqlClient;
-using StandIn = DravoTor.Tests.ClientTestControlTests.StandIn;
 
 namespace DravoTor.Tests
 {
@@ -76,27 +75,27 @@ namespace DravoTor.Tests
             ClientTestControlTests.SetDb();
             try
             {
-                using (StandIn server = new StandIn(Devices))
+                using (StandIn server = StandIns.BtsServer(Devices))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 4))
                     {
                         Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
                         Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
-                        Func<Func<Channel, bool>, bool> all = f => ClientTestControlTests.WaitFor(() => Types.All(t => f(chl(t, 1))), 10);
+                        Func<Func<Channel, bool>, bool> all = f => StandIns.WaitFor(() => Types.All(t => f(chl(t, 1))), 10);
                         Func<string> show = () => Show(Types.Select(t => chl(t, 1))) + Environment.NewLine + server.Text;
                         ReservePause atStep2 = new ReservePause();
                         atStep2.ListReserveStepOrCycle.Add(new ReservePause.ReservePauseStepOrCycle { CycleID = 1, StepID = 2 });
 
                         // A reserved pause of a channel without a test is refused.
                         client.SendReservePause(Types.Select(t => chl(t, 2)).ToList(), atStep2, ReservePause.Action.Set);
-                        Assert.True(ClientTestControlTests.WaitFor(() => Types.All(t => events(NetEvent.type.failedReservePause, t).Count == 1), 10), "no failedReservePause" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => Types.All(t => events(NetEvent.type.failedReservePause, t).Count == 1), 10), "no failedReservePause" + Environment.NewLine + show());
 
                         foreach (DevType.type t in Types)
                         {
                             client.SendStartStep(new List<Channel> { chl(t, 1) }, RestThenCharge());
                         }
-                        Assert.True(ClientTestControlTests.WaitFor(() => Types.All(t => events(NetEvent.type.successSendStart, t).Count > 0), 15), "not started" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => Types.All(t => events(NetEvent.type.successSendStart, t).Count > 0), 15), "not started" + Environment.NewLine + show());
 
                         // The reserved pause at step 2: set, then asked for (binary and Plus), then
                         // reached.
@@ -105,13 +104,13 @@ namespace DravoTor.Tests
                         {
                             client.SendGetReservePause(chl(t, 1));
                         }
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 1
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 1
                             && events(NetEvent.type.getReservePausePlus, DevType.type.SD20A).Count == 1, 10), "no reserved pause" + Environment.NewLine + show());
                         Assert.Equal(0u, events(NetEvent.type.getReservePause, DevType.type.BTS4000V8)[0].Result);
                         Assert.True(all(p => p.WorkTypee == WorkType.type.WT_PAUSE && p.StepID == 2 && p.Curr == 0), "not paused at step 2: " + show());
                         // Reached, it is gone.
                         client.SendGetReservePause(chl(DevType.type.BTS4000V8, 1));
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 2, 10), show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.getReservePause, DevType.type.BTS4000V8).Count == 2, 10), show());
                         Assert.NotEqual(0u, events(NetEvent.type.getReservePause, DevType.type.BTS4000V8)[1].Result);
 
                         // Continue goes on with step 2.
@@ -134,7 +133,7 @@ namespace DravoTor.Tests
                         Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" stopped, ")));
                         Assert.Equal(1, events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count);
                         client.SendClearFlag(Types.Select(t => chl(t, 1)).ToList());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count == 2, 10), show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count == 2, 10), show());
                         Assert.True(all(p => p.WorkTypee == WorkType.type.WT_STOP && p.StepID == 0), "not cleared: " + show());
                         Assert.Empty(listEvent.Where(p => p.MsgType == NetEvent.type.failedReservePause).Skip(2));
                         Assert.All(DevUids, p => Assert.Equal(1, ClientTestControlTests.TestRows(p)));
@@ -143,7 +142,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                Array.ForEach(DevUids, ClientTestControlTests.DeleteRows);
+                Array.ForEach(DevUids, StandIns.DeleteRows);
             }
         }
 
@@ -173,20 +172,20 @@ namespace DravoTor.Tests
             uint[] devUids = { ValueValidate.MakeDevUid(DevType.type.BTS80, 254), ValueValidate.MakeDevUid(DevType.type.BTS83, 255), ValueValidate.MakeDevUid(DevType.type.SD20A, 254) };
             try
             {
-                using (StandIn server = new StandIn(ModifyDevices, ModifyTests(), "Ver_4_0_pre"))
+                using (StandIn server = StandIns.BtsServer(ModifyDevices, ModifyTests(), "Ver_4_0_pre"))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
                     {
                         Func<DevType.type, int, Channel> chl = (t, n) => ClientTestControlTests.Chl(client, t, n);
                         Func<NetEvent.type, DevType.type, List<NetEvent>> events = (e, t) => ClientTestControlTests.Events(listEvent, e, t);
-                        Func<Func<Channel, bool>, bool> all = f => ClientTestControlTests.WaitFor(() => ModifyTypes.All(t => f(chl(t, 1))), 10);
+                        Func<Func<Channel, bool>, bool> all = f => StandIns.WaitFor(() => ModifyTypes.All(t => f(chl(t, 1))), 10);
                         Func<string> show = () => Show(ModifyTypes.Select(t => chl(t, 1))) + Environment.NewLine + server.Text;
                         Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4), "not running: " + show());
 
                         // A running test is not changed.
                         client.SendResetStep(chl(DevType.type.BTS80, 1), RestThenCharge());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count == 1, 10), "no ResetStepResult" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count == 1, 10), "no ResetStepResult" + Environment.NewLine + show());
                         Assert.NotEqual(0u, events(NetEvent.type.ResetStepResult, DevType.type.BTS80)[0].Result);
 
                         // Paused, each takes the new program and goes on at its step 2 (1 A).
@@ -203,9 +202,9 @@ namespace DravoTor.Tests
                             client.SendResetStep(chl(t, 1), step);
                         }
                         Assert.True(all(p => p.WorkTypee == WorkType.type.WT_CHG && p.StepID == 2 && p.Curr > 0.9), "not changed: " + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count(p => p.Result == 0) == 1
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.ResetStepResult, DevType.type.BTS80).Count(p => p.Result == 0) == 1
                             && events(NetEvent.type.ResetStepResult, DevType.type.BTS83).Count(p => p.Result == 0) == 1, 10), "no ResetStepResult" + Environment.NewLine + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => server.Text.Split('\n').Count(p => p.Contains(" modified: 2 steps, at step 2")) == 3, 5), show());
+                        Assert.True(StandIns.WaitFor(() => server.Text.Split('\n').Count(p => p.Contains(" modified: 2 steps, at step 2")) == 3, 5), show());
                         // bts63 keeps the changed programs: a binary device's per step, a Plus
                         // device's whole after the start's (modify_index 1).
                         Assert.Equal(2, Rows("bts_step_modify", devUids[0]));
@@ -221,7 +220,7 @@ namespace DravoTor.Tests
                         client.SendGlobalPrt(prt, dev83, false);
                         client.SendGlobalPrtByDev(prt, devPlus, true);
                         client.SendGlobalPrtByDev(new SysGlobalPrt(), devPlus, false);
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SendGlobalPrtSuccess, DevType.type.SD20A).Count == 1, 10), "no SendGlobalPrtSuccess" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.SendGlobalPrtSuccess, DevType.type.SD20A).Count == 1, 10), "no SendGlobalPrtSuccess" + Environment.NewLine + show());
                         Assert.Equal("80", devPlus.GlobPrt.FireTempH);
                         Assert.Equal(5, devPlus.GlobPrt.ZeroRecord);
                     }
@@ -229,7 +228,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+                Array.ForEach(devUids, StandIns.DeleteRows);
             }
         }
 
@@ -269,7 +268,7 @@ namespace DravoTor.Tests
             DevType.type[] types = { DevType.type.BTS4000V8, DevType.type.BTS83, DevType.type.SD20A };
             try
             {
-                using (StandIn server = new StandIn(MoveDevices, ChargeTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("BTS83", 255), Tuple.Create("SD20A", 254))))
+                using (StandIn server = StandIns.BtsServer(MoveDevices, ChargeTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("BTS83", 255), Tuple.Create("SD20A", 254))))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
@@ -279,7 +278,7 @@ namespace DravoTor.Tests
                         Func<string> show = () => Show(types.SelectMany(t => new[] { chl(t, 1), chl(t, 2) })) + Environment.NewLine + server.Text;
                         Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
                         Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
-                        Assert.True(ClientTestControlTests.WaitFor(() => types.All(t => running(chl(t, 1))), 10), "not running: " + show());
+                        Assert.True(StandIns.WaitFor(() => types.All(t => running(chl(t, 1))), 10), "not running: " + show());
 
                         // Move: channel 1's test goes on on channel 2 (binary and Plus).
                         DevType.type[] moved = { DevType.type.BTS4000V8, DevType.type.SD20A };
@@ -287,25 +286,25 @@ namespace DravoTor.Tests
                         {
                             client.SendMoveChl(chl(t, 1), chl(t, 2), false);
                         }
-                        Assert.True(ClientTestControlTests.WaitFor(() => moved.All(t => events(NetEvent.type.MoveSuccess, t).Count == 1), 15), "no MoveSuccess" + Environment.NewLine + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => moved.All(t => running(chl(t, 2)) && stopped(chl(t, 1))), 10), "not moved: " + show());
+                        Assert.True(StandIns.WaitFor(() => moved.All(t => events(NetEvent.type.MoveSuccess, t).Count == 1), 15), "no MoveSuccess" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => moved.All(t => running(chl(t, 2)) && stopped(chl(t, 1))), 10), "not moved: " + show());
                         Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
                         Assert.Equal(1, Rows("h_bts_step_move", devUids[0], "move_dev_uid"));
                         Assert.Equal(1, Rows("h_bts_step_move", devUids[2], "move_dev_uid"));
 
                         // A channel without a test is not moved.
                         client.SendMoveChl(chl(DevType.type.BTS4000V8, 1), chl(DevType.type.BTS4000V8, 2), false);
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedMove, DevType.type.BTS4000V8).Count > 0, 10), "no failedMove" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.failedMove, DevType.type.BTS4000V8).Count > 0, 10), "no failedMove" + Environment.NewLine + show());
 
                         // History continue: a stopped test goes on on its channel (83-series and Plus).
                         Channel chl83 = chl(DevType.type.BTS83, 1);
                         Channel chlPlus = chl(DevType.type.SD20A, 2);
                         client.SendStop(new List<Channel> { chl83, chlPlus }, true);
-                        Assert.True(ClientTestControlTests.WaitFor(() => stopped(chl83) && stopped(chlPlus), 10), "not stopped: " + show());
+                        Assert.True(StandIns.WaitFor(() => stopped(chl83) && stopped(chlPlus), 10), "not stopped: " + show());
                         client.SendHisContinue(chl83, 0, chl83, chl83.TestID, null, null, Charge(), 0, true);
                         client.SendHisContinue(chlPlus, 0, chlPlus, chlPlus.TestID, null, null, Charge(), 0, true);
-                        Assert.True(ClientTestControlTests.WaitFor(() => running(chl83) && running(chlPlus), 15), "not continued: " + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.HisContinueSuccess, DevType.type.BTS83).Count == 1
+                        Assert.True(StandIns.WaitFor(() => running(chl83) && running(chlPlus), 15), "not continued: " + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.HisContinueSuccess, DevType.type.BTS83).Count == 1
                             && events(NetEvent.type.HisContinueSuccess, DevType.type.SD20A).Count == 1, 10), "no HisContinueSuccess" + Environment.NewLine + show());
                         Assert.Equal(4, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
                     }
@@ -313,7 +312,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+                Array.ForEach(devUids, StandIns.DeleteRows);
             }
         }
 
@@ -342,7 +341,7 @@ namespace DravoTor.Tests
             DevType.type[] types = { DevType.type.BTS4000V8, DevType.type.BTS8000, DevType.type.SD20A };
             try
             {
-                using (StandIn server = new StandIn(MapDevices, RestTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("SD20A", 254)), "Ver_4_0_pre"))
+                using (StandIn server = StandIns.BtsServer(MapDevices, RestTests(Tuple.Create("BTS4000V8", 254), Tuple.Create("SD20A", 254)), "Ver_4_0_pre"))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
@@ -356,26 +355,26 @@ namespace DravoTor.Tests
                         DevType.type plus = DevType.type.SD20A;
 
                         // Alarms: the finished tests raised them; the client clears them.
-                        Assert.True(ClientTestControlTests.WaitFor(() => chl(bin, 1).WorkTypee == WorkType.type.WT_FINISH && chl(plus, 1).WorkTypee == WorkType.type.WT_FINISH
+                        Assert.True(StandIns.WaitFor(() => chl(bin, 1).WorkTypee == WorkType.type.WT_FINISH && chl(plus, 1).WorkTypee == WorkType.type.WT_FINISH
                             && chl(plus, 1).VoiceLightState == 1, 15), "not finished: " + show());
                         client.SendGetAlarm(bin, 254, true, new List<Channel>());
                         client.SendSetAlarmPlus(new List<Channel> { chl(plus, 1), chl(plus, 2) });
-                        Assert.True(ClientTestControlTests.WaitFor(() => lines("BTS4000V8-254: alarms set: 1-1=0") == 1 && chl(plus, 1).VoiceLightState == 0, 10), "alarms not cleared: " + show());
+                        Assert.True(StandIns.WaitFor(() => lines("BTS4000V8-254: alarms set: 1-1=0") == 1 && chl(plus, 1).VoiceLightState == 0, 10), "alarms not cleared: " + show());
 
                         // Parallel groups: set, refused for a channel in a group, ended.
                         client.SendSetParalDB(new List<Channel> { chl(bin, 1), chl(bin, 2) });
                         client.SendSetParalDB(new List<Channel> { chl(plus, 1), chl(plus, 2) });
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 1 && events(NetEvent.type.SetParalToDb, plus).Count == 1, 10), "no SetParalToDb" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 1 && events(NetEvent.type.SetParalToDb, plus).Count == 1, 10), "no SetParalToDb" + Environment.NewLine + show());
                         Assert.Equal(0u, events(NetEvent.type.SetParalToDb, bin)[0].Result);
                         Assert.Equal(0u, events(NetEvent.type.SetParalToDb, plus)[0].Result);
                         Assert.Same(chl(bin, 1), chl(bin, 2).ParallMainChl);
                         Assert.Same(chl(plus, 1), chl(plus, 2).ParallMainChl);
                         client.SendSetParalDB(new List<Channel> { chl(bin, 2), chl(bin, 1) });
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 2, 10), show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 2, 10), show());
                         Assert.NotEqual(0u, events(NetEvent.type.SetParalToDb, bin)[1].Result);
                         client.SendDelParalDB(chl(bin, 1));
                         client.SendDelParalDB(chl(plus, 1));
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.DelParalToDb, bin).Count == 1 && events(NetEvent.type.DelParalToDb, plus).Count == 1, 10), "no DelParalToDb" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.DelParalToDb, bin).Count == 1 && events(NetEvent.type.DelParalToDb, plus).Count == 1, 10), "no DelParalToDb" + Environment.NewLine + show());
                         Assert.Equal(0u, events(NetEvent.type.DelParalToDb, bin)[0].Result);
                         Assert.Empty(chl(bin, 1).ParallChls);
 
@@ -391,12 +390,12 @@ namespace DravoTor.Tests
                                 new BTSCS.PacketSetChlMapDb.ChlMap { SubDevID = 1, MainChlMap = 2, RealChlID = 1 },
                                 new BTSCS.PacketSetChlMapDb.ChlMap { SubDevID = 1, MainChlMap = 1, RealChlID = 2 },
                             });
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSetMapDb, bin).Count == 1, 10), "no successSetMapDb" + Environment.NewLine + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => chl(bin, 1).RealChlID == 2 && chl(bin, 2).RealChlID == 1
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.successSetMapDb, bin).Count == 1, 10), "no successSetMapDb" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => chl(bin, 1).RealChlID == 2 && chl(bin, 2).RealChlID == 1
                             && chl(bin, 2).WorkTypee == WorkType.type.WT_FINISH, 10), "map not read again: " + show());
                         client.SendSetMapDbEx(DevType.type.BTS8000, 99, new List<BTSCS.ProtocSetMapToDBEx.Types.ChlMap>());
                         client.SendSetMapPlus(plus, 254, BTSPLUS.TPacketSetAuxMap.DefaultInstance);
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedSetMapDb, DevType.type.BTS8000).Count == 1
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.failedSetMapDb, DevType.type.BTS8000).Count == 1
                             && events(NetEvent.type.successSendMap, plus).Count == 1, 10), "no map answers" + Environment.NewLine + show());
 
                         // A combined device of channels of two devices: set, read back, removed.
@@ -405,9 +404,9 @@ namespace DravoTor.Tests
                             new BTSCS.CombMap { DevType = (byte)bin, CombDevID = 200, CombUnitID = 1, CombChlID = 1, RealDevID = 254, RealUnitID = 1, RealChlID = 1 },
                             new BTSCS.CombMap { DevType = (byte)bin, CombDevID = 200, CombUnitID = 1, CombChlID = 2, RealDevID = 254, RealUnitID = 1, RealChlID = 2 },
                         });
-                        Assert.True(ClientTestControlTests.WaitFor(() => client.LookForCombMap(200).Count == 2, 10), "no combined map" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => client.LookForCombMap(200).Count == 2, 10), "no combined map" + Environment.NewLine + show());
                         client.SendDelCombMap(200);
-                        Assert.True(ClientTestControlTests.WaitFor(() => anyEvents(NetEvent.type.DelCombMap).Count == 1 && client.LookForCombMap(200).Count == 0, 10), "combined map not removed" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => anyEvents(NetEvent.type.DelCombMap).Count == 1 && client.LookForCombMap(200).Count == 0, 10), "combined map not removed" + Environment.NewLine + show());
                         Assert.Equal(1, lines("combined device 200 removed"));
 
                         // Light: 76, 82 and Plus; a lit binary channel shows WT_LIGHT_EMIT until put
@@ -416,17 +415,17 @@ namespace DravoTor.Tests
                         client.SendLight(new List<Channel> { chl(DevType.type.BTS8000, 2) }, true);
                         client.SendLight(new List<Channel> { chl(plus, 2) }, true);
                         Func<Channel, bool> lit = p => p.WorkTypee == WorkType.type.WT_LIGHT_EMIT;
-                        Assert.True(ClientTestControlTests.WaitFor(() => lit(chl(bin, 1)) && lit(chl(DevType.type.BTS8000, 2)) && lines("SD20A-254: light 1-2 on") == 1
+                        Assert.True(StandIns.WaitFor(() => lit(chl(bin, 1)) && lit(chl(DevType.type.BTS8000, 2)) && lines("SD20A-254: light 1-2 on") == 1
                             && !lit(chl(bin, 2)) && !lit(chl(DevType.type.BTS8000, 1)), 10), "not lit: " + show());
                         client.SendLight(new List<Channel> { chl(bin, 1) }, false);
                         client.SendLight(new List<Channel> { chl(plus, 2) }, false);
-                        Assert.True(ClientTestControlTests.WaitFor(() => !lit(chl(bin, 1)) && lines("SD20A-254: light 1-2 off") == 1 && lit(chl(DevType.type.BTS8000, 2)), 10), "not put out: " + show());
+                        Assert.True(StandIns.WaitFor(() => !lit(chl(bin, 1)) && lines("SD20A-254: light 1-2 off") == 1 && lit(chl(DevType.type.BTS8000, 2)), 10), "not put out: " + show());
 
                         // Clock and the last record times.
                         client.SendSetRtc(bin, 254);
                         client.SendSetRtc(plus, 254);
                         client.SendGetLastRecDfTime();
-                        Assert.True(ClientTestControlTests.WaitFor(() => lines(": clock set to ") == 2 && anyEvents(NetEvent.type.GetLastDfTime).Count == 1, 10), "no clock or last record time" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => lines(": clock set to ") == 2 && anyEvents(NetEvent.type.GetLastDfTime).Count == 1, 10), "no clock or last record time" + Environment.NewLine + show());
                         BTSCS.ProtocLastRecDfResp last = (BTSCS.ProtocLastRecDfResp)anyEvents(NetEvent.type.GetLastDfTime)[0].Msg1;
                         Assert.Equal(3, last.DevsCount);
                         Assert.True(last.DevsList.Single(p => p.DevType == (int)bin).Time > 0);
@@ -436,7 +435,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+                Array.ForEach(devUids, StandIns.DeleteRows);
             }
         }
 
@@ -457,7 +456,7 @@ namespace DravoTor.Tests
             DevType.type[] types = { DevType.type.BTS_2CH, DevType.type.BTS3000Plus, DevType.type.SD20A };
             try
             {
-                using (StandIn server = new StandIn(StartDevices, ChargeTests(Tuple.Create("SD20A", 254))))
+                using (StandIn server = StandIns.BtsServer(StartDevices, ChargeTests(Tuple.Create("SD20A", 254))))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = ClientTestControlTests.Connect(server, listEvent, 6))
@@ -474,22 +473,22 @@ namespace DravoTor.Tests
                         // The 83 start (its answer and confirmation are protobuf messages) and the 82 start.
                         client.SendStartStep(new List<Channel> { chl(t83, 1) }, Charge());
                         client.SendStartStep(new List<Channel> { chl(t82, 1) }, Charge());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.successSendStart, t83).Count > 0 && running(chl(t83, 1)) && running(chl(t82, 1)), 15),
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.successSendStart, t83).Count > 0 && running(chl(t83, 1)) && running(chl(t82, 1)), 15),
                             "not started: " + show());
                         Assert.Empty(events(NetEvent.type.failedSendStart, t83));
 
                         // A channel that runs already: refused.
                         Channel stale = new Channel { DevType = t83, DevID = 254, UnitID = chl(t83, 1).UnitID, ChlID = 1, RealChlID = chl(t83, 1).RealChlID, IsOnline = true };
                         client.SendStartStep(new List<Channel> { stale }, Charge());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.failedSendStart, t83).Count > 0, 10), "no failedSendStart" + Environment.NewLine + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.failedSendStart, t83).Count > 0, 10), "no failedSendStart" + Environment.NewLine + show());
 
                         // Upgrade moves: a stopped test goes on on another channel (83 and Plus).
                         client.SendStop(new List<Channel> { chl(t83, 1), chl(plus, 1) }, true);
-                        Assert.True(ClientTestControlTests.WaitFor(() => stopped(chl(t83, 1)) && stopped(chl(plus, 1)), 10), "not stopped: " + show());
+                        Assert.True(StandIns.WaitFor(() => stopped(chl(t83, 1)) && stopped(chl(plus, 1)), 10), "not stopped: " + show());
                         client.SendUpgradeMove(chl(t83, 1), chl(t83, 2), Charge(), 7, Guid.NewGuid().ToByteArray());
                         client.SendUpgradeMove(chl(plus, 1), chl(plus, 2), Charge(), 8, null);
-                        Assert.True(ClientTestControlTests.WaitFor(() => running(chl(t83, 2)) && running(chl(plus, 2)), 15), "not moved: " + show());
-                        Assert.True(ClientTestControlTests.WaitFor(() => events(NetEvent.type.MoveSuccess, t83).Count == 1 && events(NetEvent.type.MoveSuccess, plus).Count == 1, 10),
+                        Assert.True(StandIns.WaitFor(() => running(chl(t83, 2)) && running(chl(plus, 2)), 15), "not moved: " + show());
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.MoveSuccess, t83).Count == 1 && events(NetEvent.type.MoveSuccess, plus).Count == 1, 10),
                             "no MoveSuccess" + Environment.NewLine + show());
                         Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
                     }
@@ -497,7 +496,7 @@ namespace DravoTor.Tests
             }
             finally
             {
-                Array.ForEach(devUids, ClientTestControlTests.DeleteRows);
+                Array.ForEach(devUids, StandIns.DeleteRows);
             }
         }
     }

@@ -1,16 +1,12 @@
 extern alias mysqldata;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Common;
 using Network;
 using Xunit;
+using static DravoTor.Tests.StandIns;
 using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
@@ -38,141 +34,12 @@ namespace DravoTor.Tests
         };
 
         /// <summary>
-        /// The stand-in process: its settings in a folder of its own, what it prints collected.
-        /// </summary>
-        internal sealed class StandIn : IDisposable
-        {
-            private readonly Process _process;
-            private readonly List<string> _output = new List<string>();
-            public readonly string Dir;
-            public readonly int Port;
-
-            public StandIn(string strDevices, string strTests = "", string strVersion = "ver1888")
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                Dir = Path.Combine(Path.GetTempPath(), "ClientTestControlTests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Dir);
-                string strSettings = Path.Combine(Dir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"" + strVersion + "\", "
-                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
-                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
-                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevices + " ], \"Tests\": [ " + strTests + " ] }");
-                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = Dir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Text.Contains("listening on"), 20), "the stand-in does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (_output)
-                    {
-                        _output.Add(strLine);
-                    }
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (_output)
-                    {
-                        return string.Join(Environment.NewLine, _output);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                {
-                    try
-                    {
-                        _process.StandardInput.Close();
-                    }
-                    catch (IOException)
-                    {
-                    }
-                    if (!_process.WaitForExit(10000))
-                    {
-                        _process.Kill();
-                        _process.WaitForExit(5000);
-                    }
-                }
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
-        internal static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(50);
-            }
-            return true;
-        }
-
-        /// <summary>
         /// A logged-in client of every device type on the stand-in, the events it sent its parent
         /// collected; returns once the devices' channels are known.
         /// </summary>
         internal static Client Connect(StandIn server, List<NetEvent> listEvent, int nChls = 6)
         {
-            int nOldPort = OnLineEx.Port;
-            OnLineEx.Port = server.Port;
-            Client client;
-            try
-            {
-                client = new Client(SvrIP, null);
-            }
-            finally
-            {
-                OnLineEx.Port = nOldPort;
-            }
-            client.AllowUndefinedDev = true;
-            client.OnLineMsg += e =>
-            {
-                lock (listEvent)
-                {
-                    listEvent.Add(e);
-                }
-            };
+            Client client = StandIns.Connect(server.Port, listEvent, true);
             Assert.True(WaitFor(() => client.LookForAllChls().Count == nChls && client.LookForAllChls().All(p => p.IsOnline), 15),
                 "channels: " + client.LookForAllChls().Count + Environment.NewLine + server.Text);
             return client;
@@ -232,7 +99,7 @@ namespace DravoTor.Tests
             SetDb();
             try
             {
-                using (StandIn server = new StandIn(Devices))
+                using (StandIn server = StandIns.BtsServer(Devices))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = Connect(server, listEvent))
@@ -289,7 +156,7 @@ namespace DravoTor.Tests
             SetDb();
             try
             {
-                using (StandIn server = new StandIn(Devices))
+                using (StandIn server = StandIns.BtsServer(Devices))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = Connect(server, listEvent))
@@ -323,27 +190,5 @@ namespace DravoTor.Tests
             }
         }
 
-        /// <summary>
-        /// The rows of the device in every bts63 table that has a dev_uid column.
-        /// </summary>
-        internal static void DeleteRows(uint uiDevUid)
-        {
-            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
-            if (tables == null)
-            {
-                return;
-            }
-            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                foreach (DataRowView row in tables)
-                {
-                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
-                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-        }
     }
 }

@@ -1,17 +1,15 @@
 extern alias mysqldata;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using BTSCS;
 using Common;
 using Network;
 using Xunit;
+using static DravoTor.Tests.StandIns;
 using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
@@ -31,173 +29,14 @@ namespace DravoTor.Tests
             + "{ \"Type\": \"Bts4\", \"Id\": 162, \"FailUpgradeAt\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }, "
             + "{ \"Type\": \"BTS8600\", \"Id\": 164, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
 
-
-        /// <summary>
-        /// The stand-in process, what it prints collected; stopped by the end of its input.
-        /// </summary>
-        internal sealed class StandIn : IDisposable
-        {
-            private readonly Process _process;
-            private readonly List<string> _listOutput = new List<string>();
-            private readonly string _strDir;
-
-            public int Port { get; }
-
-            public StandIn(string strDevices, string strServerVersion = "ver1888")
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                _strDir = Path.Combine(Path.GetTempPath(), "DevServiceTests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(_strDir);
-                string strSettings = Path.Combine(_strDir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + Port + ", \"ServerVersion\": \"" + strServerVersion + "\", "
-                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", \"DataDir\": \"NdcData\", "
-                    + "\"Devices\": [ " + strDevices + " ], \"Tests\": [ ] }");
-                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                    "..", "..", "..", "..", "..", "stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"));
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                string strArgs = string.Format("--port {0} --settings \"{1}\"", Port, strSettings);
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = _strDir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Has("listening on"), 20), "the stand-in does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (_listOutput)
-                    {
-                        _listOutput.Add(strLine);
-                    }
-                }
-            }
-
-            public bool Has(string strPart)
-            {
-                lock (_listOutput)
-                {
-                    return _listOutput.Any(p => p.Contains(strPart));
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (_listOutput)
-                    {
-                        return string.Join(Environment.NewLine, _listOutput);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                {
-                    try
-                    {
-                        _process.StandardInput.Close();
-                    }
-                    catch (IOException)
-                    {
-                    }
-                    if (!_process.WaitForExit(10000))
-                    {
-                        _process.Kill();
-                        _process.WaitForExit(5000);
-                    }
-                }
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(_strDir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
-        internal static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(50);
-            }
-            return true;
-        }
-
         /// <summary>
         /// A client logged in to the stand-in with the devices' channels read (with bPlus it lists
         /// every device type at once, the Plus device too), and the events it sent to its parent.
         /// </summary>
         private static Client Connect(StandIn server, List<NetEvent> listEvent, bool bPlus = false)
         {
-            int nOldPort = OnLineEx.Port;
-            OnLineEx.Port = server.Port;
-            Client client;
-            try
-            {
-                client = new Client(SvrIP, null);
-                client.AllowUndefinedDev = bPlus;
-                client.OnLineMsg += e =>
-                {
-                    lock (listEvent)
-                    {
-                        listEvent.Add(e);
-                    }
-                };
-            }
-            finally
-            {
-                OnLineEx.Port = nOldPort;
-            }
-            Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
-            Func<DevType.type, int> chls = t => client.LookForAllChls().Count(p => p.DevType == t && p.ChlID > 0);
-            Assert.True(WaitFor(() => chls(DevType.type.Bts4) == 4 && (!bPlus || chls(DevType.type.BTS8600) == 2), 20), server.Text + "channels: "
-                + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
-            return client;
-        }
-
-        internal static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
-        {
-            lock (listEvent)
-            {
-                return listEvent.Where(p => p.MsgType == t).ToList();
-            }
-        }
-
-        /// <summary>
-        /// The first event of the type after nSkip of them, waited for.
-        /// </summary>
-        internal static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
-        {
-            Assert.True(WaitFor(() => Events(listEvent, t).Count > nSkip, 10), "no " + t);
-            return Events(listEvent, t)[nSkip];
+            Func<Client, DevType.type, int> chls = (c, t) => c.LookForAllChls().Count(p => p.DevType == t && p.ChlID > 0);
+            return StandIns.Connect(server, listEvent, bPlus, c => chls(c, DevType.type.Bts4) == 4 && (!bPlus || chls(c, DevType.type.BTS8600) == 2));
         }
 
         private static string Str(object bytes)
@@ -208,7 +47,7 @@ namespace DravoTor.Tests
         [Fact]
         public void DeviceIdentityIsAnsweredFromTheStandInsDevices()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -256,7 +95,7 @@ namespace DravoTor.Tests
         [Fact]
         public void UserRightsAreKeptByTheStandIn()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -306,7 +145,7 @@ namespace DravoTor.Tests
         [Fact]
         public void UpgradesGoOutInBlocksAndTheNewVersionIsReported()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -352,7 +191,7 @@ namespace DravoTor.Tests
         [Fact]
         public void PlusUpgradesGoOutInPutFileBlocksAndByTftp()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent, true))
@@ -388,7 +227,7 @@ namespace DravoTor.Tests
         [Fact]
         public void UpgradeThatFailsPartWayStopsAndKeepsTheOldVersion()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -410,7 +249,7 @@ namespace DravoTor.Tests
         [Fact]
         public void FormationPlcAndBedsKeepTheirStateAndPushIt()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -461,7 +300,7 @@ namespace DravoTor.Tests
         [Fact]
         public void CalibrationPointsAreKeptPerChannelAndUsedByTheMeasure()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -533,7 +372,7 @@ namespace DravoTor.Tests
         {
             try
             {
-                using (StandIn server = new StandIn(Devices))
+                using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
                 {
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = Connect(server, listEvent, true))

@@ -7,7 +7,7 @@ using Common;
 using Common.Nda;
 using Network;
 using Xunit;
-using StandIn = DravoTor.Tests.DevServiceTests.StandIn;
+using static DravoTor.Tests.StandIns;
 
 namespace DravoTor.Tests
 {
@@ -30,21 +30,6 @@ namespace DravoTor.Tests
             "{ \"Type\": \"BTS8600\", \"Id\": 170, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }, "
             + "{ \"Type\": \"BTS8600\", \"Id\": 171, \"Offline\": true, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] } ] }";
 
-        private static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            return DevServiceTests.WaitFor(done, nSeconds);
-        }
-
-        private static List<NetEvent> Events(List<NetEvent> listEvent, NetEvent.type t)
-        {
-            return DevServiceTests.Events(listEvent, t);
-        }
-
-        private static NetEvent Wait(List<NetEvent> listEvent, NetEvent.type t, int nSkip = 0)
-        {
-            return DevServiceTests.Wait(listEvent, t, nSkip);
-        }
-
         private static string Str(byte[] bytes)
         {
             return Encoding.UTF8.GetString(bytes).TrimEnd('\0');
@@ -56,32 +41,9 @@ namespace DravoTor.Tests
         /// </summary>
         private static Client Connect(StandIn server, List<NetEvent> listEvent, Func<Client, bool> done = null)
         {
-            int nOldPort = OnLineEx.Port;
-            OnLineEx.Port = server.Port;
-            Client client;
-            try
-            {
-                client = new Client(SvrIP, null);
-                client.AllowUndefinedDev = true;
-                client.OnLineMsg += e =>
-                {
-                    lock (listEvent)
-                    {
-                        listEvent.Add(e);
-                    }
-                };
-            }
-            finally
-            {
-                OnLineEx.Port = nOldPort;
-            }
-            Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.GetSvrVersion).Count > 0, 10), "no login: " + server.Text);
-            Func<DevType.type, ushort, int> chls = (t, id) => client.LookForAllChls().Count(p => p.DevType == t && p.DevID == id && p.ChlID > 0);
-            done = done ?? (c => chls(DevType.type.Bts4, 165) == 2 && chls(DevType.type.BTS8600, 167) == 2 && chls(DevType.type.BTS8600, 168) == 1
-                && c.LookForDev(DevType.type.WWJ, 166) != null);
-            Assert.True(WaitFor(() => done(client), 20), server.Text + "channels: "
-                + string.Join(" ", client.LookForAllChls().Select(p => string.Format("{0}-{1}-{2}-{3}", p.DevType, p.DevID, p.UnitID, p.ChlID))));
-            return client;
+            Func<Client, DevType.type, ushort, int> chls = (c, t, id) => c.LookForAllChls().Count(p => p.DevType == t && p.DevID == id && p.ChlID > 0);
+            return StandIns.Connect(server, listEvent, true, done ?? (c => chls(c, DevType.type.Bts4, 165) == 2 && chls(c, DevType.type.BTS8600, 167) == 2
+                && chls(c, DevType.type.BTS8600, 168) == 1 && c.LookForDev(DevType.type.WWJ, 166) != null));
         }
 
         /// <summary>
@@ -95,7 +57,7 @@ namespace DravoTor.Tests
         [Fact]
         public void AdapterConfigurationMapsAndPlcAreKeptByTheStandIn()
         {
-            using (StandIn server = new StandIn(Devices))
+            using (StandIn server = StandIns.BtsServer(Devices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent))
@@ -167,7 +129,7 @@ namespace DravoTor.Tests
         public void PlusDeviceIdentityIsAnsweredOnThePlusPath()
         {
             // A 4.0 server of 2024 allows 256 lower machines: the deletion goes the Plus way too.
-            using (StandIn server = new StandIn(PlusDevices, "Ver_4_0_pre"))
+            using (StandIn server = StandIns.BtsServer(PlusDevices, strVersion: "Ver_4_0_pre", bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 Func<Client, bool> done = c => c.LookForAllChls().Count(p => p.DevID == 170 && p.ChlID > 0) == 3 && c.LookForDev(DevType.type.BTS8600, 171) != null;
@@ -224,7 +186,7 @@ namespace DravoTor.Tests
         public void PlusCalibrationAnswersTheBoxAndItsRangeLimits()
         {
             const string strDevices = "{ \"Type\": \"BTS8600\", \"Id\": 174, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
-            using (StandIn server = new StandIn(strDevices))
+            using (StandIn server = StandIns.BtsServer(strDevices, bDatabase: false))
             {
                 List<NetEvent> listEvent = new List<NetEvent>();
                 using (Client client = Connect(server, listEvent, c => c.LookForAllChls().Count(p => p.DevID == 174 && p.ChlID > 0) == 2))

@@ -1,18 +1,13 @@
-extern alias mysqldata;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Common;
 using MongoDB.Bson;
 using Network;
 using Xunit;
-using MySqlClient = mysqldata::MySql.Data.MySqlClient;
+using static DravoTor.Tests.StandIns;
 
 namespace DravoTor.Tests
 {
@@ -30,140 +25,18 @@ namespace DravoTor.Tests
         private const string TargetDb = "dravotor_export";
 
         /// <summary>
-        /// A stand-in process in a folder of its own, what it prints collected.
-        /// </summary>
-        private sealed class StandIn : IDisposable
-        {
-            private readonly Process _process;
-            private readonly List<string> _output = new List<string>();
-            public readonly string Dir;
-
-            public StandIn(string strName, string strArgs, string strSettings = null)
-            {
-                Dir = Path.Combine(Path.GetTempPath(), "ExportTargetTests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Dir);
-                if (strSettings != null)
-                {
-                    string strPath = Path.Combine(Dir, strName + ".json");
-                    File.WriteAllText(strPath, strSettings);
-                    strArgs += " --settings \"" + strPath + "\"";
-                }
-                string strExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                    "..", "..", "..", "..", "..", "stubs", strName, "bin", "Debug", "net48", strName + ".exe"));
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = Dir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Text.Contains("listening on"), 20), strName + " does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (_output)
-                    {
-                        _output.Add(strLine);
-                    }
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (_output)
-                    {
-                        return string.Join(Environment.NewLine, _output);
-                    }
-                }
-            }
-
-            /// <summary>
-            /// Stops the stand-in as its usage says: the end of its standard input.
-            /// </summary>
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                {
-                    try
-                    {
-                        _process.StandardInput.Close();
-                    }
-                    catch (IOException)
-                    {
-                    }
-                    if (!_process.WaitForExit(10000))
-                    {
-                        _process.Kill();
-                        _process.WaitForExit(5000);
-                    }
-                }
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return nPort;
-        }
-
-        private static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(200);
-            }
-            return true;
-        }
-
-        /// <summary>
         /// The BTS server stand-in with one PELVITO device whose channel 1-1 runs a test of two
         /// cycles: charge, rest, discharge, 1 s each, a record every second.
         /// </summary>
         private static StandIn StartBtsServer(int nPort, ushort nDevId)
         {
-            string strSettings = "{ \"Port\": " + nPort + ", \"ServerVersion\": \"ver1888\", "
-                + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
-                + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
-                + "\"DataDir\": \"NdcData\", "
-                + "\"Devices\": [ { \"Type\": \"PELVITO\", \"Id\": " + nDevId + ", \"Version\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] } ], "
-                + "\"Tests\": [ { \"Type\": \"PELVITO\", \"DevId\": " + nDevId + ", \"Unit\": 1, \"Chl\": 1, \"StepName\": \"export.xml\", \"TestName\": \"export " + nDevId + "\", "
+            string strDevice = "{ \"Type\": \"PELVITO\", \"Id\": " + nDevId + ", \"Version\": 1, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ] }";
+            string strTest = "{ \"Type\": \"PELVITO\", \"DevId\": " + nDevId + ", \"Unit\": 1, \"Chl\": 1, \"StepName\": \"export.xml\", \"TestName\": \"export " + nDevId + "\", "
                 + "\"Creator\": \"ExportTargetTests\", \"Barcode\": \"EXP-" + nDevId + "\", \"Cycles\": 2, \"CapacityAh\": 0.05, \"StartAfter\": 0, \"Steps\": [ "
                 + "{ \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 1, \"RecordTime\": 1 }, "
                 + "{ \"Type\": \"Rest\", \"Time\": 1, \"RecordTime\": 1 }, "
-                + "{ \"Type\": \"CC_DChg\", \"Curr\": 0.5, \"Volt\": 3.0, \"Time\": 1, \"RecordTime\": 1 } ] } ] }";
-            return new StandIn("BtsServer", "--port " + nPort, strSettings);
+                + "{ \"Type\": \"CC_DChg\", \"Curr\": 0.5, \"Volt\": 3.0, \"Time\": 1, \"RecordTime\": 1 } ] }";
+            return StandIns.BtsServer(strDevice, strTest, nPort: nPort);
         }
 
         /// <summary>
@@ -292,23 +165,7 @@ namespace DravoTor.Tests
         /// </summary>
         private static void DeleteRows(ushort nDevId)
         {
-            uint uiDevUid = ValueValidate.MakeDevUid((byte)DevType.type.PELVITO, nDevId);
-            DataView tables = MySqlHelper.Execute(SvrIP, "SELECT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'");
-            if (tables == null)
-            {
-                return;
-            }
-            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                foreach (DataRowView row in tables)
-                {
-                    MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("DELETE FROM `{0}` WHERE dev_uid = @uid", row[0]), conn);
-                    cmd.Parameters.AddWithValue("@uid", uiDevUid);
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            StandIns.DeleteRows(ValueValidate.MakeDevUid((byte)DevType.type.PELVITO, nDevId));
         }
 
         [Fact]
@@ -320,7 +177,7 @@ namespace DravoTor.Tests
             try
             {
                 using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
-                using (StandIn mongo = new StandIn("MongoServer", "--port " + nMongoPort))
+                using (StandIn mongo = new StandIn("MongoServer", (nPort, strDir) => "--port " + nPort, nMongoPort))
                 {
                     SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.MongoDB, nMongoPort, string.Empty, string.Empty);
                     ExportSet export = sysConfig.ExportSql;
@@ -347,7 +204,7 @@ namespace DravoTor.Tests
             try
             {
                 using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
-                using (StandIn taos = new StandIn("TDengine", "--port " + nTaosPort + " --user root --password taosdata"))
+                using (StandIn taos = new StandIn("TDengine", (nPort, strDir) => "--port " + nPort + " --user root --password taosdata", nTaosPort))
                 {
                     SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.TDengine, nTaosPort, "root", "taosdata");
                     // The rows of a super table, all its sub tables together.
@@ -370,7 +227,7 @@ namespace DravoTor.Tests
             try
             {
                 using (StandIn bts = StartBtsServer(nBtsPort, nDevId))
-                using (StandIn sql = new StandIn("SqlServer", "--port " + nSqlPort + " --db " + TargetDb))
+                using (StandIn sql = new StandIn("SqlServer", (nPort, strDir) => "--port " + nPort + " --db " + TargetDb, nSqlPort))
                 {
                     SystemConfig sysConfig = ExportSettings(ExportEnum.DataBaseType.SqlServer, nSqlPort, "sa", "export");
                     Func<string, long> count = strTable => SqlServerHelper.Execute(SvrIP, TargetDb, "sa", "export", nSqlPort, "select * from [" + strTable + "]")?.Count ?? 0;

@@ -2,16 +2,14 @@ extern alias mysqldata;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Network;
 using Xunit;
+using static DravoTor.Tests.StandIns;
 using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
@@ -29,99 +27,6 @@ namespace DravoTor.Tests
         private const string SvrIP = "127.0.0.1";
         private const string TargetDb = "report";
 
-        private static string RepoPath(params string[] parts)
-        {
-            return Path.GetFullPath(Path.Combine(new[] { AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".." }.Concat(parts).ToArray()));
-        }
-
-        /// <summary>
-        /// A stand-in program (BtsServer or WebInterface) as a process; what it prints collected.
-        /// </summary>
-        private sealed class StandIn : IDisposable
-        {
-            private readonly Process _process;
-            private readonly List<string> _output = new List<string>();
-            public readonly string Dir;
-            public int Port { get; }
-
-            public StandIn(string strExe, Func<int, string, string> args, string strReady, int nPort = 0)
-            {
-                Port = nPort > 0 ? nPort : FreePort();
-                Dir = Path.Combine(Path.GetTempPath(), "ExportTests-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Dir);
-                Assert.True(File.Exists(strExe), strExe + " is not built");
-                bool bMono = Type.GetType("Mono.Runtime") != null;
-                string strArgs = args(Port, Dir);
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(bMono ? "mono" : strExe, bMono ? "\"" + strExe + "\" " + strArgs : strArgs)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true,
-                        RedirectStandardError = true,
-                        WorkingDirectory = Dir,
-                    },
-                };
-                _process.OutputDataReceived += (s, e) => Add(e.Data);
-                _process.ErrorDataReceived += (s, e) => Add(e.Data);
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
-                Assert.True(WaitFor(() => Text.Contains(strReady), 20), "the stand-in does not listen: " + Text);
-            }
-
-            private void Add(string strLine)
-            {
-                if (strLine != null)
-                {
-                    lock (_output)
-                    {
-                        _output.Add(strLine);
-                    }
-                }
-            }
-
-            public string Text
-            {
-                get
-                {
-                    lock (_output)
-                    {
-                        return string.Join(Environment.NewLine, _output);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                {
-                    try
-                    {
-                        _process.StandardInput.WriteLine();
-                        _process.StandardInput.Close();
-                    }
-                    catch (IOException)
-                    {
-                    }
-                    if (!_process.WaitForExit(10000))
-                    {
-                        _process.Kill();
-                        _process.WaitForExit(5000);
-                    }
-                }
-                _process.Dispose();
-                try
-                {
-                    Directory.Delete(Dir, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
-
         /// <summary>
         /// The BTS server stand-in with one PELVITO device (unit 1, channels 1 and 2) and a test on
         /// channel 1-1 (2 cycles of a 2 s charge, 1 s rest and 2 s discharge, a record a second)
@@ -135,15 +40,7 @@ namespace DravoTor.Tests
                 + "\"Steps\": [ { \"Type\": \"CC_Chg\", \"Curr\": 0.5, \"Volt\": 4.2, \"Time\": 2, \"RecordTime\": 1 }, "
                 + "{ \"Type\": \"Rest\", \"Time\": 1, \"RecordTime\": 1 }, "
                 + "{ \"Type\": \"CC_DChg\", \"Curr\": 0.5, \"Volt\": 3.0, \"Time\": 2, \"RecordTime\": 1 } ] }";
-            return new StandIn(RepoPath("stubs", "BtsServer", "bin", "Debug", "net48", "BtsServer.exe"), (nPort, strDir) =>
-            {
-                string strSettings = Path.Combine(strDir, "BtsServer.json");
-                File.WriteAllText(strSettings, "{ \"Port\": " + nPort + ", \"ServerVersion\": \"ver1888\", "
-                    + "\"ServerVersionText\": \"BtsServer stand-in(2024.6.1)\", "
-                    + "\"Database\": { \"Host\": \"127.0.0.1\", \"Port\": 3306, \"User\": \"BtsClient\", \"Password\": \"<mysql-password>\", \"Name\": \"bts63\" }, "
-                    + "\"DataDir\": \"NdcData\", \"Devices\": [ " + strDevice + " ], \"Tests\": [ " + strTest + " ] }");
-                return string.Format("--port {0} --settings \"{1}\"", nPort, strSettings);
-            }, "listening on");
+            return StandIns.BtsServer(strDevice, strTest);
         }
 
         /// <summary>
@@ -151,8 +48,7 @@ namespace DravoTor.Tests
         /// </summary>
         private static StandIn WebInterface(int nPort = 0)
         {
-            return new StandIn(RepoPath("stubs", "WebInterface", "bin", "Debug", "net48", "WebInterface.exe"),
-                (nPort2, strDir) => string.Format("{0} \"{1}\"", nPort2, Path.Combine(strDir, "received")), "listening on", nPort);
+            return new StandIn("WebInterface", (nPort2, strDir) => string.Format("{0} \"{1}\"", nPort2, Path.Combine(strDir, "received")), nPort);
         }
 
         private static List<string> Received(StandIn web)
@@ -161,29 +57,6 @@ namespace DravoTor.Tests
             return Directory.Exists(strDir)
                 ? Directory.GetFiles(strDir).OrderBy(p => p, StringComparer.Ordinal).Select(File.ReadAllText).ToList()
                 : new List<string>();
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int nPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return nPort;
-        }
-
-        private static bool WaitFor(Func<bool> done, int nSeconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(nSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Thread.Sleep(100);
-            }
-            return true;
         }
 
         /// <summary>
