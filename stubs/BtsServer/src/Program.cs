@@ -109,28 +109,7 @@ namespace BtsServer
             }
             Console.WriteLine("BtsServer: listening on 127.0.0.1:{0}", settings.Port);
 
-            Console.CancelKeyPress += (s, e) =>
-            {
-                e.Cancel = true;
-                _stop.Set();
-            };
-            WatchSignals();
-            if (!bIgnoreStdin)
-            {
-                new Thread(() =>
-                {
-                    try
-                    {
-                        while (Console.In.ReadLine() != null)
-                        {
-                        }
-                    }
-                    catch (Exception)
-                    {
-                    }
-                    _stop.Set();
-                }) { IsBackground = true, Name = "stdin" }.Start();
-            }
+            Stubs.StopSignals.Watch(_stop, !bIgnoreStdin);
 
             // The second: tests move on; the real-time data push goes here too.
             Thread tick = new Thread(() =>
@@ -155,49 +134,6 @@ namespace BtsServer
             tick.Join(2000);
             state.Flush(true);
             return 0;
-        }
-
-        /// <summary>
-        /// Under Mono, SIGTERM and SIGINT (which Console.CancelKeyPress misses without a terminal) set
-        /// Mono.Posix UnixSignals that a thread polls (through reflection, so that the program builds
-        /// without Mono); elsewhere the default SIGTERM action stays.
-        /// </summary>
-        private static void WatchSignals()
-        {
-            const string strPosix = ", Mono.Posix, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756";
-            Type tSignal = Type.GetType("Mono.Unix.UnixSignal" + strPosix, false);
-            Type tSignum = Type.GetType("Mono.Unix.Native.Signum" + strPosix, false);
-            if (tSignal == null || tSignum == null)
-            {
-                return;
-            }
-            object[] signals;
-            try
-            {
-                signals = new[]
-                {
-                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGTERM")),
-                    Activator.CreateInstance(tSignal, Enum.Parse(tSignum, "SIGINT")),
-                };
-            }
-            catch (Exception)
-            {
-                return;
-            }
-            System.Reflection.PropertyInfo isSet = tSignal.GetProperty("IsSet");
-            new Thread(() =>
-            {
-                while (!_stop.WaitOne(200))
-                {
-                    foreach (object signal in signals)
-                    {
-                        if ((bool)isSet.GetValue(signal))
-                        {
-                            _stop.Set();
-                        }
-                    }
-                }
-            }) { IsBackground = true, Name = "sigterm" }.Start();
         }
     }
 }
