@@ -7,19 +7,21 @@ using System.Threading;
 namespace BtsServer
 {
     /// <summary>
-    /// Accepts clients on 127.0.0.1 at the port, one Session each.
+    /// Accepts clients on 127.0.0.1 at the port, one Session each, framed and dispatched as given.
     /// </summary>
     public class Listener
     {
         private readonly TcpListener _listener;
-        private readonly Handlers _handlers;
+        private readonly Framing _framing;
+        private readonly Action<Session, byte[]> _dispatch;
         private readonly List<Session> _listSession = new List<Session>();
         private Thread _thread;
 
-        public Listener(int nPort, Handlers handlers)
+        public Listener(int nPort, Framing framing, Action<Session, byte[]> dispatch)
         {
             _listener = new TcpListener(IPAddress.Loopback, nPort);
-            _handlers = handlers;
+            _framing = framing;
+            _dispatch = dispatch;
         }
 
         public List<Session> Sessions
@@ -36,7 +38,7 @@ namespace BtsServer
         public void Start()
         {
             _listener.Start();
-            _thread = new Thread(AcceptLoop) { IsBackground = true, Name = "accept" };
+            _thread = new Thread(AcceptLoop) { IsBackground = true, Name = _framing.Kind + "accept" };
             _thread.Start();
         }
 
@@ -53,7 +55,7 @@ namespace BtsServer
                 {
                     return;
                 }
-                Session session = new Session(tcp, _handlers);
+                Session session = new Session(tcp, _framing, _dispatch);
                 session.Closed += s =>
                 {
                     lock (_listSession)
@@ -65,7 +67,7 @@ namespace BtsServer
                 {
                     _listSession.Add(session);
                 }
-                Console.WriteLine("BtsServer: {0} connected", session.Peer);
+                Console.WriteLine("BtsServer: {0}{1} connected", _framing.Kind, session.Peer);
                 session.Start();
             }
         }

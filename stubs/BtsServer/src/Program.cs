@@ -79,7 +79,7 @@ namespace BtsServer
             }
 
             Handlers handlers = new Handlers(state);
-            Listener listener = new Listener(settings.Port, handlers);
+            Listener listener = new Listener(settings.Port, Framing.Btscs, handlers.Dispatch);
             try
             {
                 listener.Start();
@@ -90,11 +90,11 @@ namespace BtsServer
                 return 1;
             }
             Bts9.Handlers9 handlers9 = null;
-            Bts9.Listener9 listener9 = null;
+            Listener listener9 = null;
             if (bBts9)
             {
                 handlers9 = new Bts9.Handlers9(new Bts9.State9(state));
-                listener9 = new Bts9.Listener9(settings.Port9, handlers9);
+                listener9 = new Listener(settings.Port9, Bts9.Framing9.Bts9, handlers9.Dispatch);
                 try
                 {
                     listener9.Start();

@@ -9,19 +9,43 @@ using Network;
 namespace BtsServer
 {
     /// <summary>
-    /// One connected client: a receive thread that cuts the incoming bytes into BTSCS frames and
+    /// How a protocol's frames are cut from the received bytes: the bytes needed before the length
+    /// can be read, the frame length the head gives, the lengths taken, and the name the log uses.
+    /// </summary>
+    public class Framing
+    {
+        public int HeadLen { get; set; }
+        public Func<List<byte>, int> Length { get; set; }
+        public int MinLen { get; set; }
+        public int MaxLen { get; set; }
+        /// <summary>
+        /// "" for the BTSCS server, "9.x " for the 9.x mode.
+        /// </summary>
+        public string Kind { get; set; }
+
+        /// <summary>
+        /// The BTSCS frame: the head's length field is two bytes.
+        /// </summary>
+        public static readonly Framing Btscs = new Framing
+        {
+            HeadLen = PacketDefine.LOC_CMD_LEN + 2,
+            Length = data => BTSCS.Packet.GetMsgLenFromData(data),
+            MinLen = PacketDefine.LEN_CMD_HEAD + PacketDefine.LEN_TAIL,
+            MaxLen = ushort.MaxValue,
+            Kind = string.Empty,
+        };
+    }
+
+    /// <summary>
+    /// One connected client: a receive thread that cuts the incoming bytes into frames (Framing) and
     /// hands each to the dispatcher, and a send queue written out by a thread of its own.
     /// </summary>
     public class Session
     {
-        /// <summary>
-        /// The longest frame taken: the head's length field is two bytes.
-        /// </summary>
-        private const int MaxFrame = ushort.MaxValue;
-
         private readonly TcpClient _tcp;
         private readonly NetworkStream _stream;
-        private readonly Handlers _handlers;
+        private readonly Framing _framing;
+        private readonly Action<Session, byte[]> _dispatch;
         private readonly BlockingCollection<byte[]> _sendQueue = new BlockingCollection<byte[]>();
         private readonly List<byte> _recv = new List<byte>();
         private int _closed;
@@ -35,25 +59,36 @@ namespace BtsServer
 
         public event Action<Session> Closed;
 
-        public Session(TcpClient tcp, Handlers handlers)
+        public Session(TcpClient tcp, Framing framing, Action<Session, byte[]> dispatch)
         {
             _tcp = tcp;
             _tcp.NoDelay = true;
             _stream = tcp.GetStream();
-            _handlers = handlers;
+            _framing = framing;
+            _dispatch = dispatch;
             Peer = tcp.Client.RemoteEndPoint.ToString();
         }
 
         public void Start()
         {
-            new Thread(ReceiveLoop) { IsBackground = true, Name = "recv " + Peer }.Start();
-            new Thread(SendLoop) { IsBackground = true, Name = "send " + Peer }.Start();
+            new Thread(ReceiveLoop) { IsBackground = true, Name = _framing.Kind + "recv " + Peer }.Start();
+            new Thread(SendLoop) { IsBackground = true, Name = _framing.Kind + "send " + Peer }.Start();
         }
 
         /// <summary>
         /// Queues a packet, encoded in its frame, for sending.
         /// </summary>
         public void Send(BTSCS.Packet packet)
+        {
+            List<byte> data = new List<byte>();
+            packet.Encode(data);
+            Send(data.ToArray());
+        }
+
+        /// <summary>
+        /// Queues a 9-series packet, encoded in its frame, for sending.
+        /// </summary>
+        public void Send(BTS9.Packet packet)
         {
             List<byte> data = new List<byte>();
             packet.Encode(data);
@@ -98,7 +133,7 @@ namespace BtsServer
                     byte[] frame;
                     while ((frame = NextFrame()) != null)
                     {
-                        _handlers.Dispatch(this, frame);
+                        _dispatch(this, frame);
                     }
                 }
             }
@@ -122,12 +157,12 @@ namespace BtsServer
                     _recv.RemoveAt(0);
                     continue;
                 }
-                if (_recv.Count < PacketDefine.LOC_CMD_LEN + 2)
+                if (_recv.Count < _framing.HeadLen)
                 {
                     return null;
                 }
-                int nLen = BTSCS.Packet.GetMsgLenFromData(_recv);
-                if (nLen < PacketDefine.LEN_CMD_HEAD + PacketDefine.LEN_TAIL || nLen > MaxFrame)
+                int nLen = _framing.Length(_recv);
+                if (nLen < _framing.MinLen || nLen > _framing.MaxLen)
                 {
                     _recv.RemoveAt(0);
                     continue;
@@ -139,7 +174,7 @@ namespace BtsServer
                 if (_recv[nLen - 1] != PacketDefine.FLAG_PACK_END
                     || _recv[nLen - 2] != Common.EncodeDecodeBase.CheckByte(_recv, nLen - 2))
                 {
-                    Console.Error.WriteLine("BtsServer: {0}: bad frame dropped", Peer);
+                    Console.Error.WriteLine("BtsServer: {0}{1}: bad frame dropped", _framing.Kind, Peer);
                     _recv.RemoveAt(0);
                     continue;
                 }
@@ -164,7 +199,7 @@ namespace BtsServer
             catch (Exception)
             {
             }
-            Console.WriteLine("BtsServer: {0} disconnected", Peer);
+            Console.WriteLine("BtsServer: {0}{1} disconnected", _framing.Kind, Peer);
             Closed?.Invoke(this);
         }
     }

@@ -27,21 +27,21 @@ namespace BtsServer.Bts9
             Register(PacketBase.Cmds.SelectZwj, OnSelectZwj);
         }
 
-        private void OnConnect(Session9 session, byte[] frame)
+        private void OnConnect(Session session, byte[] frame)
         {
             PacketConnect req = Read<PacketConnect>(frame);
             Console9("{0} connects: {1} {2}", session.Peer, req.ClientType, req.ClientVerStr);
             session.Send(Answer(new PacketConnectResp { SvrVerStr = State.State.Settings.ServerVersion9 }, req));
         }
 
-        private void OnLogin(Session9 session, byte[] frame)
+        private void OnLogin(Session session, byte[] frame)
         {
             PacketLogin req = Read<PacketLogin>(frame);
             session.IsLogined = true;
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.sendLoginResp), req));
         }
 
-        private void OnHeartBeat(Session9 session, byte[] frame)
+        private void OnHeartBeat(Session session, byte[] frame)
         {
             PacketEmpty req = Read(frame, new PacketEmpty(PacketBase.Cmds.heartBeat));
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.heartBeatResp), req));
@@ -50,7 +50,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// The real devices (DeviceType 0), all online; the stand-in has no virtual ones (1).
         /// </summary>
-        private void OnGetDevList(Session9 session, byte[] frame)
+        private void OnGetDevList(Session session, byte[] frame)
         {
             PacketGetDevList req = Read<PacketGetDevList>(frame);
             PacketGetDevListResp resp = Answer(new PacketGetDevListResp { DeviceType = req.DeviceType }, req);
@@ -61,7 +61,7 @@ namespace BtsServer.Bts9
             session.Send(resp);
         }
 
-        private void OnSelectZwj(Session9 session, byte[] frame)
+        private void OnSelectZwj(Session session, byte[] frame)
         {
             PacketSelectZwj req = Read<PacketSelectZwj>(frame);
             Dev9 dev = req.DeviceType == 0 ? State.LookForDevByID(req.DevID) : null;

@@ -21,7 +21,7 @@ namespace BtsServer.Bts9
         /// </summary>
         public const uint Failed = PacketDefine.RESULT_FAILED;
 
-        public delegate void Handler(Session9 session, byte[] frame);
+        public delegate void Handler(Session session, byte[] frame);
 
         private readonly Dictionary<PacketBase.Cmds, Handler> _dicHandler = new Dictionary<PacketBase.Cmds, Handler>();
 
@@ -40,7 +40,7 @@ namespace BtsServer.Bts9
             _dicHandler[cmd] = handler;
         }
 
-        public void Dispatch(Session9 session, byte[] frame)
+        public void Dispatch(Session session, byte[] frame)
         {
             PacketEmpty head = new PacketEmpty(0);
             if (head.Decode(frame) < 0 && frame.Length < 19)
@@ -102,7 +102,7 @@ namespace BtsServer.Bts9
         /// Pushes each lower machine's real-time data and the chambers' run data to the logged-in
         /// sessions (once a second).
         /// </summary>
-        public void PushRtData(IEnumerable<Session9> sessions)
+        public void PushRtData(IEnumerable<Session> sessions)
         {
             List<BTS9.Packet> listPacket = new List<BTS9.Packet>();
             lock (State.Lock)
@@ -113,7 +113,7 @@ namespace BtsServer.Bts9
                     listPacket.Add(MakeTempBoxRunData());
                 }
             }
-            foreach (Session9 session in sessions.Where(p => p.IsLogined))
+            foreach (Session session in sessions.Where(p => p.IsLogined))
             {
                 foreach (BTS9.Packet packet in listPacket)
                 {

@@ -36,7 +36,7 @@ namespace BtsServer.Bts9
             return found != null && found.Chl.UnitID == chl.UnitID;
         }
 
-        private void OnBindTempBox(Session9 session, byte[] frame)
+        private void OnBindTempBox(Session session, byte[] frame)
         {
             PacketSetChlBindTempBox req = Read<PacketSetChlBindTempBox>(frame);
             TempArea9 area = LookForCtrl(req.TempBoxCtrlNuid)?.LookForArea(req.TempBoxIndex, req.TempboxArea);
@@ -59,7 +59,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// unBindAction 1 unbinds the listed channels, 2 all of the area's.
         /// </summary>
-        private void OnUnBindTempBox(Session9 session, byte[] frame)
+        private void OnUnBindTempBox(Session session, byte[] frame)
         {
             PacketSetChlUnBindTempBox req = Read<PacketSetChlUnBindTempBox>(frame);
             TempArea9 area = LookForCtrl(req.TempBoxCtrlNuid)?.LookForArea(req.TempBoxIndex, req.TempboxArea);
@@ -71,7 +71,7 @@ namespace BtsServer.Bts9
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.UnBindChlTempBoxResp), req, bOk));
         }
 
-        private void OnSetTempBoxProtocal(Session9 session, byte[] frame)
+        private void OnSetTempBoxProtocal(Session session, byte[] frame)
         {
             PacketSetTempBoxProtocal req = Read<PacketSetTempBoxProtocal>(frame);
             TempBox9 box = LookForCtrl(req.NUID)?.ListBox.FirstOrDefault(p => p.Index == req.TempBoxIndex);
@@ -82,7 +82,7 @@ namespace BtsServer.Bts9
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.SetTempBoxProtocalResp), req, box != null));
         }
 
-        private void OnTempBoxCmd(Session9 session, byte[] frame)
+        private void OnTempBoxCmd(Session session, byte[] frame)
         {
             PacketSetTempBoxCtrlCmd req = Read<PacketSetTempBoxCtrlCmd>(frame);
             TempArea9 area = LookForCtrl(req.NUID)?.LookForArea(req.TempBoxIndex, req.TempboxArea);
@@ -103,7 +103,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// The area's run state becomes the operation's number (0 stops it).
         /// </summary>
-        private void OnTempBoxOperation(Session9 session, byte[] frame)
+        private void OnTempBoxOperation(Session session, byte[] frame)
         {
             PacketTempBoxCtrlOperationCmd req = Read<PacketTempBoxCtrlOperationCmd>(frame);
             TempArea9 area = LookForCtrl(req.NUID)?.LookForArea(req.TempBoxIndex, req.TempboxArea);
@@ -119,7 +119,7 @@ namespace BtsServer.Bts9
             }, req, area != null));
         }
 
-        private void OnSetTempBoxProperty(Session9 session, byte[] frame)
+        private void OnSetTempBoxProperty(Session session, byte[] frame)
         {
             PacketSetTempBoxProperty req = Read<PacketSetTempBoxProperty>(frame);
             TempBoxCtrl9 ctrl = LookForCtrl(req.NUID);
@@ -130,13 +130,13 @@ namespace BtsServer.Bts9
             session.Send(Answer(new PacketSetTempBoxPropertyResp { TempBoxCtrlName = ctrl?.Name ?? string.Empty }, req, ctrl != null));
         }
 
-        private void OnGetTempBoxCtrlList(Session9 session, byte[] frame)
+        private void OnGetTempBoxCtrlList(Session session, byte[] frame)
         {
             PacketEmpty req = Read(frame, new PacketEmpty(PacketBase.Cmds.sendTempBoxCtrlList));
             session.Send(Answer(new PacketGetTempBoxCtrlListResp { ListTempBoxCtrl = State.ListTempBoxCtrl.Select(p => p.MakeInfo()).ToList() }, req));
         }
 
-        private void OnGetTempBoxRunData(Session9 session, byte[] frame)
+        private void OnGetTempBoxRunData(Session session, byte[] frame)
         {
             PacketEmpty req = Read(frame, new PacketEmpty(PacketBase.Cmds.sendTempBoxCtrlRunData));
             session.Send(Answer(MakeTempBoxRunData(), req));

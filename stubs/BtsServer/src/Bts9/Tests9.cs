@@ -38,7 +38,7 @@ namespace BtsServer.Bts9
         /// A piece of a step program for the channels (none of them working); the first piece starts
         /// the program afresh.
         /// </summary>
-        private void OnSetStep(Session9 session, byte[] frame)
+        private void OnSetStep(Session session, byte[] frame)
         {
             PacketSetStep req = Read<PacketSetStep>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -61,7 +61,7 @@ namespace BtsServer.Bts9
         /// Starts the program sent before on the channels: each must be known, enabled and without a
         /// test, and the program whole.
         /// </summary>
-        private void OnStart(Session9 session, byte[] frame)
+        private void OnStart(Session session, byte[] frame)
         {
             PacketStart req = Read<PacketStart>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -99,7 +99,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// Stops the tests of the channels; refused when a channel is unknown or none has a test.
         /// </summary>
-        private void OnStop(Session9 session, byte[] frame)
+        private void OnStop(Session session, byte[] frame)
         {
             PacketEmpty req = Read(frame, new PacketEmpty(PacketBase.Cmds.Stop));
             List<Chl9> listChl = State.LookForChls(req);
@@ -119,7 +119,7 @@ namespace BtsServer.Bts9
         /// test (source, image, status pause) runs on from its source's information; a paused or
         /// protected test runs on.
         /// </summary>
-        private void OnContinue(Session9 session, byte[] frame)
+        private void OnContinue(Session session, byte[] frame)
         {
             PacketContinue req = Read<PacketContinue>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -154,7 +154,7 @@ namespace BtsServer.Bts9
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.ContinueResp), req, bOk));
         }
 
-        private void OnJump(Session9 session, byte[] frame)
+        private void OnJump(Session session, byte[] frame)
         {
             PacketJump req = Read<PacketJump>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -169,7 +169,7 @@ namespace BtsServer.Bts9
             session.Send(Answer(new PacketEmpty(PacketBase.Cmds.JumpResp), req, bOk));
         }
 
-        private void OnClearAlarm(Session9 session, byte[] frame)
+        private void OnClearAlarm(Session session, byte[] frame)
         {
             PacketEmpty req = Read(frame, new PacketEmpty(PacketBase.Cmds.ClearAlarm));
             List<Chl9> listChl = State.LookForChls(req);
@@ -185,7 +185,7 @@ namespace BtsServer.Bts9
         /// paused, under a new test number; with the head alone (SendSetChlDisable) the channels are
         /// disabled, which a working channel refuses.
         /// </summary>
-        private void OnSetChlStatus(Session9 session, byte[] frame)
+        private void OnSetChlStatus(Session session, byte[] frame)
         {
             PacketSetChlStatus req = new PacketSetChlStatus();
             bool bDisable = req.Decode(frame) < 0;
@@ -223,7 +223,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// Frees the channels (enabled, no test); a working channel refuses.
         /// </summary>
-        private void OnResetChlStatus(Session9 session, byte[] frame)
+        private void OnResetChlStatus(Session session, byte[] frame)
         {
             PacketResetChlStatus req = Read<PacketResetChlStatus>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -249,7 +249,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// New barcodes of the channels' tests, recorded in the month's barcode table.
         /// </summary>
-        private void OnReBarcode(Session9 session, byte[] frame)
+        private void OnReBarcode(Session session, byte[] frame)
         {
             PacketModifyBarcode req = Read<PacketModifyBarcode>(frame);
             bool bOk = State.LookForChls(req) != null;
@@ -269,7 +269,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// The aux maps of a lower machine (the main one of the first map) replace its earlier ones.
         /// </summary>
-        private void OnSetAuxChlMap(Session9 session, byte[] frame)
+        private void OnSetAuxChlMap(Session session, byte[] frame)
         {
             PacketSetAuxChlMap req = Read<PacketSetAuxChlMap>(frame);
             Dev9 dev = State.LookForDev(req.NUID);
@@ -284,7 +284,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// Where the test moved to the channel comes from; the channel must be free.
         /// </summary>
-        private void OnSetTestInfoSrc(Session9 session, byte[] frame)
+        private void OnSetTestInfoSrc(Session session, byte[] frame)
         {
             PacketSetChlTestInfoSrc req = Read<PacketSetChlTestInfoSrc>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -300,7 +300,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// A piece of a moved test's image, kept with the channel until the move's continue.
         /// </summary>
-        private void OnSetChlImage(Session9 session, byte[] frame)
+        private void OnSetChlImage(Session session, byte[] frame)
         {
             PacketSetChlImage req = Read<PacketSetChlImage>(frame);
             List<Chl9> listChl = State.LookForChls(req);
@@ -315,7 +315,7 @@ namespace BtsServer.Bts9
         /// <summary>
         /// The channels asked about whose data file is still being written: those whose test works.
         /// </summary>
-        private void OnCheckChlUploadDF(Session9 session, byte[] frame)
+        private void OnCheckChlUploadDF(Session session, byte[] frame)
         {
             PacketCheckChlUploadDF req = Read<PacketCheckChlUploadDF>(frame);
             PacketCheckChlUploadDFResp resp = Answer(new PacketCheckChlUploadDFResp(), req);
