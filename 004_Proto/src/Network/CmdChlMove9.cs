@@ -94,7 +94,7 @@ namespace Network
         {
             List<Common.Channel> listChl = new List<Common.Channel> { TargetChl };
             uint nNuid = TargetChl.Zwj != null ? TargetChl.Zwj.Nuid : 0;
-            List<BTS9.Packet> list = CmdResetStep9.MakeStepPackets(Step, listChl);
+            List<BTS9.Packet> list = CmdStart9.MakeStepPackets(Step, listChl);
 
             PacketSetChlTestInfoSrc src = new PacketSetChlTestInfoSrc();
             src.SourceChl.DevID = (ushort)SourceChl.DevID;

@@ -49,7 +49,7 @@ namespace Network
         {
             if (_listPacket == null)
             {
-                _listPacket = MakeStepPackets(Step, ListChl);
+                _listPacket = CmdStart9.MakeStepPackets(Step, ListChl);
                 PacketContinue packet = new PacketContinue();
                 if (ListChl.Count > 0 && ListChl[0].Zwj != null)
                 {
@@ -88,47 +88,6 @@ namespace Network
             _packetIndex++;
             SendCmd();
             return true;
-        }
-
-        /// <summary>
-        /// The step program as njob middle code in pieces of at most 60000 bytes (PacketSetStep,
-        /// numbered from 1, each with the count), for the channels; none when the program does not
-        /// encode.
-        /// </summary>
-        internal static List<BTS9.Packet> MakeStepPackets(Common.Step9 step, List<Common.Channel> listChl)
-        {
-            List<BTS9.Packet> list = new List<BTS9.Packet>();
-            NjobFile file = step.ChangeToNjob();
-            byte[] b = new byte[8 * 1024 * 1024];
-            string strError = string.Empty;
-            StepInfoTS info = file.StepInfoo;
-            if (false == file.PreSpecialCodeData(ref info, file.TestInfoo, ref strError))
-            {
-                Common.LogFile.LogErr(strError);
-                return list;
-            }
-            int nStepLen = file.WriteMidCodeData(ref b, ref info, file.TestInfoo, ref strError);
-            uint nPacketCount = 0;
-            for (int nStepIndex = 0; nStepIndex < nStepLen; nStepIndex += 60000)
-            {
-                int nLen = Math.Min(60000, nStepLen - nStepIndex);
-                PacketSetStep packetStep = new PacketSetStep();
-                if (listChl.Count > 0 && listChl[0].Zwj != null)
-                {
-                    packetStep.NUID = listChl[0].Zwj.Nuid;
-                }
-                packetStep.SetChl(listChl);
-                packetStep.StepLen = nLen;
-                packetStep.PacketIndex = ++nPacketCount;
-                packetStep.StepBuf = new byte[nLen];
-                Array.Copy(b, nStepIndex, packetStep.StepBuf, 0, nLen);
-                list.Add(packetStep);
-            }
-            foreach (BTS9.Packet packet in list)
-            {
-                ((PacketSetStep)packet).PacketCount = (ushort)nPacketCount;
-            }
-            return list;
         }
     }
 }

@@ -365,15 +365,24 @@ namespace Network
         /// </summary>
 		private void ResetStep()
 		{
-			_listStepPacket = new List<BTS9.Packet>();
-            NjobFile file = _step.ChangeToNjob();
+			_listStepPacket = MakeStepPackets(_step, _listChl);
+		}
+
+        /// <summary>
+        /// The step program's middle code in PacketSetStep pieces for the channels (also sent by
+        /// CmdResetStep9 and CmdChlMove9); none when the program does not encode.
+        /// </summary>
+		internal static List<BTS9.Packet> MakeStepPackets(Common.Step9 step, List<Common.Channel> listChl)
+		{
+			List<BTS9.Packet> listStepPacket = new List<BTS9.Packet>();
+            NjobFile file = step.ChangeToNjob();
             // The whole step data is written into this 8 MiB (8,388,608-byte) buffer before it is
             // split.
             byte[] b = new byte[8 * 1024 * 1024];
             string strError = string.Empty;
             StepInfoTS info = file.StepInfoo;
             if (false == file.PreSpecialCodeData(ref info, file.TestInfoo, ref strError))
-                return;
+                return listStepPacket;
             int nStepLen = file.WriteMidCodeData(ref b, ref info, file.TestInfoo, ref strError);
             UInt32 nPacketCount = 0;
             int nStepIndex = 0;
@@ -386,24 +395,25 @@ namespace Network
                 if(nTempBufLen + nStepIndex> nStepLen)
                     nTempBufLen = nStepLen - nStepIndex;
                 PacketSetStep packetStep = new PacketSetStep();
-                if(_listChl.Count>0&&_listChl[0].Zwj!=null)
+                if(listChl.Count>0&&listChl[0].Zwj!=null)
                 {
-                    packetStep.NUID = _listChl[0].Zwj.Nuid;
+                    packetStep.NUID = listChl[0].Zwj.Nuid;
                 }
-                packetStep.SetChl(_listChl);
+                packetStep.SetChl(listChl);
                 packetStep.StepLen = nTempBufLen;
                 packetStep.PacketIndex = ++nPacketCount;
                 packetStep.StepBuf = new byte[nTempBufLen];
                 Array.Copy(b, nStepIndex, packetStep.StepBuf, 0, nTempBufLen);
-                _listStepPacket.Add(packetStep);
+                listStepPacket.Add(packetStep);
                 nStepIndex += nTempBufLen;
             }
             // The total is known only after the loop, so PacketCount is filled in afterwards.
             // Every chunk carries the same count, 3 in the example above.
-            for (int i = 0; i < _listStepPacket.Count; i++)
+            for (int i = 0; i < listStepPacket.Count; i++)
 			{
-                ((PacketSetStep)_listStepPacket[i]).PacketCount = (UInt16)nPacketCount;
+                ((PacketSetStep)listStepPacket[i]).PacketCount = (UInt16)nPacketCount;
 			}
+			return listStepPacket;
 		}
 		
         /// <summary>
