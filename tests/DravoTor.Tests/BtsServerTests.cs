@@ -87,6 +87,7 @@ namespace DravoTor.Tests
                         Assert.True(WaitFor(() => chl().WorkTypee == WorkType.type.WT_CHG, 10), "not running: " + server.Text);
                         Assert.True(chl().Curr > 0.4);
                         Assert.Equal(StepType.type.CC_Chg, chl().StepType);
+                        Assert.Equal(0u, chl().Cycle);
                         Assert.True(WaitFor(() => chl().WorkTypee == WorkType.type.WT_FINISH, 10), "not finished: " + server.Text);
                         Assert.True(chl().CCap > 0);
                         Assert.Equal(WorkType.type.WT_STOP, client.LookForAllChls().Single(p => p.DevType == DevType.type.Bts8 && p.UnitID == 1).WorkTypee);

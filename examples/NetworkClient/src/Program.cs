@@ -140,7 +140,7 @@ namespace NetworkClient
             Console.WriteLine("{0} channels at {1:HH:mm:ss}:", listChl.Count, DateTime.Now);
             foreach (Channel chl in listChl.OrderBy(p => p.DevType).ThenBy(p => p.DevID).ThenBy(p => p.UnitID).ThenBy(p => p.ChlID))
             {
-                Console.WriteLine("  {0}-{1}-{2}-{3}: {4}, cycle {5} step {6} {7}, {8:0.000} V {9:0.000} A, {10:0.0000}/{11:0.0000} Ah, step time {12}{13}",
+                Console.WriteLine("  {0}-{1}-{2}-{3}: {4}, cycle index {5} step {6} {7}, {8:0.000} V {9:0.000} A, {10:0.0000}/{11:0.0000} Ah, step time {12}{13}",
                     chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.WorkTypee, chl.Cycle, chl.StepID, chl.StepType,
                     chl.Volt, chl.Curr, chl.CCap, chl.DCap, chl.TestTime,
                     chl.ListAuxChl.Count > 0 ? string.Format(", {0} aux", chl.ListAuxChl.Count) : string.Empty);

@@ -84,6 +84,12 @@ namespace BtsServer
         public uint SeqID { get; set; }
 
         public uint Cycle { get; set; }
+
+        /// <summary>
+        /// The cycle as the real-time data reports it: counting from 0, where the data file's cycle ids count from 1.
+        /// </summary>
+        public uint RtCycle => Cycle > 0 ? Cycle - 1 : 0;
+
         public uint StepID { get; set; }
         public StepType.type StepType { get; set; } = Common.StepType.type.Rest;
 

@@ -139,7 +139,7 @@ namespace BtsServer
             r.ChlID = (ushort)chl.ChlID;
             r.AuxChlID = (ushort)(aux == null ? 0 : aux.AuxID);
             r.DataFlag = (byte)(aux == null ? 0 : (int)aux.Kind);
-            r.Cycle = chl.Cycle;
+            r.Cycle = chl.RtCycle;
             r.StepID = (ushort)chl.StepID;
             r.StepType = (byte)chl.StepType;
             r.WorkType = (byte)WorkTypeOf(chl);
@@ -179,7 +179,7 @@ namespace BtsServer
             foreach (ChlState chl in dev.ListChl)
             {
                 TProtoMainRt.Builder main = TProtoMainRt.CreateBuilder()
-                    .SetCycleNo(chl.Cycle)
+                    .SetCycleNo(chl.RtCycle)
                     .AddStepNo(chl.StepID)
                     .SetStepType((TStepType)(int)chl.StepType)
                     .SetChStatus((TChStatus)(int)WorkTypeOf(chl))
