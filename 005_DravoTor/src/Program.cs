@@ -233,6 +233,7 @@ namespace DravoTor
                 int nFirstCharIndexFromLine = richTextBox.GetFirstCharIndexFromLine(150);
                 richTextBox.SelectionLength = nFirstCharIndexFromLine;
                 richTextBox.SelectedText = string.Empty;
+                richTextBox.SelectionLength = 0;
                 richTextBox.ReadOnly = true;
                 // The earlier caret position is shifted back by the number of characters removed
                 // so it points at the same text.
