@@ -223,8 +223,10 @@ namespace DravoTor.Tests
             Clean(strPrefix, nDevId);
             try
             {
+                SystemConfig cfg = Settings(strPrefix);
+                cfg.ExportSql.DicStepSetUnit[ExportEnum.StepSet.Time] = Unit.UnitIndex.s;
                 using (StandIn server = BtsServer(nDevId))
-                using (Export export = new Export(Settings(strPrefix), server.Port))
+                using (Export export = new Export(cfg, server.Port))
                 {
                     export.WaitStarted();
                     // 2 cycles of 5 records, a log record at the first and the last; the last cycle
@@ -237,8 +239,9 @@ namespace DravoTor.Tests
                     DataTable records = Query(TargetConn, "SELECT seq_id, voltage, barcode FROM `" + strPrefix + "record` ORDER BY CAST(seq_id AS UNSIGNED)");
                     Assert.Equal(Enumerable.Range(1, 10).Select(n => n.ToString()), records.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                     Assert.All(records.Rows.Cast<DataRow>(), r => Assert.Equal("EXP-25", r[2].ToString()));
-                    // The step program from bts63: charge, rest, discharge.
-                    Assert.Equal(3, Query(TargetConn, "SELECT * FROM `" + strPrefix + "schedule`").Rows.Count);
+                    // The step program from bts63 with its set values: charge, rest, discharge (time in s).
+                    DataTable schedule = Query(TargetConn, "SELECT step_type, step_time, setting_voltage, setting_current FROM `" + strPrefix + "schedule` ORDER BY CAST(step_id AS UNSIGNED)");
+                    Assert.Equal(new[] { "cc_chg|2|4.2000|0.5000", "rest|1||", "cc_dchg|2||0.5000" }, schedule.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                     Assert.Equal(10u, ExportIndex(nDevId, ExportEnum.ExportDataType.RecordLayer));
                     Assert.Equal(1, Query(BtsConn, "SELECT * FROM report_export WHERE dev_uid = @p0", ValueValidate.MakeDevUid(DevType.type.PELVITO, nDevId)).Rows.Count);
                 }

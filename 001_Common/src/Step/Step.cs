@@ -378,9 +378,15 @@ namespace Common
         }
 
         /// <summary>
-        /// Reads the steps of a device that is not a Plus device (bts613_step records). The set values
-        /// of these records are in a binary layout no file of the project gives, so a step gets only
-        /// its number and type; control steps are left out when bHideCtrl (是否隐藏辅助控制).
+        /// Reads one step record (its step_data a step packet of the step protocol) into the given
+        /// program. Proto's ProtoStep sets it, as Common does not reference Proto.
+        /// </summary>
+        public static System.Action<SqlStep, Step> ReadStepRecord;
+
+        /// <summary>
+        /// Reads the steps of a device that is not a Plus device (bts613_step records). Each record
+        /// is the step packet the client sent, read through ReadStepRecord as a Plus device's are;
+        /// control steps are left out when bHideCtrl (是否隐藏辅助控制).
         /// fCurrRange is the channel's current range the records' currents refer to.
         /// </summary>
         public void Decode(List<SqlStep> listSqlStep, float fCurrRange, DevType.type devType, bool bHideCtrl)
@@ -392,7 +398,7 @@ namespace Common
                 {
                     continue;
                 }
-                ListStep.Add(new StepItem { StepID = sqlStep.StepID, StepTypee = t });
+                ReadStepRecord(sqlStep, this);
             }
         }
 

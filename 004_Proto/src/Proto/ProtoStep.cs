@@ -10,6 +10,11 @@ namespace Proto
 {
     public partial class ProtoStep
     {
+        static ProtoStep()
+        {
+            Step.ReadStepRecord = StepItemFromProto;
+        }
+
         /// <summary>
         /// 工步转为协议参数结构体
         /// </summary>
@@ -40,8 +45,9 @@ namespace Proto
         /// <param name="bHideCtrl">是否隐藏辅助控制</param>
         public static void StepFromProto(List<SqlStep> listSqlStep, float fCurrRange, DevType.type devType, Step step, bool bHideCtrl)
         {
-            // On Plus devices each record is a serialized step packet. Other devices go through
-            // Step.Decode, and only that path is followed by SetDecodeCndSignal.
+            // Each record is a serialized step packet. Other devices than Plus devices go through
+            // Step.Decode (which reads them with StepItemFromProto), and only that path is followed
+            // by SetDecodeCndSignal.
             if (DevType.IsPlus(devType))
             {
                 foreach (SqlStep item in listSqlStep)
