@@ -130,6 +130,7 @@ namespace DravoTor.Tests
                         Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
                         Assert.True(WaitFor(() => new[] { chl76, chl80, chlPlus }.All(running), 10),
                             "not running: " + string.Join(", ", new[] { chl76, chl80, chlPlus }.Select(p => p.WorkTypee + " " + p.Curr)) + Environment.NewLine + server.Text);
+                        Assert.Equal(StepType.type.CC_Chg, chlPlus.StepType);
                         Assert.Equal(WorkType.type.WT_STOP, Chl(client, DevType.type.BTS4000V8, 1).WorkTypee);
                         Assert.All(DevUids, p => Assert.Equal(1, TestRows(p)));
                         Assert.Equal(3, Directory.GetFiles(Path.Combine(server.Dir, "NdcData")).Length);

@@ -27,8 +27,8 @@ namespace BTSPLUS {
     static DataType() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg5EYXRhVHlwZS5wcm90bxIHQlRTUExVUyogCglURGF0YVR5cGUSCgoGZHRO",
-            "b25lEAASBwoDQ2hsEAFiBnByb3RvMw=="));
+            "Cg5EYXRhVHlwZS5wcm90bxIHQlRTUExVUyouCglURGF0YVR5cGUSBwoDQ2hs",
+            "EAASCwoHQXV4Vm9sdBABEgsKB0F1eFRlbXAQA2IGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
@@ -45,8 +45,9 @@ namespace BTSPLUS {
   }
   #region Enums
   public enum TDataType {
-    dtNone = 0,
-    Chl = 1,
+    Chl = 0,
+    AuxVolt = 1,
+    AuxTemp = 3,
   }
   
   #endregion

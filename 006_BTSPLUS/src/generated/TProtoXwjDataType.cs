@@ -291,7 +291,7 @@ namespace BTSPLUS {
       public Builder ClearDataType() {
         PrepareBuilder();
         result.hasDataType = false;
-        result.dataType_ = global::BTSPLUS.TDataType.dtNone;
+        result.dataType_ = global::BTSPLUS.TDataType.Chl;
         return this;
       }
       
