@@ -109,15 +109,19 @@ namespace DravoTor.Tests
                     client.SendOtherDevCtrl(DevType.type.WWJ, 166, new List<int> { 4 }, OtherDev.type.TempBox, (OtherDev.ctrlType)1);
                     Wait(listEvent, NetEvent.type.failedTempBoxCtrl);
 
-                    // The Plus PLC: floor 1's high vacuum on, a formation result of floor 2; each
-                    // kept and followed by the PLC's status. Floor 3 is beyond the two.
+                    // The Plus PLC: floor 1's high vacuum on, a formation result of floor 2, floor
+                    // 1's pressure set; each kept and followed by the PLC's floors and status, and
+                    // floor 1 keeps the pressure (tenths). Floor 3 is beyond the two.
                     client.SendBedCtrl(DevType.type.BTS8600, 167, 1, PlcStatus.CtrlType.HIGH_VACUUM, true);
                     Wait(listEvent, NetEvent.type.RecPlcData);
                     Assert.True(WaitFor(() => plus.PlcTypee == Device.PlcType.MTW_MAIN, 5));
                     Assert.True(server.Has("PLC BTS8600-167 floor 1 CTRL_HIGH 1: kept"), server.Text);
                     client.SendFormationResult(DevType.type.BTS8600, 167, 2, 1, true, new[] { 1, 0 });
-                    Wait(listEvent, NetEvent.type.RecPlcData, 1);
+                    Wait(listEvent, NetEvent.type.RecPlcData, 3);
                     Assert.True(server.Has("PLC BTS8600-167 formation result of floor 2: kept"), server.Text);
+                    client.SendPreValue(DevType.type.BTS8600, 167, 1, 0xfe, new List<int> { 1 }, new List<float> { 12.5f });
+                    List<int> floor1 = null;
+                    Assert.True(WaitFor(() => plus.PlcStatusMTWs.PlcStatuss.TryGetValue(0, out floor1) && floor1.FirstOrDefault() == 125, 10), server.Text);
                     client.SendBedOpenClose(DevType.type.BTS8600, 167, 3, true);
                     Assert.True(WaitFor(() => server.Has("PLC BTS8600-167 floor 3 Null 1: refused"), 10), server.Text);
                     Assert.DoesNotContain("not served", server.Text);

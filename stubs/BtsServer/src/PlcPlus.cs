@@ -14,10 +14,12 @@ namespace BtsServer
     /// result (553, TPacketPlcFormatResult). Each floor keeps its bed state (bit 0 open, 1 high
     /// vacuum, 2 low vacuum, 3 positive pressure: Null, CTRL_HIGH, CTRL_LOW, CTRL_POS with Process
     /// 1 on, 0 off), its last control value and float values, whether its formation ended
-    /// (TFE_FORMATION_END) and its results. After each command the PLC's status is pushed
-    /// (NORESP_PLC_STATUS, an MTW PLC: per floor FixLevel, NeedleBedStatus the bed bits, FixStatus
-    /// the last control value, SetPress the float values, WorkFinish the formation end, RunStatus
-    /// the results). A floor the device lacks is refused (answer code the command's with 0x8000).
+    /// (TFE_FORMATION_END) and its results. After each command the PLC's floors are pushed
+    /// (PLC_STATUS82, an MTW PLC with one PlcStatusMTW a floor: the client keeps only floors it has
+    /// from these), then its status (NORESP_PLC_STATUS, an MTW PLC: per floor FixLevel,
+    /// NeedleBedStatus the bed bits, FixStatus the last control value, SetPress the float values,
+    /// WorkFinish the formation end, RunStatus the results). A floor the device lacks is refused
+    /// (answer code the command's with 0x8000).
     /// </summary>
     public partial class Handlers
     {
@@ -77,7 +79,8 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The answer to the command, then (when done) the PLC's status with every floor.
+        /// The answer to the command, then (when done) the PLC's floors and its status with every
+        /// floor.
         /// </summary>
         private void AnswerPlcPlus(Session session, PacketPlus req, bool bOk)
         {
@@ -92,10 +95,17 @@ namespace BtsServer
             {
                 return;
             }
+            BTSCS.ProtocPLCStatus.Builder floors = BTSCS.ProtocPLCStatus.CreateBuilder()
+                .SetPLCDeviceType((int)Device.PlcType.MTW_MAIN).SetConnectStatus(1);
             TProtoPlcStatus_MTW.Builder mtw = TProtoPlcStatus_MTW.CreateBuilder();
             lock (State.Lock)
             {
-                foreach (var item in _dicFloor[State.LookForDev(req.DevType, req.DevID)])
+                DevState dev = State.LookForDev(req.DevType, req.DevID);
+                for (int i = 0; i < dev.Plc; i++)
+                {
+                    floors.AddPlcStatusMTW(BTSCS.ProtocPLCStatus.Types.StatusMTW.DefaultInstance);
+                }
+                foreach (var item in _dicFloor[dev])
                 {
                     mtw.AddFix(TProtoMTWStatus.CreateBuilder()
                         .SetFixLevel(item.Key)
@@ -107,6 +117,11 @@ namespace BtsServer
                         .AddRangeRunStatus(item.Value.Results.Select(p => (uint)p)));
                 }
             }
+            session.Send(new BTSCS.PacketProtoResp((ushort)BTSCS.CMD_ID_BTSCS.PLC_STATUS82_RESPONSE, floors.Build())
+            {
+                DevType = req.DevType,
+                DevID = req.DevID,
+            });
             session.Send(new PacketPlus((ushort)NDCPlusApp.CommandConstPlus.NORESP_PLC_STATUS, TPacketPlcStatus.CreateBuilder()
                 .SetPlcType(PlcTypeMtw).SetCommStatus(1).SetMTW(mtw).Build())
             {
