@@ -34,7 +34,7 @@ namespace Common
         }
 
         /// <summary>
-        /// Decodes bytes as text: UTF-8 with bUtf8, else GBK. A NUL padding is kept.
+        /// Decodes bytes as text: UTF-8 with bUtf8, else GBK. The text ends at the first NUL.
         /// </summary>
         public static string ByteToStr(byte[] buf, bool bUtf8 = false)
         {
@@ -42,7 +42,8 @@ namespace Common
             {
                 return string.Empty;
             }
-            return (bUtf8 ? Encoding.UTF8 : _gbk).GetString(buf);
+            int nLen = Array.IndexOf(buf, (byte)0);
+            return (bUtf8 ? Encoding.UTF8 : _gbk).GetString(buf, 0, nLen < 0 ? buf.Length : nLen);
         }
 
         /// <summary>

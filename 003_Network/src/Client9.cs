@@ -771,6 +771,12 @@ namespace Network
                         case PacketBase.Cmds.SetTempBoxProtocalResp:
                             OnRespSetTempBoxProtocal(listRecBuf);
                             break;
+                        case PacketBase.Cmds.TempBoxCtrlCmdResp:
+                            OnRespSetTempBoxCmd(listRecBuf);
+                            break;
+                        case PacketBase.Cmds.TempBoxCtrlOperationCmdResp:
+                            OnRespTempBoxOperationCmd(listRecBuf);
+                            break;
                         case PacketBase.Cmds.SetTempBoxCtrlNameResp:
                             OnRespSetTempBoxCtrlName(listRecBuf);
                             break;
@@ -1039,9 +1045,6 @@ namespace Network
             List<Channel> listAllChl = new List<Channel>();
             dev.Version = ((Packet)resp).DevVer;
             dev.ListZwj.Clear();
-            // Clears auxiliary lists for every device, not only this one. Each lower machine in
-            // this reply is then refilled.
-            _dicAuxChl.Clear();
             foreach (PackZwj packZwj in resp.DevInfo.ListZwj)
             {
                 List<Channel> listAux = new List<Channel>();
@@ -1805,10 +1808,9 @@ namespace Network
                         testInfo.SeqID = (uint)startInfo.test_datasn;
                         p.ListTestID.Add(testInfo);
                         p.ListStartTime.Add(startInfo.bgn_time);
-
-                        LogHit("发送重置条码命令:" + strChl);
-                        SendCmd(p);
                     }
+                    LogHit("发送重置条码命令:" + strChl);
+                    SendCmd(p);
                 }
             }
             catch (System.Exception ex)
@@ -2624,8 +2626,7 @@ namespace Network
                 {
                     for (int i = listTempBoxArea.Count - 1; i >= 0; i--)
                     {
-                        // Filters on TempBoxIndex, not AreaID.
-                        if (listTempBoxArea[i].TempBoxIndex > areaCount)
+                        if (listTempBoxArea[i].AreaID > areaCount)
                         {
                             listTempBoxArea.RemoveAt(i);
                         }

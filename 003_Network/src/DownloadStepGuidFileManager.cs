@@ -892,7 +892,7 @@ namespace Network
         }
         /// <summary>
         /// Writes a received chunk to the cache. Sim chunks are appended as converted text records,
-        /// and other types replace the file with the raw bytes.
+        /// and other types as the raw bytes.
         /// </summary>
         private void SaveGuidFileToDisk(byte[] guid, GuidFile.Type t, byte[] data)
         {
@@ -1006,7 +1006,7 @@ namespace Network
                 {
                     // Cmd and Expression data is stored raw, and LoadGuidFile reads back the whole
                     // file.
-                    fs = new FileStream(strTempPath, FileMode.Create, FileAccess.ReadWrite);
+                    fs = new FileStream(strTempPath, FileMode.Append, FileAccess.Write);
                     BinaryWriter bw = new BinaryWriter(fs);
                     bw.Write(data);
                 }

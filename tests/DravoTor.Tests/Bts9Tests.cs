@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using BTS9.Business;
 using Common;
 using Network;
 using Xunit;
@@ -83,18 +84,42 @@ namespace DravoTor.Tests
             }
         }
 
+        /// <summary>
+        /// The rows of the channel's barcode in the monthly barcode tables.
+        /// </summary>
+        private static int BarcodeRows(uint nNuid, int nRealChlID, string strBarcode)
+        {
+            string strConn = "Server=127.0.0.1;Database=bts902;User Id=BtsClient;Password=<mysql-password>;SslMode=None";
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                int nRows = 0;
+                foreach (string strTable in MySqlHelper9.GetLikeTableName(SvrIP, "bts902_barcode_h_"))
+                {
+                    using (MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("SELECT COUNT(*) FROM `" + strTable.Replace("`", "``") + "` WHERE dev_nuid = @nuid AND chl_id = @chl AND barcode = @barcode", conn))
+                    {
+                        cmd.Parameters.AddWithValue("@nuid", nNuid);
+                        cmd.Parameters.AddWithValue("@chl", nRealChlID);
+                        cmd.Parameters.AddWithValue("@barcode", strBarcode);
+                        nRows += Convert.ToInt32(cmd.ExecuteScalar());
+                    }
+                }
+                return nRows;
+            }
+        }
+
         [Fact]
         public void Client9LogsInStartsAndStopsATest()
         {
             uint nNuid = Nuid(DevType.type.Bts4, 271);
             uint nNuid2 = Nuid(DevType.type.Bts8, 272);
-            string strDevices = "{ \"Type\": \"Bts4\", \"Id\": 271, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ], \"Aux\": [ { \"Unit\": 1, \"Chl\": 1, \"AuxId\": 1, \"Kind\": \"Temp\" } ] }, "
-                + "{ \"Type\": \"Bts8\", \"Id\": 272, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ] }";
+            string strDevices = "{ \"Type\": \"Bts4\", \"Id\": 271, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1, 2 ] } ], \"Aux\": [ { \"Unit\": 1, \"Chl\": 1, \"AuxId\": 1, \"Kind\": \"Temp\" }, { \"Unit\": 1, \"Chl\": 2, \"AuxId\": 2, \"Kind\": \"Temp\" } ] }, "
+                + "{ \"Type\": \"Bts8\", \"Id\": 272, \"Units\": [ { \"Id\": 1, \"Channels\": [ 1 ] }, { \"Id\": 2, \"Channels\": [ 1 ] } ], \"Aux\": [ { \"Unit\": 1, \"Chl\": 1, \"AuxId\": 1, \"Kind\": \"Volt\" } ] }";
             int nOldPort = OnLine9.Port;
             try
             {
                 DeleteRows9(nNuid, nNuid2);
-                using (StandIn server = Bts9Server(strDevices, out int nPort9, "{ \"Nuid\": 279, \"Name\": \"TB-279\", \"Boxes\": 1, \"Areas\": 2 }"))
+                using (StandIn server = Bts9Server(strDevices, out int nPort9, "{ \"Nuid\": 279, \"Name\": \"TB-279\", \"Boxes\": 3, \"Areas\": 2 }"))
                 {
                     OnLine9.Port = nPort9;
                     List<NetEvent> listEvent = new List<NetEvent>();
@@ -113,6 +138,8 @@ namespace DravoTor.Tests
                             .Select(p => string.Format("{0}-{1}-{2}", p.DevID, p.UnitID, p.ChlID)).OrderBy(p => p, StringComparer.Ordinal));
                         Assert.True(WaitFor(() => chls() == "271-1-1 271-1-2 272-1-1 272-2-2", 10), "channels: " + chls());
                         Assert.Equal(new ushort[] { 271, 272 }, client.LookForAllDev().Select(p => p.DevID).ToArray());
+                        Assert.Equal(2, client.LookForAuxChls(nNuid).Count);
+                        Assert.Equal(1, client.LookForAuxChls(nNuid2).Count);
 
                         Channel chl = client.LookForChl(DevType.type.type_virPwr, 271, 1, 1);
                         Assert.Equal(nNuid, chl.Zwj.Nuid);
@@ -139,6 +166,16 @@ namespace DravoTor.Tests
                         Assert.Equal("J-271-1", MySqlHelper9.GetBarcode(chl, nTestID));
                         Assert.Equal("Bts9Tests", MySqlHelper9.GetXmlInfoFromSql(SvrIP, (byte)DevType.type.type_virPwr, 1, 1, nNuid, nTestID).GetStep9().TestName);
 
+                        // New barcodes of two channels in one call go in one packet: each recorded once.
+                        Channel chl2 = client.LookForChl(DevType.type.type_virPwr, 271, 1, 2);
+                        client.StartRestBarcode(new List<Channel> { chl, chl2 }, new List<BarcodeDefine>
+                        {
+                            new BarcodeDefine { DevType = (byte)chl.DevType, DevID = 271, UnitID = 1, ChlID = 1, Barcode = "J-271-1b" },
+                            new BarcodeDefine { DevType = (byte)chl2.DevType, DevID = 271, UnitID = 1, ChlID = 2, Barcode = "J-271-2b" },
+                        });
+                        Assert.True(WaitFor(() => MySqlHelper9.GetBarcode(chl2, 0) == "J-271-2b", 10), "no barcode of the second channel");
+                        Assert.Equal(1, BarcodeRows(nNuid, 1, "J-271-1b"));
+
                         // A jump, and the upload check (a working channel is still writing).
                         client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
                         Assert.True(WaitFor(() => chl.StepID == 2, 10), "no jump");
@@ -146,11 +183,22 @@ namespace DravoTor.Tests
                         Assert.False(((Task<bool>)check.Invoke(client, null)).Result);
                         Assert.True(chl.IsUploadingDF);
 
-                        // The chamber: list, bind the channel to area 1.
+                        // The chamber: list, rename, bind the channel to area 1 of chamber 3 (the area
+                        // held stays the client's through the list that follows), set and run the area.
                         client.SendGetTempBoxCtrlList();
-                        Assert.True(WaitFor(() => client.LookForTempBoxArea(279, 1).Count == 2, 10), "no chamber");
-                        client.SendChlBindTempBox(new List<Channel> { chl }, 279, 1, 1);
-                        Assert.True(WaitFor(() => client.LookForTempBoxArea(279, 1, 1).BindChannels.Contains(chl), 10), "not bound");
+                        Assert.True(WaitFor(() => client.LookForTempBoxArea(279, 3).Count == 2, 10), "no chamber");
+                        TempBoxArea area = client.LookForTempBoxArea(279, 3, 1);
+                        client.SendSetTempBoxCtrlName(279, "CK-Chamber-36");
+                        client.SendChlBindTempBox(new List<Channel> { chl }, 279, 3, 1);
+                        Assert.True(WaitFor(() => area.BindChannels.Contains(chl), 10), "not bound");
+                        Assert.Equal("CK-Chamber-36", client.LookForTempBoxController(279).Name);
+                        client.SendSetTempBoxCmd(279, 3, 1, 40, 60);
+                        client.SendTempBoxOperationCmd(279, 3, 1, (TempBoxEnum.TempBoxMsgMode)1);
+                        Assert.True(WaitFor(() => area.CtrlTemperature == 40 && (byte)area.RunState == 1, 10), "the area is not set");
+                        using (StreamReader reader = new StreamReader(new FileStream(LogFile.GetInstance().CurrentLogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                        {
+                            Assert.DoesNotContain("[" + SvrIP + ":" + nPort9 + "] 不识别命令", reader.ReadToEnd());
+                        }
 
                         // The stop: the channel stops, the test ends in bts902.
                         client.SendStop(new List<Channel> { chl }, false);
@@ -292,11 +340,20 @@ namespace DravoTor.Tests
                 Guid sim = Guid.NewGuid();
                 File.WriteAllBytes(Path.Combine(server.Dir, "GuidFiles", expression.ToString("N") + ".step"), System.Text.Encoding.UTF8.GetBytes("Volt>4.1\0\0\0"));
                 File.WriteAllLines(Path.Combine(server.Dir, "GuidFiles", sim.ToString("N") + ".sim"), new[] { "0 1500", "1000 -2500", "2000 0" });
+                // A condition file of 130 time conditions, more than one chunk.
+                Guid conditions = Guid.NewGuid();
+                byte[] cndFile = new byte[130 * ConditionStep.CndLength];
+                for (int i = 0; i < 130; i++)
+                {
+                    cndFile[i * ConditionStep.CndLength] = (byte)ConditionStep.type.Time;
+                }
+                File.WriteAllBytes(Path.Combine(server.Dir, "GuidFiles", conditions.ToString("N") + ".cnd"), cndFile);
 
                 Step step = new Step();
                 StepItem jump = new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg };
                 ConditionStep cnd = new ConditionStep { ConditionType = ConditionStep.type.Jump, GUID = expression };
                 jump.Limit.ListCondition.Add(cnd);
+                jump.Limit.ListCondition.Add(new ConditionStep { ConditionType = ConditionStep.type.StepValidateWait, GUID = conditions });
                 StepItem simItem = new StepItem { StepID = 2, StepTypee = StepType.type.Sim };
                 simItem.Limit.simStep = new SimStepParam { GUID = sim };
                 step.ListStep.Add(jump);
@@ -308,6 +365,13 @@ namespace DravoTor.Tests
                 Assert.Equal("Volt>4.1", cnd.ExpressionName);
                 Assert.Equal(new[] { Tuple.Create(0d, 1500d), Tuple.Create(1000d, -2500d), Tuple.Create(2000d, 0d) }, simItem.Limit.simStep.ListSimData.ToArray());
                 Assert.Equal(SimStepParam.ResourceType.server, simItem.Limit.simStep.ResourceTypee);
+
+                // A second run takes the whole condition file from the cache.
+                Step cached = new Step();
+                cached.ListStep.Add(new StepItem { StepID = 1, StepTypee = StepType.type.CC_Chg });
+                cached.ListStep[0].Limit.ListCondition.Add(new ConditionStep { ConditionType = ConditionStep.type.StepValidateWait, GUID = conditions });
+                Assert.True(Download(cached, chl, server.Port), "no finish from the cache");
+                Assert.Equal(130, cached.ListStep[0].Limit.ListCondition.Count(p => p.ConditionType == ConditionStep.type.Time));
             }
         }
 
