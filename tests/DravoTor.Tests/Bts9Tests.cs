@@ -62,10 +62,11 @@ namespace DravoTor.Tests
             return 0x90000000u | ((uint)(byte)devType << 16) | sDevID;
         }
 
+        private const string Bts902Conn = "Server=127.0.0.1;Database=bts902;User Id=BtsClient;Password=<mysql-password>;SslMode=None";
+
         private static void DeleteRows9(params uint[] nuids)
         {
-            string strConn = "Server=127.0.0.1;Database=bts902;User Id=BtsClient;Password=<mysql-password>;SslMode=None";
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(Bts902Conn))
             {
                 conn.Open();
                 List<string> tables = new List<string> { "bts902_test", "bts902_step_xml" };
@@ -89,23 +90,8 @@ namespace DravoTor.Tests
         /// </summary>
         private static int BarcodeRows(uint nNuid, int nRealChlID, string strBarcode)
         {
-            string strConn = "Server=127.0.0.1;Database=bts902;User Id=BtsClient;Password=<mysql-password>;SslMode=None";
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                int nRows = 0;
-                foreach (string strTable in MySqlHelper9.GetLikeTableName(SvrIP, "bts902_barcode_h_"))
-                {
-                    using (MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("SELECT COUNT(*) FROM `" + strTable.Replace("`", "``") + "` WHERE dev_nuid = @nuid AND chl_id = @chl AND barcode = @barcode", conn))
-                    {
-                        cmd.Parameters.AddWithValue("@nuid", nNuid);
-                        cmd.Parameters.AddWithValue("@chl", nRealChlID);
-                        cmd.Parameters.AddWithValue("@barcode", strBarcode);
-                        nRows += Convert.ToInt32(cmd.ExecuteScalar());
-                    }
-                }
-                return nRows;
-            }
+            return MySqlHelper9.GetLikeTableName(SvrIP, "bts902_barcode_h_").Sum(strTable => Convert.ToInt32(Query(Bts902Conn,
+                "SELECT COUNT(*) FROM `" + strTable.Replace("`", "``") + "` WHERE dev_nuid = @p0 AND chl_id = @p1 AND barcode = @p2", nNuid, nRealChlID, strBarcode).Rows[0][0]));
         }
 
         [Fact]

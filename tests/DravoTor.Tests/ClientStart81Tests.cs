@@ -61,7 +61,7 @@ namespace DravoTor.Tests
                         Assert.True(StandIns.WaitFor(() => started().WorkTypee == WorkType.type.WT_CHG && started().Curr > 0.4, 10),
                             "not running: " + started().WorkTypee + " " + started().Curr + Environment.NewLine + server.Text);
                         Assert.Equal(WorkType.type.WT_STOP, client.LookForChl(DevType.type.BTS9000, 250, 1, 1).WorkTypee);
-                        Assert.Equal(1, ClientTestControlTests.TestRows(DevUid));
+                        Assert.Equal(1, StandIns.Rows("test", DevUid));
                         Assert.Single(Directory.GetFiles(Path.Combine(server.Dir, "NdcData")));
                     }
                 }

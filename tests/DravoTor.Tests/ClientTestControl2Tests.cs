@@ -1,11 +1,9 @@
-extern alias mysqldata;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Network;
 using Xunit;
-using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
 {
@@ -46,22 +44,6 @@ namespace DravoTor.Tests
             step.ListStep.Add(rest);
             step.ListStep.Add(charge);
             return step;
-        }
-
-        /// <summary>
-        /// The rows of a bts63 table (one of this test's, with a dev_uid column) for a device, or,
-        /// with strColumn, whose strColumn is the device.
-        /// </summary>
-        private static int Rows(string strTable, uint uiDevUid, string strColumn = "dev_uid")
-        {
-            string strConn = string.Format("Server=127.0.0.1;Database=bts63;User Id={0};Password={1};SslMode=None", MySqlHelper.UserName, MySqlHelper.Pwd);
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(string.Format("SELECT COUNT(*) FROM `{0}` WHERE `{1}` = @uid", strTable, strColumn), conn);
-                cmd.Parameters.AddWithValue("@uid", uiDevUid);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
         }
 
         private static string Show(IEnumerable<Channel> listChl)
@@ -136,7 +118,7 @@ namespace DravoTor.Tests
                         Assert.True(StandIns.WaitFor(() => events(NetEvent.type.successSendStart, DevType.type.BTS4000V8).Count == 2, 10), show());
                         Assert.True(all(p => p.WorkTypee == WorkType.type.WT_STOP && p.StepID == 0), "not cleared: " + show());
                         Assert.Empty(listEvent.Where(p => p.MsgType == NetEvent.type.failedReservePause).Skip(2));
-                        Assert.All(DevUids, p => Assert.Equal(1, ClientTestControlTests.TestRows(p)));
+                        Assert.All(DevUids, p => Assert.Equal(1, StandIns.Rows("test", p)));
                     }
                 }
             }
@@ -207,10 +189,10 @@ namespace DravoTor.Tests
                         Assert.True(StandIns.WaitFor(() => server.Text.Split('\n').Count(p => p.Contains(" modified: 2 steps, at step 2")) == 3, 5), show());
                         // bts63 keeps the changed programs: a binary device's per step, a Plus
                         // device's whole after the start's (modify_index 1).
-                        Assert.Equal(2, Rows("bts_step_modify", devUids[0]));
-                        Assert.Equal(2, Rows("bts_step_modify", devUids[1]));
-                        Assert.Equal(2, Rows("bts_step_modify85", devUids[2]));
-                        Assert.All(devUids, p => Assert.Equal(1, Rows("test_modify", p)));
+                        Assert.Equal(2, StandIns.Rows("bts_step_modify", devUids[0]));
+                        Assert.Equal(2, StandIns.Rows("bts_step_modify", devUids[1]));
+                        Assert.Equal(2, StandIns.Rows("bts_step_modify85", devUids[2]));
+                        Assert.All(devUids, p => Assert.Equal(1, StandIns.Rows("test_modify", p)));
 
                         // The global protection: the 83-series device takes it; the Plus device
                         // keeps it and gives it back when asked.
@@ -289,8 +271,8 @@ namespace DravoTor.Tests
                         Assert.True(StandIns.WaitFor(() => moved.All(t => events(NetEvent.type.MoveSuccess, t).Count == 1), 15), "no MoveSuccess" + Environment.NewLine + show());
                         Assert.True(StandIns.WaitFor(() => moved.All(t => running(chl(t, 2)) && stopped(chl(t, 1))), 10), "not moved: " + show());
                         Assert.Equal(2, server.Text.Split('\n').Count(p => p.Contains(" goes on as test ")));
-                        Assert.Equal(1, Rows("h_bts_step_move", devUids[0], "move_dev_uid"));
-                        Assert.Equal(1, Rows("h_bts_step_move", devUids[2], "move_dev_uid"));
+                        Assert.Equal(1, StandIns.Rows("h_bts_step_move", devUids[0], "move_dev_uid"));
+                        Assert.Equal(1, StandIns.Rows("h_bts_step_move", devUids[2], "move_dev_uid"));
 
                         // A channel without a test is not moved.
                         client.SendMoveChl(chl(DevType.type.BTS4000V8, 1), chl(DevType.type.BTS4000V8, 2), false);

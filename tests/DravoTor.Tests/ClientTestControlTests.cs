@@ -1,4 +1,3 @@
-extern alias mysqldata;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,7 +6,6 @@ using Common;
 using Network;
 using Xunit;
 using static DravoTor.Tests.StandIns;
-using MySqlClient = mysqldata::MySql.Data.MySqlClient;
 
 namespace DravoTor.Tests
 {
@@ -81,18 +79,6 @@ namespace DravoTor.Tests
             MySqlHelper.DicCharSet["127.0.0.1-3306"] = "utf8";
         }
 
-        internal static int TestRows(uint uiDevUid)
-        {
-            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand("SELECT COUNT(*) FROM test WHERE dev_uid = @uid", conn);
-                cmd.Parameters.AddWithValue("@uid", uiDevUid);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
         [Fact]
         public void StartRunsTheTestAndStopStopsIt()
         {
@@ -132,7 +118,7 @@ namespace DravoTor.Tests
                             "not running: " + string.Join(", ", new[] { chl76, chl80, chlPlus }.Select(p => p.WorkTypee + " " + p.Curr)) + Environment.NewLine + server.Text);
                         Assert.Equal(StepType.type.CC_Chg, chlPlus.StepType);
                         Assert.Equal(WorkType.type.WT_STOP, Chl(client, DevType.type.BTS4000V8, 1).WorkTypee);
-                        Assert.All(DevUids, p => Assert.Equal(1, TestRows(p)));
+                        Assert.All(DevUids, p => Assert.Equal(1, Rows("test", p)));
                         Assert.Equal(3, Directory.GetFiles(Path.Combine(server.Dir, "NdcData")).Length);
 
                         // Stop: the binary channel by its unit's mask, the 80-series device whole,
@@ -181,7 +167,7 @@ namespace DravoTor.Tests
                         client.SendStartStep(new List<Channel> { stale }, ChargeStep());
                         Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.failedSendStart, DevType.type.BTS4000V8).Count > 1, 10), server.Text);
                         Assert.Contains("runs a test", server.Text);
-                        Assert.Equal(1, TestRows(DevUids[0]));
+                        Assert.Equal(1, Rows("test", DevUids[0]));
                     }
                 }
             }

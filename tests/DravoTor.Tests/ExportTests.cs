@@ -147,22 +147,6 @@ namespace DravoTor.Tests
 
         private static string TargetConn => string.Format("Server={0};Database={1};User Id=report;Password=report;SslMode=None;CharSet=utf8", SvrIP, TargetDb);
 
-        private static DataTable Query(string strConn, string strSql, params object[] args)
-        {
-            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
-            {
-                conn.Open();
-                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(strSql, conn);
-                for (int i = 0; i < args.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                }
-                DataTable table = new DataTable();
-                new MySqlClient.MySqlDataAdapter(cmd).Fill(table);
-                return table;
-            }
-        }
-
         private static List<string> TargetTables(string strPrefix)
         {
             return Query(TargetConn, "SELECT table_name FROM information_schema.tables WHERE table_schema = @p0 AND table_name LIKE @p1", TargetDb, strPrefix + "%")

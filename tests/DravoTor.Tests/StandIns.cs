@@ -234,6 +234,34 @@ namespace DravoTor.Tests
         }
 
         /// <summary>
+        /// The rows a query gives, its values @p0, @p1, ... the args.
+        /// </summary>
+        internal static DataTable Query(string strConn, string strSql, params object[] args)
+        {
+            using (MySqlClient.MySqlConnection conn = new MySqlClient.MySqlConnection(strConn))
+            {
+                conn.Open();
+                MySqlClient.MySqlCommand cmd = new MySqlClient.MySqlCommand(strSql, conn);
+                for (int i = 0; i < args.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                }
+                DataTable table = new DataTable();
+                new MySqlClient.MySqlDataAdapter(cmd).Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>
+        /// The rows of a bts63 table for a device (its dev_uid, or the column strColumn).
+        /// </summary>
+        internal static int Rows(string strTable, uint uiDevUid, string strColumn = "dev_uid")
+        {
+            string strConn = string.Format("Server={0};Database=bts63;User Id={1};Password={2};SslMode=None", SvrIP, MySqlHelper.UserName, MySqlHelper.Pwd);
+            return Convert.ToInt32(Query(strConn, string.Format("SELECT COUNT(*) FROM `{0}` WHERE `{1}` = @p0", strTable, strColumn), uiDevUid).Rows[0][0]);
+        }
+
+        /// <summary>
         /// The rows of the device in every bts63 table that has a dev_uid column.
         /// </summary>
         internal static void DeleteRows(uint uiDevUid)
