@@ -94,8 +94,7 @@ namespace Network
             result.LevelNo = btFloorID;
             result.AllNG = bAllNG ? (uint)1 : 0;
 
-            byte[] temp = new byte[nResults.Length];
-            Buffer.BlockCopy(nResults, 0, temp, 0, temp.Length);
+            byte[] temp = nResults.Select(p => (byte)p).ToArray();
             result.SetResult(ByteString.Unsafe.FromBytes(temp));
             proto.SetN112Result(result);
 

@@ -109,16 +109,22 @@ namespace DravoTor.Tests
                     client.SendOtherDevCtrl(DevType.type.WWJ, 166, new List<int> { 4 }, OtherDev.type.TempBox, (OtherDev.ctrlType)1);
                     Wait(listEvent, NetEvent.type.failedTempBoxCtrl);
 
-                    // The Plus PLC: floor 1's high vacuum on, a formation result of floor 2, floor
-                    // 1's pressure set; each kept and followed by the PLC's floors and status, and
-                    // floor 1 keeps the pressure (tenths). Floor 3 is beyond the two.
+                    // The Plus PLC: floor 1's high vacuum on, formation results of floor 2 (the
+                    // result packet, then the one-result-end control of PLC type 0xfa), floor 1's
+                    // pressure set; each kept and followed by the PLC's floors and status, floor 2
+                    // keeps each channel's result as its run status (slots 12, 42, 43) and floor 1
+                    // the pressure (tenths). Floor 3 is beyond the two.
                     client.SendBedCtrl(DevType.type.BTS8600, 167, 1, PlcStatus.CtrlType.HIGH_VACUUM, true);
                     Wait(listEvent, NetEvent.type.RecPlcData);
                     Assert.True(WaitFor(() => plus.PlcTypee == Device.PlcType.MTW_MAIN, 5));
                     Assert.True(server.Has("PLC BTS8600-167 floor 1 CTRL_HIGH 1: kept"), server.Text);
-                    client.SendFormationResult(DevType.type.BTS8600, 167, 2, 1, true, new[] { 1, 0 });
-                    Wait(listEvent, NetEvent.type.RecPlcData, 3);
+                    List<int> floor2 = null;
+                    Func<int[], bool> runStatus = n => plus.PlcStatusMTWs.PlcStatuss.TryGetValue(1, out floor2) && floor2.Count > 43 && new[] { floor2[12], floor2[42], floor2[43] }.SequenceEqual(n);
+                    client.SendFormationResult(DevType.type.BTS8600, 167, 2, 1, true, new[] { 1, 0, 2 });
+                    Assert.True(WaitFor(() => runStatus(new[] { 1, 0, 2 }), 10), server.Text);
                     Assert.True(server.Has("PLC BTS8600-167 formation result of floor 2: kept"), server.Text);
+                    client.SendFormationResult(DevType.type.BTS8600, 167, 2, 0xfa, true, new[] { 2, 0, 1 });
+                    Assert.True(WaitFor(() => runStatus(new[] { 2, 0, 1 }), 10), server.Text);
                     client.SendPreValue(DevType.type.BTS8600, 167, 1, 0xfe, new List<int> { 1 }, new List<float> { 12.5f });
                     List<int> floor1 = null;
                     Assert.True(WaitFor(() => plus.PlcStatusMTWs.PlcStatuss.TryGetValue(0, out floor1) && floor1.FirstOrDefault() == 125, 10), server.Text);

@@ -38,7 +38,7 @@ namespace BtsServer
             public List<float> FloatValues = new List<float>();
             public bool FormationEnd;
             public bool AllNg;
-            public List<byte> Results = new List<byte>();
+            public List<int> Results = new List<int>();
         }
 
         private readonly Dictionary<DevState, SortedDictionary<uint, FloorState>> _dicFloor = new Dictionary<DevState, SortedDictionary<uint, FloorState>>();
@@ -154,7 +154,9 @@ namespace BtsServer
                     else if (proto.CtrlType == TPlcCtrlType.TFE_ONE_RESULT_END)
                     {
                         floor.AllNg = proto.Process != 0;
-                        floor.Results = proto.ByteValues.ToByteArray().ToList();
+                        // The client writes each result as an int of four bytes (SendBedCtrl80).
+                        byte[] btResults = proto.ByteValues.ToByteArray();
+                        floor.Results = Enumerable.Range(0, btResults.Length / 4).Select(i => BitConverter.ToInt32(btResults, i * 4)).ToList();
                     }
                     else
                     {
@@ -184,7 +186,7 @@ namespace BtsServer
                 if (bOk)
                 {
                     floor.AllNg = proto.N112Result.AllNG != 0;
-                    floor.Results = proto.N112Result.Result.ToByteArray().ToList();
+                    floor.Results = proto.N112Result.Result.ToByteArray().Select(p => (int)p).ToList();
                 }
             }
             Console.WriteLine("BtsServer: {0}: PLC {1}-{2} formation result of floor {3}: {4}", session.Peer, (DevType.type)req.DevType, req.DevID,
