@@ -257,12 +257,13 @@ namespace Common
                     {
                         if (string.IsNullOrWhiteSpace(can) || string.IsNullOrWhiteSpace(rs485))
                         {
-                            // Fills in default CAN "1,2" and RS485 "1" only for bound rows,
-                            // meaning rows with both MAC and IP set, where either bus value is
-                            // blank. The WHERE also matches the read box_mac and box_ip, so a row
+                            // Fills in default CAN "1,2" and/or RS485 "1" only for bound rows,
+                            // meaning rows with both MAC and IP set, setting only the bus value
+                            // that is blank. The WHERE also matches the read box_mac and box_ip, so a row
                             // changed since the select is not overwritten. All updates go to the
                             // server as one batch.
-                            cmdUpdate += string.Format("update ChlBoxMacBind set can = '{0}',rs485 = '{1}'", "1,2", 1) + string.Format(" where dev_uid = {0} and unit_id = {1} and chl_id = {2}", uDevUid, unitId, chlId) + " and box_mac = '" + global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(boxMacs) + "' and box_ip = '" + global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(boxIps) + "';\r\n";
+                            string strSet = string.IsNullOrWhiteSpace(can) ? (string.IsNullOrWhiteSpace(rs485) ? string.Format("can = '{0}',rs485 = '{1}'", "1,2", 1) : string.Format("can = '{0}'", "1,2")) : string.Format("rs485 = '{0}'", 1);
+                            cmdUpdate += "update ChlBoxMacBind set " + strSet + string.Format(" where dev_uid = {0} and unit_id = {1} and chl_id = {2}", uDevUid, unitId, chlId) + " and box_mac = '" + global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(boxMacs) + "' and box_ip = '" + global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(boxIps) + "';\r\n";
 
                         }
                     }
