@@ -648,7 +648,7 @@ namespace Common
                                 if (DevType.IsPlus(chl.DevType))//对于乐高设备
                                 {
                                     if (logItem.LogLeaverr >= DevLogItem.LogLeaver.Level_MustReportAlert || logItem.LogCode == 100001 || logItem.LogCode == 100432
-                                        || logItem.LogCode == 100001
+                                        || logItem.LogCode == 100002
                                         || logItem.LogCode == 100108)
                                     {
                                         // This keeps the highest sequence number of any finishing
@@ -795,6 +795,11 @@ namespace Common
                                 logItem = DevLog.GetInstance(btDevType).DicLogsPlus[nLogCodeToCheckLogKey];
                             }
 
+                            if (logItem == null)
+                            {
+                                continue;
+                            }
+
                             if (logItem.LogLeaverr >= DevLogItem.LogLeaver.Level_MustReportAlert || logItem.LogCode == 100001 || logItem.LogCode == 100002
                                 || logItem.LogCode == 100108)//第二次是为兼容以前的乐高设备的日志码，以前的日志码不同
                             {
@@ -824,6 +829,11 @@ namespace Common
                             else
                             {
                                 logItem = DevLog.GetInstance(btDevType).DicLogs[nLogCodeToCheckLogKey];
+                            }
+
+                            if (logItem == null)
+                            {
+                                continue;
                             }
 
                             if (logItem.LogLeaverr >= DevLogItem.LogLeaver.Level_MustReportAlert

@@ -199,6 +199,22 @@ namespace DravoTor.Tests
         }
 
         [Fact]
+        public void UploadCheckPassesOverLogCodesNoTableKnows()
+        {
+            ClientTestControlTests.SetDb();
+            NdcTestFile data = new NdcTestFile { Version = NdcDefine.NDC_VERSION_PLUS };
+            data.Step(1, 1, StepType.type.Rest, 0, 3.6, 3.6, 3.6);
+            data.Log(1, 100500, 0, 0);
+            data.Log(3, 100002, 0, 0);
+
+            using (NdcFile ndc = new NdcFile { FilePathMain = data.Save(_dir) })
+            {
+                Assert.True(ndc.OpenFile(true, false));
+                Assert.True(MySql.IsNdcUploadFinsh(ndc, "1-1-1", "127.0.0.1", DevType.type.BTS3000Plus));
+            }
+        }
+
+        [Fact]
         public void MissingOrCutShortFileGivesNoRecords()
         {
             NdcFile missing = new NdcFile { FilePathMain = Path.Combine(_dir, "missing.ndc") };
