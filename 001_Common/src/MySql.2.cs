@@ -85,6 +85,10 @@ namespace Common
                 return new List<Tuple<int, string>>();
             }
 
+            if (nTestID == 0)
+            {
+                nTestID = GetCurrTestID(strSvrIP, btDevType, sDevID, btUnitID, nChlID);
+            }
             var retData = new List<Tuple<int, string>>();
             string tablename = string.Empty;
             if ((int)GetSvrVersion(strSvrIP, false) >= TableSplitServerVersion)

@@ -679,6 +679,10 @@ namespace Common
         public static string GetTestGuid(Channel chl, uint nTestID)
         {
             string strGuid = string.Empty;
+            if (nTestID == 0)
+            {
+                nTestID = GetCurrTestID(chl);
+            }
 
             string strNameExt = LookForTableName(chl.SvrIP, chl, nTestID);
             if (string.IsNullOrWhiteSpace(strNameExt))

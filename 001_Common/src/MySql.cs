@@ -797,9 +797,12 @@ namespace Common
                 LogErrDevType();
                 return 0;
             }
+            // As in the other readers, a zero test number is resolved to the current test.
+            if (nTestID == 0)
+            {
+                nTestID = GetCurrTestID(strSvrIP, (byte)devType, nDevID, nUnitID, nChlID);
+            }
             Version.ServerVersion svrVer = GetSvrVersion(strSvrIP);
-            // Unlike the other readers, a zero test number is not resolved to the current test
-            // here. It is passed into the lookup and the query as is.
             string strTable = "test_note";
             if ((int)svrVer >= 0x800)//V0.2.0.2及以上
             {
