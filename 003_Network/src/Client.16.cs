@@ -46,6 +46,7 @@ namespace Network
                     nIndex++;
                 }
                 //条码
+                nIndex = (int)(item.FixLevel - 1);
                 int i = 0;
                 foreach (var itemCode in item.BarCodeList)
                 {
@@ -76,6 +77,7 @@ namespace Network
                     // Assigning after the conditional Add covers both the newly appended slot and
                     // an existing one.
                     dev.PlcM2AUStatus.listBatteryLoc[nIndex] = (int)itemLoc;
+                    nIndex++;
                 }
             }
 
@@ -94,6 +96,7 @@ namespace Network
                     dev.PlcM2AUStatus.ListCoolStatus[nIndex].Status = GetAUStatus(fixStatus);
                     nIndex++;
                 }
+                nIndex = (int)(item.FixLevel - 1);
                 foreach (var setPress in item.SetPressList)
                 {
                     if (dev.PlcM2AUStatus.ListCoolStatus.Count <= nIndex)
