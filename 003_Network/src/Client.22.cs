@@ -116,7 +116,7 @@ namespace Network
                 Dictionary<DBC.Type, List<uint>> stepBusIndex = step.GetStepBusIndex();
                 int nStepCanBusIndex = step.GetCanBusIndexCount(stepBusIndex);
                 int nStepRs485BusIndex = step.GetRs485BusIndexCount(stepBusIndex);
-                if (nStepCanBusIndex == 0 && nStepRs485BusIndex == 0) return true;
+                if (nStepCanBusIndex == 0 && nStepRs485BusIndex == 0) return string.IsNullOrWhiteSpace(strMsg);
                 List<BusIndexMap> listChlMaps = MySql.GetListBusIndexMap(SvrIP, listChl);
 
                 if (nStepCanBusIndex > 0)
