@@ -692,6 +692,11 @@ namespace Network
                     {
                         break;
                     }
+                    foreach (Channel obj in mainchl.ParallChls)
+                    {
+                        obj.ParallMainChl = null;
+                    }
+                    mainchl.ParallChls.Clear();
                 }
                 else
                 {

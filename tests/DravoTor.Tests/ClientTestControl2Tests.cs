@@ -351,9 +351,12 @@ namespace DravoTor.Tests
                         Assert.Equal(0u, events(NetEvent.type.SetParalToDb, plus)[0].Result);
                         Assert.Same(chl(bin, 1), chl(bin, 2).ParallMainChl);
                         Assert.Same(chl(plus, 1), chl(plus, 2).ParallMainChl);
-                        client.SendSetParalDB(new List<Channel> { chl(bin, 2), chl(bin, 1) });
+                        client.SendSetParalDB(new List<Channel> { chl(bin, 1), chl(bin, 2) });
                         Assert.True(StandIns.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 2, 10), show());
-                        Assert.NotEqual(0u, events(NetEvent.type.SetParalToDb, bin)[1].Result);
+                        Assert.Single(chl(bin, 1).ParallChls);
+                        client.SendSetParalDB(new List<Channel> { chl(bin, 2), chl(bin, 1) });
+                        Assert.True(StandIns.WaitFor(() => events(NetEvent.type.SetParalToDb, bin).Count == 3, 10), show());
+                        Assert.NotEqual(0u, events(NetEvent.type.SetParalToDb, bin)[2].Result);
                         client.SendDelParalDB(chl(bin, 1));
                         client.SendDelParalDB(chl(plus, 1));
                         Assert.True(StandIns.WaitFor(() => events(NetEvent.type.DelParalToDb, bin).Count == 1 && events(NetEvent.type.DelParalToDb, plus).Count == 1, 10), "no DelParalToDb" + Environment.NewLine + show());
