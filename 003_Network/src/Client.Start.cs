@@ -573,7 +573,7 @@ namespace Network
                 {
                     var barcodesingle = single.ToList();
                     SendSingleDevStartStep((DevType.type)barcodesingle[0].DevType, barcodesingle[0].DevID, step, 
-                        listBarcode, stepList, parent,bIsBusIndexMap);
+                        barcodesingle, stepList, parent,bIsBusIndexMap);
                 }
             }
             else

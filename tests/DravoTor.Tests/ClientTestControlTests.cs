@@ -90,13 +90,17 @@ namespace DravoTor.Tests
                     List<NetEvent> listEvent = new List<NetEvent>();
                     using (Client client = Connect(server, listEvent))
                     {
-                        // Single-point start of a 76-series channel and of a Plus channel; cabinet
-                        // start (with a barcode) of a 80-series channel.
+                        // Single-point start of a 76-series channel and of a Plus channel; mixed
+                        // cabinet start (with barcodes) of a 80-series channel, whose 76-series
+                        // barcode names the channel already running, so each device takes only its own.
+                        Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
                         client.SendStartStep(new List<Channel> { Chl(client, DevType.type.BTS4000V8, 2) }, ChargeStep());
                         client.SendStartStep(new List<Channel> { Chl(client, DevType.type.SD20A, 1) }, ChargeStep());
-                        client.SendStartStep(DevType.type.BTS8000, 252, ChargeStep(), new List<BarcodeDefine>
+                        Assert.True(WaitFor(() => running(Chl(client, DevType.type.BTS4000V8, 2)), 10), server.Text);
+                        client.SendStartStep(DevType.type.MixToStart, 0, ChargeStep(), new List<BarcodeDefine>
                         {
                             new BarcodeDefine { DevType = (byte)DevType.type.BTS8000, DevID = 252, UnitID = 1, ChlID = 1, Barcode = "CELL-252-1" },
+                            new BarcodeDefine { DevType = (byte)DevType.type.BTS4000V8, DevID = 251, UnitID = 1, ChlID = 2, Barcode = "CELL-251-2" },
                         });
                         // The 80-series start ends in successStartStep (the client's start command has
                         // no confirmation stage there), the others in successSendStart.
@@ -112,12 +116,12 @@ namespace DravoTor.Tests
                         Channel chl76 = Chl(client, DevType.type.BTS4000V8, 2);
                         Channel chl80 = Chl(client, DevType.type.BTS8000, 1);
                         Channel chlPlus = Chl(client, DevType.type.SD20A, 1);
-                        Func<Channel, bool> running = p => p.WorkTypee == WorkType.type.WT_CHG && p.Curr > 0.4;
                         Func<Channel, bool> stopped = p => p.WorkTypee == WorkType.type.WT_STOP && p.Curr == 0;
                         Assert.True(WaitFor(() => new[] { chl76, chl80, chlPlus }.All(running), 10),
                             "not running: " + string.Join(", ", new[] { chl76, chl80, chlPlus }.Select(p => p.WorkTypee + " " + p.Curr)) + Environment.NewLine + server.Text);
                         Assert.Equal(StepType.type.CC_Chg, chlPlus.StepType);
                         Assert.Equal(WorkType.type.WT_STOP, Chl(client, DevType.type.BTS4000V8, 1).WorkTypee);
+                        Assert.Equal(WorkType.type.WT_STOP, Chl(client, DevType.type.BTS8000, 2).WorkTypee);
                         Assert.All(DevUids, p => Assert.Equal(1, Rows("test", p)));
                         Assert.Equal(3, Directory.GetFiles(Path.Combine(server.Dir, "NdcData")).Length);
 
