@@ -517,7 +517,7 @@ namespace Network
 
                 // 发送复位失败
                 SendEventResetStep(GetResetParent(Parent), packet.DevType,
-                    packet.DevID, packet.UnitID, (int)((CmdResetStep85)Parent).ChlID,
+                    packet.DevID, packet.UnitID, (Parent is CmdResetStep85) ? (int)((CmdResetStep85)Parent).ChlID : -1,
                     packet.ResultEx);
             }
         }
