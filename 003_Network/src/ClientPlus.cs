@@ -127,7 +127,7 @@ namespace Network
                 // The failure event depends on which map kind the reply carries. The DevType codes
                 // 1, 2, 3 and 5 select the water, pressure, height gauge and adapter events. Any
                 // other code raises no map-specific failure event.
-                if (null != i.Thermostat)
+                if (i.HasThermostat)
                 {
                     SendMsgToParent(null, p, NetEvent.type.failedSendTempMap, p.Result);
                 }
@@ -545,9 +545,10 @@ namespace Network
             }
             else
             {
-                // On failure or decode error the method returns before SendNextCmd. Only a
-                // successful search advances this device's queue.
+                // On failure or decode error the next queued command for this device is still
+                // released, so the queue does not stall.
                 SendMsgToParent(null, p, NetEvent.type.SearchBmsIdFail);
+                this.SendNextCmd((DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.SearchBMS, p.ResultEx);
                 return;
             }
             PacketSearchBmsIdResp pResp = new PacketSearchBmsIdResp((DevType.type)p.DevType, p.DevID, p.UnitID);
@@ -555,6 +556,7 @@ namespace Network
             {
                 LogFile.LogErr("解包probuf失败!");
                 SendMsgToParent(null, p, NetEvent.type.SearchBmsIdFail);
+                this.SendNextCmd((DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.SearchBMS, p.ResultEx);
                 return;
             }
             // The parent receives the decoded results before the next queued command is released.

@@ -403,6 +403,9 @@ namespace DravoTor.Tests
                         client.SendSearchBmsIdPlus(listPlus, new List<SearchBmsID> { new SearchBmsID { CmdType = SearchBmsID.CmdTypes.GETRESULT, DevType = DevType.type.BTS8600, DevID = 164, CanID = 2 } });
                         Wait(listEvent, NetEvent.type.SearchBmsIdFail);
                         Assert.DoesNotContain("not served", server.Text);
+                        // The refusal releases the device's queue: the next search is answered.
+                        client.SendSearchBmsIdPlus(listPlus, new List<SearchBmsID> { result });
+                        Assert.True(WaitFor(() => Events(listEvent, NetEvent.type.SearchBmsIdSuccess).Count == 3, 10), server.Text);
                     }
                 }
             }
