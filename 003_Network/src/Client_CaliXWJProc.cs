@@ -409,6 +409,7 @@ namespace Network
                 if (zwjResp.Result != 0)
                 {
                     LogErr("查询被占用下位机回应 失败：" + zwjResp.Result);
+                    respMain.cailResult = false;
                     return;
                 }
 
@@ -589,8 +590,8 @@ namespace Network
                         OnSetDevConfigResp(zwjResp, respMain);
                         break;
                     case CaliXWJPacketType.CaliXWJSetDevPsnResp:
-                        // This exception is caught below and logged. cailResult is not changed by
-                        // it.
+                        // This exception is caught below and logged, and cailResult is set to
+                        // false.
                         throw new Exception("未实现CaliXWJSetDevPsnResp");
                     case CaliXWJPacketType.CaliXWJSetGetFixInfoResp:
                         OnGetFixInfoResp(zwjResp, respMain);
@@ -642,6 +643,7 @@ namespace Network
             catch (Exception ex)
             {
                 LogErr("HandleXWJProtocol Exception" + ex.ToString());
+                respMain.cailResult = false;
             }
         }
         /// <summary>
