@@ -85,9 +85,9 @@ namespace Network
 			{
 				prtBld.CommAbnormalTimeout = global::google.protobuf.UInt32Value.CreateBuilder().SetValue((UInt32)SystemUnit.ToDisplayValue(prt.CommunicateErrTime, Unit.UnitIndex.TimeIndex)).Build();
 			}
-			// The fan group is built when either time is filled in, so the other time may be blank
-			// when it is converted.
-			if (!string.IsNullOrWhiteSpace(prt.FanOpenTime) || !string.IsNullOrWhiteSpace(prt.FanCloseTime))
+			// The fan group is built only when both times are filled in; with only one of them,
+			// nothing is sent.
+			if (!string.IsNullOrWhiteSpace(prt.FanOpenTime) && !string.IsNullOrWhiteSpace(prt.FanCloseTime))
 			{
 				TProtoFanCtrl.Builder fcBld = TProtoFanCtrl.CreateBuilder();
 				fcBld.OpenTime =(UInt32)SystemUnit.ToDisplayValue(prt.FanOpenTime, Unit.UnitIndex.IntervalIndex);
