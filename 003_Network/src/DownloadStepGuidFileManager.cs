@@ -434,12 +434,9 @@ namespace Network
                     else
                     {
                         string strTempPath = GetTempFilePath(guidFile.GUID.ToByteArray(), GuidFile.Type.Sim);
-                        if (File.Exists(strTempPath))
+                        if (File.Exists(strTempPath) && LoadTempSimFile(guidFile.SimParam, strTempPath))
                         {
                             guidFile.SimFilePath = strTempPath;
-                            // The result is not checked, and a bad cached sim file is not
-                            // downloaded again here.
-                            LoadTempSimFile(guidFile.SimParam, strTempPath);
                         }
                         else
                         {
@@ -520,6 +517,10 @@ namespace Network
             if (e.Client.ConnectCount >= 5 && e.Client == _client)         // 连续5次连接服务器失败，下载失败
             {
                 LogFile.LogErr("连续5次连接服务器失败，下载失败");
+                if (_downloadIndex < _listDownloadItem.Count)
+                {
+                    File.Delete(GetTempFilePath(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T));
+                }
                 _client.Dispose();
                 _client = null;
                 DownloadAllFinish();
@@ -548,6 +549,11 @@ namespace Network
             }
             else
             {
+                if (_listDownloadItem[_downloadIndex].Step == null)
+                {
+                    _listGuidFile[_listDownloadItem[_downloadIndex].Index].Data = null;
+                }
+                File.Delete(GetTempFilePath(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T));
                 _client.SendGetZwjFileInfo(_listDownloadItem[_downloadIndex].GUID);
             }
             SetParentHeartBeat();
@@ -596,8 +602,9 @@ namespace Network
 
         private void OnDownloadFailed(NetEvent e)
         {
-            // A failed item is skipped and the next one is requested. It stays unloaded until a
-            // later run downloads it.
+            // A failed item's partial cache file is deleted and the next item is requested. It
+            // stays unloaded until a later run downloads it.
+            File.Delete(GetTempFilePath(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T));
             _downloadIndex++;
             SetParentHeartBeat();
             StartDownloadSingleStep();
