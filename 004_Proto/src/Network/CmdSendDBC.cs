@@ -264,6 +264,7 @@ namespace Network
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -298,6 +299,7 @@ namespace Network
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 

@@ -192,6 +192,7 @@ namespace Network
             catch (System.Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -240,6 +241,7 @@ namespace Network
             catch (System.Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -253,8 +255,8 @@ namespace Network
         {
             try
             {
-                // Returns with nothing added when there is no SMBus data. An exception is logged,
-                // not thrown, so partial items may remain.
+                // Returns with nothing added when there is no SMBus data. An exception is logged
+                // and passed on, so no packet with partial items is built.
                 if (smbus == null || smbus.GetAllCount() == 0)
                 {
                     return;
@@ -275,6 +277,7 @@ namespace Network
             catch (System.Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
