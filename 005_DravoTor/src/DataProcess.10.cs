@@ -824,14 +824,13 @@ namespace DravoTor
                 List<object> lsDatas = GetLogDataArray(chlTestData,
                      step, file, logItem,
                         strBarcode, strStartTime, strEndTime, dicSpecialValue);
+                // No values, or building them failed: no row is added.
                 if (lsDatas.Count != 0)
                 {
                     // The row values follow the order of the columns added from m_DicLogExport.
                     lsData.AddRange(lsDatas);
+                    listSqlServerData.Rows.Add(lsData.ToArray());
                 }
-                // The number of values must match the number of table columns, or the row is
-                // rejected and only logged.
-                listSqlServerData.Rows.Add(lsData.ToArray());
             }
             catch (Exception ex)
             {

@@ -85,7 +85,7 @@ namespace DravoTor
                         else if (dataType == ExportEnum.DataTypes.DateTime)
                         {
                             // Parsed with the current culture; a value that does not parse throws,
-                            // the whole row is dropped and the partial list is returned from the
+                            // the whole row is dropped and an empty list is returned from the
                             // catch.
                             DateTime dtLog = DateTime.Parse(kvp.Value);
                             listMysqlData.Add(dtLog);
@@ -116,6 +116,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                listMysqlData.Clear();
                 return listMysqlData;
             }
         }
