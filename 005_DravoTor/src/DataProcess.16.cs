@@ -263,9 +263,9 @@ namespace DravoTor
             try
             {
                 var exportSql = _sysConfig.ExportSql;
-                // This checks RecordExportType, not CycleExportType. Cycle tail data is pushed
-                // only when records go to a database.
-                if (exportSql.RecordExportType != ExportEnum.ExportType.ExportSql) return;
+                // This checks CycleExportType. Cycle tail data is pushed
+                // only when cycles go to a database.
+                if (exportSql.CycleExportType != ExportEnum.ExportType.ExportSql) return;
 
                 switch (exportSql.SqlType)
                 {

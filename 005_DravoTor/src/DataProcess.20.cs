@@ -731,8 +731,8 @@ WHERE o.xtype = 'PK' AND parent_obj = @objectid AND k.id = @objectid";
         }
 
         /// <summary>
-        /// The tail of the buffered data is flushed according to RecordExportType, not
-        /// StepExportType. Nothing is flushed here for interface upload.
+        /// The tail of the buffered data is flushed according to StepExportType. Nothing is
+        /// flushed here for interface upload.
         /// </summary>
         private void PushStepTailData(Dictionary<ExportEnum.ExportDataType, List<string>> dicExportMysqlData, 
             Dictionary<ExportEnum.ExportDataType, List<object>> dicExportMongoDbData, 
@@ -746,7 +746,7 @@ WHERE o.xtype = 'PK' AND parent_obj = @objectid AND k.id = @objectid";
         {
             try
             {
-                if (_sysConfig.ExportSql.RecordExportType == ExportEnum.ExportType.ExportSql)
+                if (_sysConfig.ExportSql.StepExportType == ExportEnum.ExportType.ExportSql)
                 {
                     if (_sysConfig.ExportSql.SqlType == ExportEnum.DataBaseType.MySql)
                     {

@@ -408,6 +408,31 @@ namespace DravoTor.Tests
         }
 
         [Fact]
+        public void Cycles_GoToTheDatabaseWhileRecordsDoNot()
+        {
+            const string strPrefix = "xt33_";
+            const ushort nDevId = 33;
+            Clean(strPrefix, nDevId);
+            try
+            {
+                SystemConfig cfg = Settings(strPrefix);
+                cfg.ExportSql.HasRecord = false;
+                cfg.ExportSql.RecordExportType = ExportEnum.ExportType.InterfaceUpload;
+                using (StandIn server = BtsServer(nDevId))
+                using (Export export = new Export(cfg, server.Port))
+                {
+                    export.WaitStarted();
+                    // The first cycle reaches the table with the tail of its rows.
+                    Assert.True(WaitFor(() => Count(strPrefix + "cycle") >= 1 && Count(strPrefix + "step") >= 5, 40), "tables: " + Tables(strPrefix) + Environment.NewLine + server.Text);
+                }
+            }
+            finally
+            {
+                Clean(strPrefix, nDevId);
+            }
+        }
+
+        [Fact]
         public void FinishedTest_IsExportedFromHistory()
         {
             const string strPrefix = "xt31_";
