@@ -228,9 +228,9 @@ namespace DravoTor
                 //最后将剩余数据推送到MYSQL数据库
                 if (dicExportMysqlData[ExportEnum.ExportDataType.CycleLayer].Count > 0)
                 {
-                    // A head is built only when none was built earlier in this run, using the last
-                    // table name that was recorded.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]))
+                    // The head is built when none was built yet or when it names another table
+                    // than the last recorded one, so the remaining rows go to that table.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]) || !dicSqlHead[ExportEnum.ExportDataType.CycleLayer].Equals(GetSqlStrHead(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer])))
                     {
                         //检测表格是否存在或是否需要创建
                         CheckSqlTable(m_DicCycleExport, m_DicCycleDataType, dicTableName[ExportEnum.ExportDataType.CycleLayer], _sysConfig.ExportSql.DicCycleDisplayTitle[ExportEnum.DfType.Chl],
