@@ -123,8 +123,8 @@ namespace DravoTor
                     redis_umsAux.Add(new Tuple<ExportDataInfo, string, List<string>>(dicExportInfo[ExportEnum.ExportDataType.CycleLayer].Clone(), dicSqlHead[ExportEnum.ExportDataType.CycleLayer], ListCycle));
                     AddUploadSql(redis_umsAux);
                     dicTableName[ExportEnum.ExportDataType.CycleLayer] = strRateMetaTable;
-                    // Resetting StartIndex to 0 marks the start of a new range. The check at the
-                    // end of the method then sets StartIndex to the current nSeqId.
+                    // Resetting StartIndex to 0 marks the start of a new range. The check below
+                    // then sets StartIndex to the current nSeqId.
                     dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = 0;
                    
                 }
@@ -135,6 +135,12 @@ namespace DravoTor
                 // id below.
                 if (!string.IsNullOrWhiteSpace(strSqlValue))
                     dicExportMysqlData[ExportEnum.ExportDataType.CycleLayer].Add(strSqlValue);
+                // A StartIndex of 0 means "not set yet". This relies on sequence ids being
+                // non-zero.
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0)
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+
                 //4.插入数据到数据库
                 //尾部数据导出
                 if (cycledata.CycleID == nLastSeq)
@@ -172,11 +178,6 @@ namespace DravoTor
                 // still in the buffer belong to.
                 dicTableName[ExportEnum.ExportDataType.CycleLayer] = strRateMetaTable;
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                // A StartIndex of 0 means "not set yet". This relies on sequence ids being
-                // non-zero.
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0)
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
           }
             catch (Exception ex)
             {
@@ -278,13 +279,13 @@ namespace DravoTor
             {
                 //先拼接要导出的值，如果没有值，就不导出
                 Dictionary<string, object> dicJson = GetDicCycleData(item, ndc, step, cycledata, ListAuxData, dicSpecialValue, dCycleBase,firstCycle,lastCycle);
-                //数据处理以便导出
-                ProcessExportData(exportResult, dicExportInfo, dicJson, ExportEnum.ExportDataType.CycleLayer, false);
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
                 // A StartIndex of 0 means "not set", the same rule as in the MySQL path.
                 if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0)
                     dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
                 dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+                //数据处理以便导出
+                ProcessExportData(exportResult, dicExportInfo, dicJson, ExportEnum.ExportDataType.CycleLayer, false);
             }
             catch (Exception ex)
             {
@@ -366,6 +367,10 @@ namespace DravoTor
                     dicExportMongoDbData[ExportEnum.ExportDataType.CycleLayer].Add(dicData);
                     nSeqId = cycledata.CycleID;
                 }
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0)
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;            
+
                 //累计大于等于1000条时推送到数据库
                 if (dicExportMongoDbData[ExportEnum.ExportDataType.CycleLayer].Count >= 1000)
                 {
@@ -396,9 +401,6 @@ namespace DravoTor
                 // matched for the next cycle and for the tail push.
                 dicTableName[ExportEnum.ExportDataType.CycleLayer] = strMetaTable;
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0)
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;            
             }
             catch (Exception ex)
             {

@@ -367,6 +367,14 @@ namespace DravoTor
                     dicExportMysqlData[ExportDataType.RecordLayer].Add(strDataInfo);
                 }
 
+                // A StartIndex of 0 marks an empty batch, so the next sequence id becomes its
+                // start. This relies on real sequence ids never being 0.
+                if(dicExportInfo[ExportDataType.RecordLayer].StartIndex==0)
+                {
+                    dicExportInfo[ExportDataType.RecordLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.RecordLayer].EndIndex = nSeqId;
+
                 // The batch size is 1000 rows; the batch is queued only after the current row has
                 // been added to it.
                 if (dicExportMysqlData[ExportDataType.RecordLayer].Count >= 1000)
@@ -385,14 +393,6 @@ namespace DravoTor
 
                 dicTableName[ExportDataType.RecordLayer] = strTableName;
                 dicEndSeqId[ExportDataType.RecordLayer] = nSeqId;
-                // A StartIndex of 0 marks an empty batch, so the next sequence id becomes its
-                // start. This relies on real sequence ids never being 0.
-                if(dicExportInfo[ExportDataType.RecordLayer].StartIndex==0)
-                {
-                    dicExportInfo[ExportDataType.RecordLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.RecordLayer].EndIndex = nSeqId;
-
 
             }
             catch (Exception e)
@@ -410,7 +410,7 @@ namespace DravoTor
             {
                 if(dicExportMysqlData[ExportDataType.RecordLayer].Count>0)
                 {
-                    if(string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.RecordLayer]))
+                    if(string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.RecordLayer]) || !dicSqlHead[ExportDataType.RecordLayer].Equals(GetSqlStrHead(m_DicRecordExport, dicTableName[ExportDataType.RecordLayer], true)))
                     {
                         CheckSqlTable(m_DicRecordExport, m_DicRecordDataType, dicTableName[ExportDataType.RecordLayer], _sysConfig.ExportSql.DicRecordDisplayTitle[DfType.Chl], ExportDataType.RecordLayer, _sysConfig.ExportSql.AutoCreateTable);
                         dicSqlHead[ExportDataType.RecordLayer] = GetSqlStrHead(m_DicRecordExport, dicTableName[ExportDataType.RecordLayer], true);
@@ -440,14 +440,13 @@ namespace DravoTor
             try
             {
                 var dicRecord = GetDicRecordData(item, ndc, cycleItem.CycleID, stepItem.StepIndex, dicAuxData, listAuxTemp, dicSpecialValue, step, listAllDbc);
-                ProcessExportData(exportResult, dicExportInfo, dicRecord, ExportDataType.RecordLayer, false);
-
                 dicEndSeqId[ExportDataType.RecordLayer] = nSeqId;
                 if (dicExportInfo[ExportDataType.RecordLayer].StartIndex == 0)
                 {
                     dicExportInfo[ExportDataType.RecordLayer].StartIndex = nSeqId;
                 }
                 dicExportInfo[ExportDataType.RecordLayer].EndIndex = nSeqId;
+                ProcessExportData(exportResult, dicExportInfo, dicRecord, ExportDataType.RecordLayer, false);
 
             }
             catch (Exception e)
@@ -533,6 +532,11 @@ namespace DravoTor
                 {
                     dicExportMongoDbData[ExportDataType.RecordLayer].Add(obj);
                 }
+                if (dicExportInfo[ExportDataType.RecordLayer].StartIndex == 0)
+                {
+                    dicExportInfo[ExportDataType.RecordLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.RecordLayer].EndIndex = nSeqId;
               
 
                 if (dicExportMongoDbData[ExportDataType.RecordLayer].Count >= 1000)
@@ -564,11 +568,6 @@ namespace DravoTor
 
                 dicTableName[ExportDataType.RecordLayer] = strTableName;
                 dicEndSeqId[ExportDataType.RecordLayer] = nSeqId;
-                if (dicExportInfo[ExportDataType.RecordLayer].StartIndex == 0)
-                {
-                    dicExportInfo[ExportDataType.RecordLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.RecordLayer].EndIndex = nSeqId;
             }
             catch (Exception e)
             {

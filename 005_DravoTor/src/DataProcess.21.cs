@@ -87,6 +87,15 @@ namespace DravoTor
                     dicExportTDengineData[ExportEnum.ExportDataType.StepLayer].Add(sql);
                 }
 
+                // A StartIndex of 0 means the last flush reset it, so the current sequence ID
+                // opens the next range. For example, after a reset, nSeqId 1001 sets StartIndex to
+                // 1001.
+                if (dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex == 0u)
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // The last step of the range forces a flush, so rows are never left waiting for
                 // the 1000-row threshold.
                 if (stepData.StepIndex == nLastSeq)
@@ -130,14 +139,6 @@ namespace DravoTor
                 // Resume bookkeeping runs after every call, whether or not a flush happened.
                 dicTableName[ExportEnum.ExportDataType.StepLayer] = strPrefix;
                 dicEndSeqId[ExportEnum.ExportDataType.StepLayer] = nSeqId;
-                // A StartIndex of 0 means the last flush reset it, so the current sequence ID
-                // opens the next range. For example, after a reset, nSeqId 1001 sets StartIndex to
-                // 1001.
-                if (dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex == 0u)
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {

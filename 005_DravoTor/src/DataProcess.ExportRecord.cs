@@ -169,6 +169,14 @@ namespace DravoTor
                     dicExportSqlServerData[ExportEnum.ExportDataType.RecordLayer].Rows.Add(mixRecordData);
                 }
 
+                // StartIndex is taken only when it is 0. For example, rows with nSeqId 5..9 give
+                // StartIndex 5 and EndIndex 9. If nSeqId itself is 0, the next row overwrites it.
+                if (dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex <= 0)
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.RecordLayer].EndIndex = nSeqId;
+
                 // Batches hold at most 1000 rows. Reaching that count queues the batch under the
                 // current table name and empties the buffer.
                 if (dicExportSqlServerData[ExportEnum.ExportDataType.RecordLayer].Rows.Count >= 1000)
@@ -190,13 +198,6 @@ namespace DravoTor
                 dicTableName[ExportEnum.ExportDataType.RecordLayer] = curTableName;
 
                 dicEndSeqId[ExportEnum.ExportDataType.RecordLayer] = nSeqId;
-                // StartIndex is taken only when it is 0. For example, rows with nSeqId 5..9 give
-                // StartIndex 5 and EndIndex 9. If nSeqId itself is 0, the next row overwrites it.
-                if (dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex <= 0)
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.RecordLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -403,6 +404,12 @@ namespace DravoTor
                     dicExportTDengineData[ExportEnum.ExportDataType.RecordLayer].Add(tdengineSql);
                 }
 
+                if (dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex <= 0)
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.RecordLayer].EndIndex = nSeqId;
+
                 if (dicExportTDengineData[ExportEnum.ExportDataType.RecordLayer].Count >= 1000)
                 {
                     List<string> oldRecordEx = new List<string>();
@@ -420,11 +427,6 @@ namespace DravoTor
                 dicTableName[ExportEnum.ExportDataType.RecordLayer] = curTableName;
 
                 dicEndSeqId[ExportEnum.ExportDataType.RecordLayer] = nSeqId;
-                if (dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex <= 0)
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.RecordLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.RecordLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {

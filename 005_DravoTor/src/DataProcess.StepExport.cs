@@ -570,6 +570,13 @@ namespace DravoTor {
                     dicExportMysqlData[ExportDataType.StepLayer].Add(mysqlStr);
                 }
 
+                //设置数据id起始值
+                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0) {
+                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+
+                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 if (stepData.StepIndex == nLastSeq) {//发送数据即可
                     List<string> tmpListSql = new List<string>();
                     tmpListSql.AddRange(dicExportMysqlData[ExportDataType.StepLayer]);
@@ -597,12 +604,6 @@ namespace DravoTor {
                 }
                 dicTableName[ExportDataType.StepLayer] = strTableName;
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
-                //设置数据id起始值
-                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0) {
-                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-
-                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
             } catch (System.Exception ex) {
                 LogFile.LogErr(ex.ToString());
             }

@@ -93,6 +93,15 @@ namespace DravoTor
                     dicExportSqlServerData[ExportEnum.ExportDataType.CycleLayer].Rows.Add(values);
                 }
 
+                // StartIndex stays at the first sequence id of the unflushed batch and EndIndex
+                // follows the latest one, so a cloned ExportDataInfo covers exactly the records in
+                // the rows it travels with.
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+
                 // 组合数据方式
                 if (cycledata.CycleID == nLastSeq)
                 {
@@ -140,14 +149,6 @@ namespace DravoTor
                 // dicEndSeqId is advanced even when the row was empty or only buffered, so it
                 // marks the last processed record, not the last uploaded one.
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                // StartIndex stays at the first sequence id of the unflushed batch and EndIndex
-                // follows the latest one, so a cloned ExportDataInfo covers exactly the records in
-                // the rows it travels with.
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -367,6 +368,12 @@ namespace DravoTor
                     dicExportTDengineData[ExportEnum.ExportDataType.CycleLayer].Add(cycleSql);
                 }
 
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+
                 // 组合数据方式
                 if (cycledata.CycleID == nLastSeq)
                 {
@@ -410,11 +417,6 @@ namespace DravoTor
 
                 dicTableName[ExportEnum.ExportDataType.CycleLayer] = sTableName;
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {

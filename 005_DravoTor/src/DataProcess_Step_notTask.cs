@@ -123,10 +123,8 @@ namespace DravoTor
                 //step数据点
                 Dictionary<string, object> dicStepDataItem = GetDicStepData(item, ndc, stepData, ListAuxData, dicSpecialValue, step);
 
-                ProcessExportData(exportResult, dicExportInfo, dicStepDataItem, ExportDataType.StepLayer, false);
-
-                // Interface uploads only record the index range; ProcessExportData holds the
-                // batching.
+                // Interface uploads only record the index range, before ProcessExportData takes
+                // the row into its batching.
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
 
                 if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
@@ -134,6 +132,7 @@ namespace DravoTor
                     dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
                 }
                 dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+                ProcessExportData(exportResult, dicExportInfo, dicStepDataItem, ExportDataType.StepLayer, false);
             }
             catch (Exception ex)
             {
@@ -245,6 +244,14 @@ namespace DravoTor
                     SendTip(Common.Log.Leaver.Yg, Common.Resource.Resource.objnull);
                 }
 
+                // StartIndex 0 means no open batch, so this step starts one. A real sequence id of
+                // 0 is therefore indistinguishable from "unset".
+                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
+                {
+                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // Flushes once 1000 documents are buffered, which limits how many are kept in
                 // memory per upload.
                 if (dicExportMongoDbData[ExportDataType.StepLayer].Count >= 1000)
@@ -278,14 +285,6 @@ namespace DravoTor
                 // table this step went to.
                 dicTableName[ExportDataType.StepLayer] = strTableName;
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
-
-                // StartIndex 0 means no open batch, so this step starts one. A real sequence id of
-                // 0 is therefore indistinguishable from "unset".
-                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
-                {
-                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -489,6 +488,12 @@ namespace DravoTor
                     dicExportSqlServerData[ExportDataType.StepLayer].Rows.Add(arrStepData);
                 }
 
+                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
+                {
+                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // The last step forces a flush even below 1000 rows, so nothing is left buffered.
                 // This branch is checked before the size check, so both never run together.
                 if (stepData.StepIndex == nLastSeq)
@@ -525,12 +530,6 @@ namespace DravoTor
 
                 dicTableName[ExportDataType.StepLayer] = strTableName;
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
-
-                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
-                {
-                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
