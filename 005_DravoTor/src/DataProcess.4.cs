@@ -39,7 +39,7 @@ namespace DravoTor
                 {
                     DateTime dt;
                     DateTime.TryParse(_sysConfig.HisDataToTime, out dt);
-                    endTime = dt.AddSeconds(-1);
+                    endTime = new DateTime(dt.Year, dt.Month, dt.Day, 23, 59, 59);
                 }
                 cond.Append(Resource.StartTime + string.Format("({0}),", fromTime));
                 cond.Append(Resource.endTime + string.Format("({0}),", endTime));
@@ -98,7 +98,14 @@ namespace DravoTor
                         DevType = chlInfo.DevType
                     };
                     listChl.Add(chl);
-                    _listHisExportTask.Add(new Tuple<string, List<ChlTestData>>(chl.devUidUnitChl_ID_ToString(), chlTestData));
+                    // One task a channel, holding that channel's records in their order.
+                    int nTask = _listHisExportTask.FindIndex(p => p.Item1.Equals(chl.devUidUnitChl_ID_ToString()));
+                    if (nTask < 0)
+                    {
+                        _listHisExportTask.Add(new Tuple<string, List<ChlTestData>>(chl.devUidUnitChl_ID_ToString(), new List<ChlTestData>()));
+                        nTask = _listHisExportTask.Count - 1;
+                    }
+                    _listHisExportTask[nTask].Item2.Add(chlInfo);
                 }
                 return listChl;
             }
@@ -201,7 +208,7 @@ namespace DravoTor
 
                         if (_sysConfig.HisDataTimeType == ExportEnum.HistoryTimeTypes.StartTime)
                         {
-                            var days1 = ((new DateTime(year, month, Math.Max(day, dtStart.Day))) - dtStart).TotalDays;
+                            var days1 = ((new DateTime(year, month, Math.Min(Math.Max(day, dtStart.Day), DateTime.DaysInMonth(year, month)))) - dtStart).TotalDays;
                             if (days1 >= 0)
                             {
                                 tbNameList.Add(tbName);
@@ -214,7 +221,7 @@ namespace DravoTor
                         }
                         else if (_sysConfig.HisDataTimeType == ExportEnum.HistoryTimeTypes.EndTime)
                         {
-                            var days2 = ((new DateTime(year, month, Math.Max(day, dtEnd.Day))) - dtEnd).TotalDays;
+                            var days2 = ((new DateTime(year, month, Math.Min(Math.Max(day, dtEnd.Day), DateTime.DaysInMonth(year, month)))) - dtEnd).TotalDays;
                             if (days2 <= 0)
                             {
                                 tbNameList.Add(tbName);

@@ -432,11 +432,12 @@ namespace DravoTor.Tests
             }
         }
 
-        [Fact]
-        public void FinishedTest_IsExportedFromHistory()
+        [Theory]
+        [InlineData(false, 31)]
+        [InlineData(true, 32)]
+        public void FinishedTest_IsExportedFromHistory(bool bFilter, ushort nDevId)
         {
-            const string strPrefix = "xt31_";
-            const ushort nDevId = 31;
+            string strPrefix = "xt" + nDevId + "_";
             Clean(strPrefix, nDevId);
             try
             {
@@ -446,6 +447,9 @@ namespace DravoTor.Tests
                     SystemConfig cfg = Settings(strPrefix);
                     cfg.ExportSql.HasChlStatus = cfg.ExportSql.HasDevInfo = false;
                     cfg.IsExportHisData = true;
+                    // The filtered history runs through the day set last, as the unfiltered one does.
+                    cfg.IsExportHisFilter = bFilter;
+                    cfg.ExportHisFilterDevId = bFilter ? nDevId.ToString() : string.Empty;
                     cfg.ExecuteType = ExportEnum.ExecuteTypes.OnlyHis;
                     cfg.IsHisDataFromFirst = cfg.IsHisDataToCurr = false;
                     cfg.HisDataTimeType = ExportEnum.HistoryTimeTypes.StartTime;
