@@ -803,7 +803,7 @@ namespace DravoTor
                 }
                 // The remaining fields are split on the quote-comma-quote sequence, so quoted
                 // values containing commas stay whole.
-                nBeginIndex = strSqlValue.IndexOf("'", nEndIndex);
+                nBeginIndex = strSqlValue.IndexOf("'", nEndIndex + 1);
                 if (nBeginIndex == -1)
                     return lstSqlData;
                 List<string> arrOverLap = new List<string>();
