@@ -272,9 +272,15 @@ namespace DravoTor
                     }
                     else
                     {
-                        // In this branch the new StepLayer helper is stored without a
-                        // CheckWebServiceUrl call.
+                        // In this branch the new StepLayer helper is stored and then checked with
+                        // CheckWebServiceUrl.
                         _dicWebSrv[(int)ExportEnum.ExportDataType.StepLayer] = new WebServiceHelper(_sysConfig.ExportSql.StepUrl, _sysConfig.ExportSql.StepMethodName, _sysConfig.ExportSql.bStepWebserver);
+                        string strErrorMsg = string.Empty;
+                        if (!_dicWebSrv[(int)ExportEnum.ExportDataType.StepLayer].CheckWebServiceUrl(ref strErrorMsg))
+                        {
+                            SendTip(Leaver.Error, strErrorMsg);
+                            return false;
+                        }
                     }
                 }
                 if (_sysConfig.ExportSql.HasRecord && _sysConfig.ExportSql.RecordExportType == ExportEnum.ExportType.InterfaceUpload)
