@@ -157,9 +157,10 @@ namespace DravoTor
                 // nothing buffered it does nothing.
                 if (dicExportTDengineData[ExportEnum.ExportDataType.StepLayer].Count > 0)
                 {
-                    // The header is still empty when no batch has been flushed for this test yet,
-                    // so the table is checked and the header is built from the last table name.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.StepLayer]))
+                    // The header is still empty when no batch has been flushed for this test yet, or
+                    // names another subtable after a table change, so the table is checked and the
+                    // header is built from the last table name.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.StepLayer]) || !dicSqlHead[ExportEnum.ExportDataType.StepLayer].Equals(this.GetSqlStrHeadTDengine(this.m_DicStepExport, dicTableName[ExportEnum.ExportDataType.StepLayer], this._sysConfig.ExportSql.StepTableName, item, null, null)))
                     {
                         this.CheckSqlTableTDengine(this.m_DicStepExport, this.m_DicStepDataType, this._sysConfig.ExportSql.StepTableName, this._sysConfig.ExportSql.DicStepDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.StepLayer, this._sysConfig.ExportSql.AutoCreateTable, false);
 

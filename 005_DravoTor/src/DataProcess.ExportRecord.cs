@@ -206,8 +206,8 @@ namespace DravoTor
         }
 
         /// <summary>
-        /// Flushes the remaining SQL Server rows at the end. The table check and header run only if
-        /// no header was built yet, meaning no earlier flush has happened for this export.
+        /// Flushes the remaining SQL Server rows at the end. The table check and header run if no
+        /// header was built yet, or if the stored header was built for another table.
         /// </summary>
         private void PushRecordTailDataSqlServer(Dictionary<ExportEnum.ExportDataType, System.Data.DataTable> dicExportSqlServerData, Dictionary<ExportEnum.ExportDataType, string> dicSqlHead, Dictionary<ExportEnum.ExportDataType, string> dicTableName, Dictionary<ExportEnum.ExportDataType, DataProcess.ExportDataInfo> dicExportInfo)
         {
@@ -215,7 +215,7 @@ namespace DravoTor
             {
                 if (dicExportSqlServerData[ExportEnum.ExportDataType.RecordLayer].Rows.Count > 0)
                 {
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.RecordLayer]))
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.RecordLayer]) || !dicSqlHead[ExportEnum.ExportDataType.RecordLayer].Equals(GetSqlStrHeadSqlServer(m_DicRecordExport, dicTableName[ExportEnum.ExportDataType.RecordLayer], true)))
                     {
                         CheckSqlTableSqlServer(m_DicRecordExport, m_DicRecordDataType, dicTableName[ExportEnum.ExportDataType.RecordLayer], _sysConfig.ExportSql.DicRecordDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.RecordLayer, _sysConfig.ExportSql.AutoCreateTable, false);
                         dicSqlHead[ExportEnum.ExportDataType.RecordLayer] = GetSqlStrHeadSqlServer(m_DicRecordExport, dicTableName[ExportEnum.ExportDataType.RecordLayer], true);
@@ -316,10 +316,17 @@ namespace DravoTor
                                 break;
                             case ExportEnum.DataTypes.DateTime:
                                 {
-                                    // DateTime.Parse throws on an empty or invalid value. The
-                                    // catch then returns the partial list, so the row has fewer
-                                    // values than there are columns.
-                                    listRecordData.Add(DateTime.Parse(item.Value));
+                                    // An empty or invalid value is written as DBNull, so the row
+                                    // keeps one value per column.
+                                    DateTime dtValue;
+                                    if (DateTime.TryParse(item.Value, out dtValue))
+                                    {
+                                        listRecordData.Add(dtValue);
+                                    }
+                                    else
+                                    {
+                                        listRecordData.Add(DBNull.Value);
+                                    }
                                 }
                                 break;
                             default:
@@ -435,8 +442,8 @@ namespace DravoTor
         }
 
         /// <summary>
-        /// End-of-test flush for TDengine. The header is built only if no earlier batch built it,
-        /// and it always uses the current dicTableName.
+        /// End-of-test flush for TDengine. The header is built if no earlier batch built it or if
+        /// it was built for another subtable, and it always uses the current dicTableName.
         /// </summary>
         private void PushRecordTailDataTDengine(Dictionary<ExportEnum.ExportDataType, List<string>> dicExportTDengineData, Dictionary<ExportEnum.ExportDataType, string> dicSqlHead, Dictionary<ExportEnum.ExportDataType, string> dicTableName, Dictionary<ExportEnum.ExportDataType, DataProcess.ExportDataInfo> dicExportInfo,ChlTestData item)
         {
@@ -444,7 +451,7 @@ namespace DravoTor
             {
                 if (dicExportTDengineData[ExportEnum.ExportDataType.RecordLayer].Count > 0)
                 {
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.RecordLayer]))
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.RecordLayer]) || !dicSqlHead[ExportEnum.ExportDataType.RecordLayer].Equals(GetSqlStrHeadTDengine(m_DicRecordExport, dicTableName[ExportEnum.ExportDataType.RecordLayer], _sysConfig.ExportSql.RecordTableName, item, null, null)))
                     {
                         CheckSqlTableTDengine(m_DicRecordExport, m_DicRecordDataType, _sysConfig.ExportSql.RecordTableName, _sysConfig.ExportSql.DicRecordDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.RecordLayer, _sysConfig.ExportSql.AutoCreateTable, false);
                         dicSqlHead[ExportEnum.ExportDataType.RecordLayer] = GetSqlStrHeadTDengine(m_DicRecordExport, dicTableName[ExportEnum.ExportDataType.RecordLayer], _sysConfig.ExportSql.RecordTableName, item, null, null);

@@ -509,7 +509,7 @@ namespace DravoTor {
             , Dictionary<ExportDataType, string> dicTableName, Dictionary<ExportDataType, ExportDataInfo> dicExportInfo) {
             try {
                 if (dicExportMysqlData[ExportDataType.StepLayer].Count > 0) {
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer])) {
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer]) || !dicSqlHead[ExportDataType.StepLayer].Equals(GetSqlStrHead(this.m_DicStepExport, dicTableName[ExportDataType.StepLayer], true))) {
                         CheckSqlTable(this.m_DicStepExport, m_DicStepDataType, dicTableName[ExportDataType.StepLayer]
                             , this._sysConfig.ExportSql.DicStepDisplayTitle[ExportEnum.DfType.Chl], ExportDataType.StepLayer, this._sysConfig.ExportSql.AutoCreateTable);
                         dicSqlHead[ExportDataType.StepLayer] = GetSqlStrHead(this.m_DicStepExport, dicTableName[ExportDataType.StepLayer], true);

@@ -169,9 +169,9 @@ namespace DravoTor
                 // 将以前表数据入库
                 if (dicExportSqlServerData[ExportEnum.ExportDataType.CycleLayer].Rows.Count > 0)
                 {
-                    // The header is built here only when no earlier flush built one, as happens
-                    // when a test ends before any batch or table change.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]))
+                    // The header is built here when no earlier flush built one, as happens when a
+                    // test ends before any batch, or when it was built for another table.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]) || !dicSqlHead[ExportEnum.ExportDataType.CycleLayer].Equals(GetSqlStrHeadSqlServer(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer], true)))
                     {
                         // 创建表
                         CheckSqlTableSqlServer(m_DicCycleExport, m_DicCycleDataType, dicTableName[ExportEnum.ExportDataType.CycleLayer],
@@ -433,10 +433,10 @@ namespace DravoTor
             try
             {
                 // Leftover statements are flushed with the stored header, building one first if no
-                // flush has run yet.
+                // flush has run yet or the stored one names another subtable.
                 if (dicExportTDengine[ExportEnum.ExportDataType.CycleLayer].Count > 0)
                 {
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]))
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]) || !dicSqlHead[ExportEnum.ExportDataType.CycleLayer].Equals(GetSqlStrHeadTDengine(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer], _sysConfig.ExportSql.CycleTableName, item)))
                     {
                         CheckSqlTableTDengine(m_DicCycleExport, m_DicCycleDataType, _sysConfig.ExportSql.CycleTableName, _sysConfig.ExportSql.DicCycleDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.CycleLayer, _sysConfig.ExportSql.AutoCreateTable, false);
                         dicSqlHead[ExportEnum.ExportDataType.CycleLayer] = GetSqlStrHeadTDengine(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer],

@@ -553,9 +553,10 @@ namespace DravoTor
             {
                 if (dicExportSqlServerData[ExportDataType.StepLayer].Rows.Count > 0)
                 {
-                    // The header may still be blank if no flush has happened yet. In that case the
-                    // table is checked and the header built before queuing the tail.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer]))
+                    // The header may still be blank if no flush has happened yet, or name another
+                    // table. In that case the table is checked and the header built before queuing
+                    // the tail.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer]) || !dicSqlHead[ExportDataType.StepLayer].Equals(this.GetSqlStrHeadSqlServer<DfType>(m_DicStepExport, dicTableName[ExportDataType.StepLayer], true)))
                     {
                         //检查创建数据表
                         this.CheckSqlTableSqlServer<DfType>(m_DicStepExport, m_DicStepDataType, dicTableName[ExportDataType.StepLayer], _sysConfig.ExportSql.DicStepDisplayTitle[DfType.Chl], ExportDataType.StepLayer, _sysConfig.ExportSql.AutoCreateTable, false);
