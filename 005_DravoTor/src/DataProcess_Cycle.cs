@@ -294,6 +294,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                listValues.Clear();
                 return listValues;
             }
         }
