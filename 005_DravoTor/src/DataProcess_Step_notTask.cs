@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using static DravoTor.ExportEnum;
 
@@ -660,10 +661,19 @@ namespace DravoTor
                         }
                         else if (dataType == DataTypes.DateTime)
                         {
-                            // DateTime.Parse uses the current culture and throws on blank or
-                            // malformed text. The outer catch then returns the values collected so
-                            // far, which is a partial list.
-                            obj.Add(DateTime.Parse(valueItem.Value));
+                            // The text is parsed with the current culture, then the invariant
+                            // culture. Blank or unparsable text becomes DBNull so the row keeps
+                            // one value per field.
+                            DateTime dtValue;
+                            if (DateTime.TryParse(valueItem.Value, out dtValue)
+                                || DateTime.TryParse(valueItem.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtValue))
+                            {
+                                obj.Add(dtValue);
+                            }
+                            else
+                            {
+                                obj.Add(DBNull.Value);
+                            }
                         }
                         else
                         {
