@@ -1116,7 +1116,7 @@ namespace DravoTor
                     ret = "float";
                     break;
                 case DataTypes.Double:
-                    ret = "decimal";
+                    ret = "float";
                     break;
                 case DataTypes.DateTime:
                     ret = "datetime";
