@@ -2478,7 +2478,7 @@ namespace DravoTor
                 if (_dicStepUnit.Count == 0)
                 {
                     _dicStepUnit[DfType.StepTime] = UnitIndex.us;
-                    _dicStepUnit[DfType.ceng] = UnitIndex.Ah;
+                    _dicStepUnit[DfType.ceng] = UnitIndex.Wh;
                     _dicStepUnit[DfType.deng] = UnitIndex.Wh;
                     _dicStepUnit[DfType.MiddleVoltChg] = UnitIndex.V;
                     _dicStepUnit[DfType.ccap] = UnitIndex.Ah;
