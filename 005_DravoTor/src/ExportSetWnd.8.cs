@@ -333,7 +333,15 @@ namespace DravoTor
                 _sysCofig.RepeatStartCount = _repeatStartCount;
 
                 ExportSet exportCof = new ExportSet();
-                SaveConfig(exportCof);
+                try
+                {
+                    SaveConfig(exportCof);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Common.Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return;
+                }
                 string strError = string.Empty;
                 // The export config replaces _sysCofig.ExportSql only after it passes validation,
                 // so an invalid export setup never reaches the stored settings.
@@ -497,8 +505,8 @@ namespace DravoTor
 
                 #endregion
 
-                // Each table saver has its own try/catch, so an error in one grid does not stop
-                // the others from being saved.
+                // Each table saver has its own try/catch. The cycle, step and record savers pass
+                // their errors on, so a failed parse stops the save.
                 SaveChlStatusTable(exportCof);
                 SaveStepSetTable(exportCof);
                 SaveCycleTable(exportCof);
@@ -553,9 +561,10 @@ namespace DravoTor
             }
             catch (Exception ex)
             {
-                // An exception here leaves exportCof partly filled. The error is only logged, and
-                // callers go on to validate whatever was set.
+                // An exception here leaves exportCof partly filled. It is logged and passed on, so
+                // callers do not validate and store a partial configuration.
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 

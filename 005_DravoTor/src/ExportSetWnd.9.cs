@@ -9,8 +9,8 @@ namespace DravoTor
     {
         /// <summary>
         /// Rebuilds every cycle-related list and dictionary in exportCof from the cycle grid and
-        /// the range controls. Any exception is only logged, so a failure part way leaves exportCof
-        /// partly rebuilt and the caller is not told.
+        /// the range controls. Any exception is logged and passed on to the caller, because a
+        /// failure part way leaves exportCof partly rebuilt.
         /// </summary>
         private void SaveCycleTable(ExportSet exportCof)
         {
@@ -135,6 +135,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -262,6 +263,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -421,6 +423,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -946,7 +949,7 @@ namespace DravoTor
         }
         /// <summary>
         /// Copies the window state into _sysCofig and then validates the export settings. It
-        /// returns false with errMsg set when the check fails, and returns false on an exception.
+        /// returns false with errMsg set when the check fails or an exception is thrown.
         /// </summary>
         private bool RefreshConfig(out string errMsg)
         {
@@ -964,6 +967,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(string.Format(Common.Resource.Resource2.MethodExceptMsgFormat, "RefreshConfig", ex));
+                errMsg = ex.Message;
                 return false;
             }
         }
