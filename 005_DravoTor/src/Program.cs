@@ -52,8 +52,8 @@ namespace DravoTor
                 while (true)
                 {
                     // The loop waits while no text box is set and starts flushing as soon as one
-                    // is assigned through RichTextBoxOutput.
-                    if (_richTextBoxOutput != null)
+                    // is assigned through RichTextBoxOutput and its window handle exists.
+                    if (_richTextBoxOutput != null && _richTextBoxOutput.IsHandleCreated)
                     {
                         RefreshOutPutOnTime();
                     }
@@ -492,7 +492,14 @@ namespace DravoTor
                         LogFile.LogHit(Resource.HaveOtherProgHasClosed);
                         // No wait follows the kill, so the next search can still find the copy
                         // that is closing and try again.
-                        instance.Kill();
+                        try
+                        {
+                            instance.Kill();
+                        }
+                        catch (InvalidOperationException ex)
+                        {
+                            LogFile.LogDebug(ex.ToString());
+                        }
                     }
                 }
                 while (true);
