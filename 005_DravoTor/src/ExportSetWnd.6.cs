@@ -201,8 +201,9 @@ namespace DravoTor {
         }
 
         /// <summary>
-        /// Returns one unit string per dictionary entry, in the dictionary's enumeration order. A
-        /// null dictionary gives an empty list. On an exception the entries collected so far are
+        /// Returns one unit string per dictionary entry, in the dictionary's enumeration order, each
+        /// at its condition type's position, so a missing type leaves an empty field. A null
+        /// dictionary gives an empty list. On an exception the entries collected so far are
         /// returned.
         /// </summary>
         public List<string> GetRecordCndUnit(Dictionary<ExportEnum.RecordCndType, Unit.UnitIndex> dicUnit) {
@@ -213,6 +214,7 @@ namespace DravoTor {
                 }
 
                 foreach (KeyValuePair<ExportEnum.RecordCndType, Unit.UnitIndex> recordCndUnit in dicUnit) {
+                    while (listRet.Count < (int)recordCndUnit.Key - 1) listRet.Add(string.Empty);
                     listRet.Add(Unit.GetUnit(recordCndUnit.Value));
                 }
 

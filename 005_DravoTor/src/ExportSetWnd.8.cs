@@ -703,10 +703,11 @@ namespace DravoTor
                         }
                         // Units are stored in the order they appear. With "A,V,mAh", the first
                         // entry goes to RecordCndType 1, the second to 2 and the third to 3. Empty
-                        // entries are dropped, so ",V" gives only one key, key 1.
-                        List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                        // entries keep their positions and set no key, so ",V" gives only key 2.
+                        List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.None).ToList();
                         for (int i = 0; i < values.Count; i++)
                         {
+                            if (string.IsNullOrEmpty(values[i])) continue;
                             // The cast assumes RecordCndType values start at 1 and run in the same
                             // order as the comma-separated units in the cell.
                             exportCof.DicRecordCndUnit[(ExportEnum.RecordCndType)(i + 1)] = Common.Unit.GetIndex(values[i]);
@@ -736,11 +737,11 @@ namespace DravoTor
                                 strValue = cell.Value.ToString();
                             }
                             // Same position-to-key mapping as the record row, but written to the
-                            // aux dictionaries. Empty unit entries are dropped, so the positions
-                            // after them shift down by one.
-                            List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            // aux dictionaries. Empty unit entries keep their positions and set no key.
+                            List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.None).ToList();
                             for (int i = 0; i < values.Count; i++)
                             {
+                                if (string.IsNullOrEmpty(values[i])) continue;
                                 exportCof.DicAuxRecordCndUnit[(ExportEnum.RecordCndType)(i + 1)] = Common.Unit.GetIndex(values[i]);
                             }
 

@@ -51,12 +51,12 @@ namespace DravoTor
             {
                 Dictionary<ExportEnum.RecordCndType, Unit.UnitIndex> unit = new Dictionary<ExportEnum.RecordCndType, Unit.UnitIndex> ();
 
-                // Empty fields are dropped before positions are counted, so "a,,b" puts b in the
-                // second slot. A null input throws here and is only logged.
-                List<string> ls = strValue.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                // Empty fields keep their positions and are left unset, so "a,,b" puts b in the
+                // third slot. A null input throws here and is only logged.
+                List<string> ls = strValue.Split(new string[] { "," }, StringSplitOptions.None).ToList();
                 for (int i =0; i < ls.Count; i++)
                 {
-                    if(i < 3)
+                    if(i < 3 && !string.IsNullOrEmpty(ls[i]))
                     {
                         // Position i fills the condition type with value i + 1, so the first field
                         // is time, then voltage, then current. Entries past the third are ignored.
