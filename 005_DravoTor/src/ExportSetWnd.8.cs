@@ -538,9 +538,11 @@ namespace DravoTor
                 #endregion
 
                 #region 用户步名字
-                // The step-name tables are filled only when they are empty, so existing names in
-                // the passed ExportSet are kept. The key is the integer value of each
-                // StepNameTypeAll member.
+                // The step-name tables are the ones loaded into the window, which the step-name
+                // dialog edits. They are filled only when they are empty. The key is the integer
+                // value of each StepNameTypeAll member.
+                exportCof.DicStepTypeSimpleName = _dicStepTypeSimpleName;
+                exportCof.DicStepTypeFullName = _dicStepTypeFullName;
                 if (exportCof.DicStepTypeSimpleName.Count==0)
                 {
                     exportCof.DicStepTypeSimpleName = new Dictionary<int, string>();

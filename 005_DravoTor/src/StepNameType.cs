@@ -394,8 +394,14 @@ namespace DravoTor
         /// </summary>
         private void GetConfig()
         {
-            _systemConfig.ExportSql.DicStepTypeSimpleName.Clear();
-            _systemConfig.ExportSql.DicStepTypeFullName.Clear();
+            if (_type == ExportEnum.StepNameType.StepFullName)
+            {
+                _systemConfig.ExportSql.DicStepTypeFullName.Clear();
+            }
+            else
+            {
+                _systemConfig.ExportSql.DicStepTypeSimpleName.Clear();
+            }
             foreach (DataGridViewRow row in dataGridViewStepTypeSet.Rows)
             {
                 // A row whose step type or upload name is null or whitespace gets no entry, so a
