@@ -124,7 +124,7 @@ namespace DravoTor
                     else // 时间段跨天，拆分
                     {
                         var dividerTime = timePeriod.Item1.Date;
-                        periodList.Add(new Tuple<DateTime, DateTime>(timePeriod.Item1, dividerTime));
+                        periodList.Add(new Tuple<DateTime, DateTime>(timePeriod.Item1, dividerTime.AddDays(1)));
                         periodList.Add(new Tuple<DateTime, DateTime>(dividerTime, timePeriod.Item2));
                     }
                 }
