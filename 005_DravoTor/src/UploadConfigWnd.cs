@@ -257,10 +257,10 @@ namespace DravoTor
 			try
 			{
 				// The lists are rebuilt from the grid rows, so the row order becomes the stored
-				// order.
-				this.ListRequestType.Clear();
-				this.ListAllRequestType.Clear();
-				this.DicRequestParam.Clear();
+				// order. They are new collections, so the caller's own stay as they were until OK.
+				this.ListRequestType = new List<ExportEnum.RequestParamType>();
+				this.ListAllRequestType = new List<ExportEnum.RequestParamType>();
+				this.DicRequestParam = new Dictionary<ExportEnum.RequestParamType, string>();
 				// Counts rows from 1 for the error message; the third row reports 3.
 				int num = 0;
 				foreach (DataGridViewRow dataGridViewRow in (IEnumerable)this.dataGridViewRequest.Rows)
@@ -291,8 +291,8 @@ namespace DravoTor
 					this.DicRequestParam[requestTypeItem.T] = text.Trim();
 					this.ListAllRequestType.Add(requestTypeItem.T);
 				}
-				this._listResponseSuccessType.Clear();
-				this._dicResponseSuccessParam.Clear();
+				this._listResponseSuccessType = new List<string>();
+				this._dicResponseSuccessParam = new Dictionary<string, string>();
 				num = 0;
 				foreach (DataGridViewRow dataGridViewRow2 in (IEnumerable)this.dataGridViewUploadSuccess.Rows)
 				{
