@@ -254,14 +254,15 @@ namespace DravoTor.WndForm
                 asyncReceiveTask.Start();
 
                 // On timeout only the notice is shown; the post keeps running and its later result
-                // is never displayed. WhenAny does not rethrow, so a post that fails within the
-                // wait shows an empty reply instead of reaching the catch below.
+                // is never displayed. A post that fails within the wait is awaited again so its
+                // exception reaches the catch below.
                 if (await Task.WhenAny(asyncReceiveTask, Task.Delay(2500)) != asyncReceiveTask)
                 {
                     AppendReceiveText(Common.Resource.Resource.waitTimeoutNoResult);
                 }
                 else
                 {
+                    await asyncReceiveTask;
                     AppendReceiveText(receiveData);
                 }
             }
