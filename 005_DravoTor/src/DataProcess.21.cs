@@ -87,6 +87,15 @@ namespace DravoTor
                     dicExportTDengineData[ExportEnum.ExportDataType.StepLayer].Add(sql);
                 }
 
+                // A StartIndex of 0 means the last flush reset it, so the current sequence ID
+                // opens the next range. For example, after a reset, nSeqId 1001 sets StartIndex to
+                // 1001.
+                if (dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex == 0u)
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // The last step of the range forces a flush, so rows are never left waiting for
                 // the 1000-row threshold.
                 if (stepData.StepIndex == nLastSeq)
@@ -130,14 +139,6 @@ namespace DravoTor
                 // Resume bookkeeping runs after every call, whether or not a flush happened.
                 dicTableName[ExportEnum.ExportDataType.StepLayer] = strPrefix;
                 dicEndSeqId[ExportEnum.ExportDataType.StepLayer] = nSeqId;
-                // A StartIndex of 0 means the last flush reset it, so the current sequence ID
-                // opens the next range. For example, after a reset, nSeqId 1001 sets StartIndex to
-                // 1001.
-                if (dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex == 0u)
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -156,9 +157,10 @@ namespace DravoTor
                 // nothing buffered it does nothing.
                 if (dicExportTDengineData[ExportEnum.ExportDataType.StepLayer].Count > 0)
                 {
-                    // The header is still empty when no batch has been flushed for this test yet,
-                    // so the table is checked and the header is built from the last table name.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.StepLayer]))
+                    // The header is still empty when no batch has been flushed for this test yet, or
+                    // names another subtable after a table change, so the table is checked and the
+                    // header is built from the last table name.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.StepLayer]) || !dicSqlHead[ExportEnum.ExportDataType.StepLayer].Equals(this.GetSqlStrHeadTDengine(this.m_DicStepExport, dicTableName[ExportEnum.ExportDataType.StepLayer], this._sysConfig.ExportSql.StepTableName, item, null, null)))
                     {
                         this.CheckSqlTableTDengine(this.m_DicStepExport, this.m_DicStepDataType, this._sysConfig.ExportSql.StepTableName, this._sysConfig.ExportSql.DicStepDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.StepLayer, this._sysConfig.ExportSql.AutoCreateTable, false);
 

@@ -93,6 +93,15 @@ namespace DravoTor
                     dicExportSqlServerData[ExportEnum.ExportDataType.CycleLayer].Rows.Add(values);
                 }
 
+                // StartIndex stays at the first sequence id of the unflushed batch and EndIndex
+                // follows the latest one, so a cloned ExportDataInfo covers exactly the records in
+                // the rows it travels with.
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+
                 // 组合数据方式
                 if (cycledata.CycleID == nLastSeq)
                 {
@@ -140,14 +149,6 @@ namespace DravoTor
                 // dicEndSeqId is advanced even when the row was empty or only buffered, so it
                 // marks the last processed record, not the last uploaded one.
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                // StartIndex stays at the first sequence id of the unflushed batch and EndIndex
-                // follows the latest one, so a cloned ExportDataInfo covers exactly the records in
-                // the rows it travels with.
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -168,9 +169,9 @@ namespace DravoTor
                 // 将以前表数据入库
                 if (dicExportSqlServerData[ExportEnum.ExportDataType.CycleLayer].Rows.Count > 0)
                 {
-                    // The header is built here only when no earlier flush built one, as happens
-                    // when a test ends before any batch or table change.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]))
+                    // The header is built here when no earlier flush built one, as happens when a
+                    // test ends before any batch, or when it was built for another table.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]) || !dicSqlHead[ExportEnum.ExportDataType.CycleLayer].Equals(GetSqlStrHeadSqlServer(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer], true)))
                     {
                         // 创建表
                         CheckSqlTableSqlServer(m_DicCycleExport, m_DicCycleDataType, dicTableName[ExportEnum.ExportDataType.CycleLayer],
@@ -293,6 +294,7 @@ namespace DravoTor
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                listValues.Clear();
                 return listValues;
             }
         }
@@ -367,6 +369,12 @@ namespace DravoTor
                     dicExportTDengineData[ExportEnum.ExportDataType.CycleLayer].Add(cycleSql);
                 }
 
+                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
+                {
+                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
+
                 // 组合数据方式
                 if (cycledata.CycleID == nLastSeq)
                 {
@@ -410,11 +418,6 @@ namespace DravoTor
 
                 dicTableName[ExportEnum.ExportDataType.CycleLayer] = sTableName;
                 dicEndSeqId[ExportEnum.ExportDataType.CycleLayer] = nSeqId;
-                if (dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex == 0) 
-                {
-                    dicExportInfo[ExportEnum.ExportDataType.CycleLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportEnum.ExportDataType.CycleLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -431,10 +434,10 @@ namespace DravoTor
             try
             {
                 // Leftover statements are flushed with the stored header, building one first if no
-                // flush has run yet.
+                // flush has run yet or the stored one names another subtable.
                 if (dicExportTDengine[ExportEnum.ExportDataType.CycleLayer].Count > 0)
                 {
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]))
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportEnum.ExportDataType.CycleLayer]) || !dicSqlHead[ExportEnum.ExportDataType.CycleLayer].Equals(GetSqlStrHeadTDengine(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer], _sysConfig.ExportSql.CycleTableName, item)))
                     {
                         CheckSqlTableTDengine(m_DicCycleExport, m_DicCycleDataType, _sysConfig.ExportSql.CycleTableName, _sysConfig.ExportSql.DicCycleDisplayTitle[ExportEnum.DfType.Chl], ExportEnum.ExportDataType.CycleLayer, _sysConfig.ExportSql.AutoCreateTable, false);
                         dicSqlHead[ExportEnum.ExportDataType.CycleLayer] = GetSqlStrHeadTDengine(m_DicCycleExport, dicTableName[ExportEnum.ExportDataType.CycleLayer],

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using static DravoTor.ExportEnum;
 
@@ -123,10 +124,8 @@ namespace DravoTor
                 //step数据点
                 Dictionary<string, object> dicStepDataItem = GetDicStepData(item, ndc, stepData, ListAuxData, dicSpecialValue, step);
 
-                ProcessExportData(exportResult, dicExportInfo, dicStepDataItem, ExportDataType.StepLayer, false);
-
-                // Interface uploads only record the index range; ProcessExportData holds the
-                // batching.
+                // Interface uploads only record the index range, before ProcessExportData takes
+                // the row into its batching.
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
 
                 if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
@@ -134,6 +133,7 @@ namespace DravoTor
                     dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
                 }
                 dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+                ProcessExportData(exportResult, dicExportInfo, dicStepDataItem, ExportDataType.StepLayer, false);
             }
             catch (Exception ex)
             {
@@ -245,6 +245,14 @@ namespace DravoTor
                     SendTip(Common.Log.Leaver.Yg, Common.Resource.Resource.objnull);
                 }
 
+                // StartIndex 0 means no open batch, so this step starts one. A real sequence id of
+                // 0 is therefore indistinguishable from "unset".
+                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
+                {
+                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // Flushes once 1000 documents are buffered, which limits how many are kept in
                 // memory per upload.
                 if (dicExportMongoDbData[ExportDataType.StepLayer].Count >= 1000)
@@ -278,14 +286,6 @@ namespace DravoTor
                 // table this step went to.
                 dicTableName[ExportDataType.StepLayer] = strTableName;
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
-
-                // StartIndex 0 means no open batch, so this step starts one. A real sequence id of
-                // 0 is therefore indistinguishable from "unset".
-                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
-                {
-                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -489,6 +489,12 @@ namespace DravoTor
                     dicExportSqlServerData[ExportDataType.StepLayer].Rows.Add(arrStepData);
                 }
 
+                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
+                {
+                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
+                }
+                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
+
                 // The last step forces a flush even below 1000 rows, so nothing is left buffered.
                 // This branch is checked before the size check, so both never run together.
                 if (stepData.StepIndex == nLastSeq)
@@ -525,12 +531,6 @@ namespace DravoTor
 
                 dicTableName[ExportDataType.StepLayer] = strTableName;
                 dicEndSeqId[ExportDataType.StepLayer] = nSeqId;
-
-                if (dicExportInfo[ExportDataType.StepLayer].StartIndex == 0)
-                {
-                    dicExportInfo[ExportDataType.StepLayer].StartIndex = nSeqId;
-                }
-                dicExportInfo[ExportDataType.StepLayer].EndIndex = nSeqId;
             }
             catch (Exception ex)
             {
@@ -554,9 +554,10 @@ namespace DravoTor
             {
                 if (dicExportSqlServerData[ExportDataType.StepLayer].Rows.Count > 0)
                 {
-                    // The header may still be blank if no flush has happened yet. In that case the
-                    // table is checked and the header built before queuing the tail.
-                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer]))
+                    // The header may still be blank if no flush has happened yet, or name another
+                    // table. In that case the table is checked and the header built before queuing
+                    // the tail.
+                    if (string.IsNullOrWhiteSpace(dicSqlHead[ExportDataType.StepLayer]) || !dicSqlHead[ExportDataType.StepLayer].Equals(this.GetSqlStrHeadSqlServer<DfType>(m_DicStepExport, dicTableName[ExportDataType.StepLayer], true)))
                     {
                         //检查创建数据表
                         this.CheckSqlTableSqlServer<DfType>(m_DicStepExport, m_DicStepDataType, dicTableName[ExportDataType.StepLayer], _sysConfig.ExportSql.DicStepDisplayTitle[DfType.Chl], ExportDataType.StepLayer, _sysConfig.ExportSql.AutoCreateTable, false);
@@ -660,10 +661,19 @@ namespace DravoTor
                         }
                         else if (dataType == DataTypes.DateTime)
                         {
-                            // DateTime.Parse uses the current culture and throws on blank or
-                            // malformed text. The outer catch then returns the values collected so
-                            // far, which is a partial list.
-                            obj.Add(DateTime.Parse(valueItem.Value));
+                            // The text is parsed with the current culture, then the invariant
+                            // culture. Blank or unparsable text becomes DBNull so the row keeps
+                            // one value per field.
+                            DateTime dtValue;
+                            if (DateTime.TryParse(valueItem.Value, out dtValue)
+                                || DateTime.TryParse(valueItem.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtValue))
+                            {
+                                obj.Add(dtValue);
+                            }
+                            else
+                            {
+                                obj.Add(DBNull.Value);
+                            }
                         }
                         else
                         {

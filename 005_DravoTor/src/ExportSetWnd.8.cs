@@ -333,7 +333,15 @@ namespace DravoTor
                 _sysCofig.RepeatStartCount = _repeatStartCount;
 
                 ExportSet exportCof = new ExportSet();
-                SaveConfig(exportCof);
+                try
+                {
+                    SaveConfig(exportCof);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Common.Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return;
+                }
                 string strError = string.Empty;
                 // The export config replaces _sysCofig.ExportSql only after it passes validation,
                 // so an invalid export setup never reaches the stored settings.
@@ -497,8 +505,8 @@ namespace DravoTor
 
                 #endregion
 
-                // Each table saver has its own try/catch, so an error in one grid does not stop
-                // the others from being saved.
+                // Each table saver has its own try/catch. The cycle, step and record savers pass
+                // their errors on, so a failed parse stops the save.
                 SaveChlStatusTable(exportCof);
                 SaveStepSetTable(exportCof);
                 SaveCycleTable(exportCof);
@@ -530,9 +538,11 @@ namespace DravoTor
                 #endregion
 
                 #region 用户步名字
-                // The step-name tables are filled only when they are empty, so existing names in
-                // the passed ExportSet are kept. The key is the integer value of each
-                // StepNameTypeAll member.
+                // The step-name tables are the ones loaded into the window, which the step-name
+                // dialog edits. They are filled only when they are empty. The key is the integer
+                // value of each StepNameTypeAll member.
+                exportCof.DicStepTypeSimpleName = _dicStepTypeSimpleName;
+                exportCof.DicStepTypeFullName = _dicStepTypeFullName;
                 if (exportCof.DicStepTypeSimpleName.Count==0)
                 {
                     exportCof.DicStepTypeSimpleName = new Dictionary<int, string>();
@@ -553,9 +563,10 @@ namespace DravoTor
             }
             catch (Exception ex)
             {
-                // An exception here leaves exportCof partly filled. The error is only logged, and
-                // callers go on to validate whatever was set.
+                // An exception here leaves exportCof partly filled. It is logged and passed on, so
+                // callers do not validate and store a partial configuration.
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
@@ -694,10 +705,11 @@ namespace DravoTor
                         }
                         // Units are stored in the order they appear. With "A,V,mAh", the first
                         // entry goes to RecordCndType 1, the second to 2 and the third to 3. Empty
-                        // entries are dropped, so ",V" gives only one key, key 1.
-                        List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                        // entries keep their positions and set no key, so ",V" gives only key 2.
+                        List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.None).ToList();
                         for (int i = 0; i < values.Count; i++)
                         {
+                            if (string.IsNullOrEmpty(values[i])) continue;
                             // The cast assumes RecordCndType values start at 1 and run in the same
                             // order as the comma-separated units in the cell.
                             exportCof.DicRecordCndUnit[(ExportEnum.RecordCndType)(i + 1)] = Common.Unit.GetIndex(values[i]);
@@ -727,11 +739,11 @@ namespace DravoTor
                                 strValue = cell.Value.ToString();
                             }
                             // Same position-to-key mapping as the record row, but written to the
-                            // aux dictionaries. Empty unit entries are dropped, so the positions
-                            // after them shift down by one.
-                            List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            // aux dictionaries. Empty unit entries keep their positions and set no key.
+                            List<string> values = strValue.Split(new String[] { "," }, StringSplitOptions.None).ToList();
                             for (int i = 0; i < values.Count; i++)
                             {
+                                if (string.IsNullOrEmpty(values[i])) continue;
                                 exportCof.DicAuxRecordCndUnit[(ExportEnum.RecordCndType)(i + 1)] = Common.Unit.GetIndex(values[i]);
                             }
 

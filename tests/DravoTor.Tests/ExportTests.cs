@@ -408,10 +408,36 @@ namespace DravoTor.Tests
         }
 
         [Fact]
-        public void FinishedTest_IsExportedFromHistory()
+        public void Cycles_GoToTheDatabaseWhileRecordsDoNot()
         {
-            const string strPrefix = "xt31_";
-            const ushort nDevId = 31;
+            const string strPrefix = "xt33_";
+            const ushort nDevId = 33;
+            Clean(strPrefix, nDevId);
+            try
+            {
+                SystemConfig cfg = Settings(strPrefix);
+                cfg.ExportSql.HasRecord = false;
+                cfg.ExportSql.RecordExportType = ExportEnum.ExportType.InterfaceUpload;
+                using (StandIn server = BtsServer(nDevId))
+                using (Export export = new Export(cfg, server.Port))
+                {
+                    export.WaitStarted();
+                    // The first cycle reaches the table with the tail of its rows.
+                    Assert.True(WaitFor(() => Count(strPrefix + "cycle") >= 1 && Count(strPrefix + "step") >= 5, 40), "tables: " + Tables(strPrefix) + Environment.NewLine + server.Text);
+                }
+            }
+            finally
+            {
+                Clean(strPrefix, nDevId);
+            }
+        }
+
+        [Theory]
+        [InlineData(false, 31)]
+        [InlineData(true, 32)]
+        public void FinishedTest_IsExportedFromHistory(bool bFilter, ushort nDevId)
+        {
+            string strPrefix = "xt" + nDevId + "_";
             Clean(strPrefix, nDevId);
             try
             {
@@ -421,6 +447,9 @@ namespace DravoTor.Tests
                     SystemConfig cfg = Settings(strPrefix);
                     cfg.ExportSql.HasChlStatus = cfg.ExportSql.HasDevInfo = false;
                     cfg.IsExportHisData = true;
+                    // The filtered history runs through the day set last, as the unfiltered one does.
+                    cfg.IsExportHisFilter = bFilter;
+                    cfg.ExportHisFilterDevId = bFilter ? nDevId.ToString() : string.Empty;
                     cfg.ExecuteType = ExportEnum.ExecuteTypes.OnlyHis;
                     cfg.IsHisDataFromFirst = cfg.IsHisDataToCurr = false;
                     cfg.HisDataTimeType = ExportEnum.HistoryTimeTypes.StartTime;
