@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 namespace DravoTor
 {
     /// <summary>
-    /// The members of the export that no first-commit file holds: the MongoDB server check, the
+    /// The members of the export that no other file holds: the MongoDB server check, the
     /// TDengine target's calls, the step-set rows for SQL Server and TDengine (after the MySQL and
     /// MongoDB ones in DataProcess.22.cs), and the lock of the run flags.
     /// </summary>

@@ -4,7 +4,7 @@ namespace BTSCS
     /// The extended commands (CMD_EX) of the BTSCS protocol, as the 2-byte code after the command
     /// byte. Each request and its answer share a number n: the request is 4000 + n, the answer
     /// 4500 + n (answers the server sends unasked, like real-time data, have no request). The numbers
-    /// are this project's own; the first commit gives only four answers, which stay raw numbers in
+    /// are this project's own; the sources give only four answers, which stay raw numbers in
     /// Client.OnRespEx: 0x0081 (server version), 0x80BD (start of a 80-series test), 0x8079 (test ids
     /// of a start) and 0x80C2 (the lower machine's extended serial number).
     /// </summary>
