@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // An immutable byte sequence; it wraps Google.Protobuf's ByteString, which the streams read and write.
 using System.Collections;
 using System.Collections.Generic;
@@ -7,7 +7,7 @@ using GP = Google.Protobuf;
 
 namespace Google.ProtocolBuffers
 {
-    /// <summary>Enumerable as bytes: 003 reads buffers with ToList().</summary>
+    /// <summary>Enumerable as bytes: Network reads buffers with ToList().</summary>
     public sealed class ByteString : IEnumerable<byte>
     {
         public static readonly ByteString Empty = new ByteString(GP.ByteString.Empty);

@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // Reading fields: tags, varints, fixed values, strings, bytes, packed and unpacked runs of repeated
 // values, and the length limit of nested messages are all handled by Google.Protobuf's CodedInputStream.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // Writing and sizing fields: every tag, varint, fixed value, length and UTF-8 string goes through
 // Google.Protobuf's CodedOutputStream. Repeated fields are written unpacked, one tag per element, as the
 // generated size code counts them.

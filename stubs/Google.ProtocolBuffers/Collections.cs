@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // The lists behind repeated fields: writable in a builder, frozen once the message is built.
 using System;
 using System.Collections;

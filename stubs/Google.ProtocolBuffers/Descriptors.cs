@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // The descriptors embedded in the umbrella classes are parsed by Google.Protobuf's FileDescriptorProto parser.
 using System;
 using System.Collections.Generic;

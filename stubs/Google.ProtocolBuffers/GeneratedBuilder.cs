@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // The base of every generated builder: the generated class parses its own fields; this class starts
 // the parse from bytes or streams through Google.Protobuf, and keeps the unknown fields.
 using System;
@@ -11,12 +11,12 @@ namespace Google.ProtocolBuffers
     {
         void MergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry);
         IMessage BuildPartial();
-        /// <summary>004's BTSCS.PacketProto parses its bytes into a message of the type it was made for.</summary>
+        /// <summary>Proto's BTSCS.PacketProto parses its bytes into a message of the type it was made for.</summary>
         IBuilder WeakMergeFrom(ByteString data);
         IMessage WeakBuild();
     }
 
-    /// <summary>003 casts builders to this type to call Build.</summary>
+    /// <summary>Network casts builders to this type to call Build.</summary>
     public abstract class AbstractBuilderLite<TMessage, TBuilder>
     {
         public abstract bool IsInitialized { get; }

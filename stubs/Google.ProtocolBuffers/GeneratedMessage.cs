@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // The base of every generated message: the generated class writes and sizes its own fields; this
 // class keeps the unknown fields and writes the message to a Stream through Google.Protobuf.
 using System.IO;
@@ -11,9 +11,9 @@ namespace Google.ProtocolBuffers
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
         IBuilder CreateBuilderForType();
-        /// <summary>003 makes a builder from a BTSCS.PacketProto's message and casts it to the message's Builder.</summary>
+        /// <summary>Network makes a builder from a BTSCS.PacketProto's message and casts it to the message's Builder.</summary>
         IBuilder ToBuilder();
-        /// <summary>004's BTSCS.PacketProto carries the message's bytes.</summary>
+        /// <summary>Proto's BTSCS.PacketProto carries the message's bytes.</summary>
         byte[] ToByteArray();
     }
 

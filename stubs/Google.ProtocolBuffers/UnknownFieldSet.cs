@@ -1,4 +1,4 @@
-// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (006_BTSPLUS, 003, 004).
+// Stands in for the old Google.ProtocolBuffers 2.4 runtime, written from its callers (BTSPLUS, Network, Proto).
 // Fields a message does not know, kept so that a parse and a write give them back. The set itself is
 // Google.Protobuf's UnknownFieldSet, which reads, sizes and writes them.
 using GP = Google.Protobuf;

@@ -8,7 +8,7 @@ using Xunit;
 namespace DravoTor.Tests
 {
     /// <summary>
-    /// Common.MySql against the BTS database bts63 on 127.0.0.1 (001_Common/sql/bts63.sql, MariaDB
+    /// Common.MySql against the BTS database bts63 on 127.0.0.1 (Common/sql/bts63.sql, MariaDB
     /// started as the README says), with the rows of Data/seed.sql.
     /// </summary>
     public class DatabaseTests
@@ -17,7 +17,7 @@ namespace DravoTor.Tests
 
         public DatabaseTests()
         {
-            // The login DataProcess sets (005_DravoTor/src/DataProcess.2.cs), and the charset it
+            // The login DataProcess sets (DravoTor/src/DataProcess.2.cs), and the charset it
             // chooses for a server at Version_HW_1_2_1 or later (DataProcess.6.cs).
             MySqlHelper.DbName = "bts63";
             MySqlHelper.UserName = "BtsClient";

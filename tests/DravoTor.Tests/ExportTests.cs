@@ -18,7 +18,7 @@ namespace DravoTor.Tests
     /// The export (DataProcess) as the main window joins it: made with the settings, started with
     /// StartExportThread, then Run() or RunHisData() when StartInitFinish reports success. It runs
     /// against the BTS server stand-in (a process on a free port with a PELVITO device of its own:
-    /// this file's ids 281-289 less 256, 25-33, as a device number is one byte on the wire), MariaDB (bts63, and the target database `report` of 001_Common/sql/report.sql
+    /// this file's ids 281-289 less 256, 25-33, as a device number is one byte on the wire), MariaDB (bts63, and the target database `report` of Common/sql/report.sql
     /// with account report/report) and the web interface stand-in. Each test's target tables have a
     /// name of their own and are dropped afterwards; the bts63 rows of its device are deleted.
     /// </summary>

@@ -133,7 +133,7 @@ namespace DravoTor.Tests
             RecordingNet net = new RecordingNet();
             List<Channel> listChl = new List<Channel> { new Channel { DevType = DevType.type.BTS8600, DevID = 1 } };
             // A reply advances the queue's head only when it names the head's stage; the time-out
-            // reports a head by its stage. Each command with the names its reply and time-out use (003).
+            // reports a head by its stage. Each command with the names its reply and time-out use (Network).
             Tuple<CmdToSvr, CmdToSvr.CmdType[]>[] stages =
             {
                 Tuple.Create((CmdToSvr)new PacketSearchBmsId(net, listChl, new List<SearchBmsID>(), 41, 1),

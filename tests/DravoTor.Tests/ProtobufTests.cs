@@ -7,7 +7,7 @@ using pb = Google.ProtocolBuffers;
 
 namespace DravoTor.Tests
 {
-    /// <summary>The 006 messages on the Google.ProtocolBuffers stand-in: write, parse, unknown fields.</summary>
+    /// <summary>The BTSPLUS messages on the Google.ProtocolBuffers stand-in: write, parse, unknown fields.</summary>
     public class ProtobufTests
     {
         private static byte[] Bytes(BTSPLUS.ProtoInterface message)
@@ -56,7 +56,7 @@ namespace DravoTor.Tests
         [Fact]
         public void UnknownFieldsAndEnumNumbers_AreKeptThroughParseAndWrite()
         {
-            // VoltH = 1.5, then an enum number TCndOperator lacks, then a field no 006 message has.
+            // VoltH = 1.5, then an enum number TCndOperator lacks, then a field no BTSPLUS message has.
             byte[] input = Encode(o =>
             {
                 o.WriteTag(2, GP.WireFormat.WireType.LengthDelimited);

@@ -1,4 +1,4 @@
-// NetworkClient: the short example of the client library (003_Network). It connects Network.Client
+// NetworkClient: the short example of the client library (Network). It connects Network.Client
 // to a BTS server (or the stand-in stubs/BtsServer), waits for the login, prints the devices and
 // channels the client found (LookForAllDev, LookForAllChls) and each channel's status, then exits;
 // with --watch it prints the channels' status again every few seconds until Ctrl+C.

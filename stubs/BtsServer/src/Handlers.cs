@@ -111,7 +111,7 @@ namespace BtsServer
 
         /// <summary>
         /// The code a failure answer carries: the request's own (the response codes of the
-        /// extended commands are 004's to name).
+        /// extended commands are Proto's to name).
         /// </summary>
         private static ushort RespCmdEx(RequestFrame request)
         {

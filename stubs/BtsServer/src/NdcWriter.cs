@@ -9,7 +9,7 @@ namespace BtsServer
 {
     /// <summary>
     /// Writes a test's data file as it runs, in the layout Common.Ndc.NdcFile reads (the top of
-    /// 001_Common/src/Ndc/NdcFile.cs): the header with the channel's aux channels, then a data
+    /// Common/src/Ndc/NdcFile.cs): the header with the channel's aux channels, then a data
     /// record and one aux record per aux channel for each WriteData, and the log records WriteLog
     /// adds (the test's start at its first record, its end at its last). No custom values or DBC
     /// signals. Readers may open the file while it grows.

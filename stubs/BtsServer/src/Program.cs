@@ -1,8 +1,8 @@
 // BtsServer: a stand-in for the BTS server, the host program on the test machine that commands the
-// battery-test devices and that DravoTor's client library (003_Network) and export program
-// (005_DravoTor) talk to. That server is not rebuilt here; this plain console program takes its place
+// battery-test devices and that DravoTor's client library (Network) and export program
+// (DravoTor) talk to. That server is not rebuilt here; this plain console program takes its place
 // so that the project's code can run: it listens on 127.0.0.1, speaks the BTSCS frame through the
-// project's own packet classes (004_Proto), serves the devices, units and channels of its settings
+// project's own packet classes (Proto), serves the devices, units and channels of its settings
 // file (BtsServer.json beside it), runs the tests the settings start with a simulated cell, records
 // them in the bts63 database as the BTS server does and writes their data files in the layout
 // Common.Ndc.NdcFile reads. It stands for no device firmware and checks no rights.

@@ -18,7 +18,7 @@ namespace BtsServer
         public int Port9 { get; set; } = 9003;
 
         /// <summary>
-        /// The 9-series server's database (bts902, 001_Common/sql/bts9.sql) the 9.x mode records in.
+        /// The 9-series server's database (bts902, Common/sql/bts9.sql) the 9.x mode records in.
         /// </summary>
         public DbSettings Database9 { get; set; } = new DbSettings { Name = "bts902" };
 

@@ -10,7 +10,7 @@ using Proto;
 namespace BtsServer
 {
     /// <summary>
-    /// Records tests in the BTS database bts63 (001_Common/sql/bts63.sql) as the BTS server does, for
+    /// Records tests in the BTS database bts63 (Common/sql/bts63.sql) as the BTS server does, for
     /// the 0x800 layout where each test day has its own tables (suffix yyyyMMdd, made with
     /// create_day_tables): at the start the test's row in test, test_table and h_test&lt;day&gt;, its
     /// channel map in h_bts612_chlmap&lt;day&gt; and its step program, as hex text of the step

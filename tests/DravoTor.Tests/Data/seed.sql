@@ -1,4 +1,4 @@
--- Rows for DatabaseTests, loaded into bts63 (001_Common/sql/bts63.sql) as BtsClient before each test;
+-- Rows for DatabaseTests, loaded into bts63 (Common/sql/bts63.sql) as BtsClient before each test;
 -- loading again gives the same rows. dev_uid = type * 10000 + id: 170001 = BTS8000 #1, 410005 =
 -- BTS3000Plus #5. The server is at version 800 (hex), so each test day has its own tables.
 DELETE FROM db_ver;

@@ -7,7 +7,7 @@ using MySql.Data.MySqlClient;
 namespace BtsServer.Bts9
 {
     /// <summary>
-    /// Records the 9.x mode's tests in the 9-series database bts902 (001_Common/sql/bts9.sql) as
+    /// Records the 9.x mode's tests in the 9-series database bts902 (Common/sql/bts9.sql) as
     /// that server does and Common.MySqlHelper9 reads it: a channel is its lower machine's NUID
     /// (dev_nuid) and real channel (chl_id). At the start the test's row in bts902_test (start time,
     /// row and column = unit and channel, the step program as the start sent it, njob middle code, in
