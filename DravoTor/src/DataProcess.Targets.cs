@@ -11,7 +11,7 @@ namespace DravoTor
     /// <summary>
     /// The members of the export that no other file holds: the MongoDB server check, the
     /// TDengine target's calls, the step-set rows for SQL Server and TDengine (after the MySQL and
-    /// MongoDB ones in DataProcess.22.cs), and the lock of the run flags.
+    /// MongoDB ones in DataProcess.StepSetExport.cs), and the lock of the run flags.
     /// </summary>
     public partial class DataProcess
     {

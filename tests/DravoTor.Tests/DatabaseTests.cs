@@ -17,8 +17,8 @@ namespace DravoTor.Tests
 
         public DatabaseTests()
         {
-            // The login DataProcess sets (DravoTor/src/DataProcess.2.cs), and the charset it
-            // chooses for a server at Version_HW_1_2_1 or later (DataProcess.6.cs).
+            // The login DataProcess sets (DravoTor/src/DataProcess.Lifecycle.cs), and the charset it
+            // chooses for a server at Version_HW_1_2_1 or later (DataProcess.UploadProgress.cs).
             MySqlHelper.DbName = "bts63";
             MySqlHelper.UserName = "BtsClient";
             MySqlHelper.Pwd = "<mysql-password>";
