@@ -64,7 +64,7 @@ namespace Common
 
         /// <summary>
         /// The font language of each board (小车机), by board number - 1 (a board number is one byte,
-        /// and Client.9.cs indexes it by the raw id).
+        /// and Client.SnVersion.cs indexes it by the raw id).
         /// </summary>
         public SysConfigParam.Language_Tpye[] XwjLanguage { get; private set; } = new SysConfigParam.Language_Tpye[MaxXwjCount];
 

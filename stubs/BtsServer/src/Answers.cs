@@ -12,7 +12,7 @@ using Network.App;
 namespace BtsServer
 {
     /// <summary>
-    /// The answers to what the client asks at and after login (Client.4.cs: login, server version,
+    /// The answers to what the client asks at and after login (Client.LoginDevList.cs: login, server version,
     /// device lists, then for each device select, channel map, sub-devices and their channel info,
     /// temperature map, IP, device info, channel view, paral, serial numbers and version info),
     /// heartbeat and FLUSH_DF, and the Plus device list and device information. Each request is read

@@ -12,7 +12,7 @@ namespace BtsServer
     /// <summary>
     /// The device information of the newer binary families (FCT and later, BTS9000 among them):
     /// the client asks it with the Plus device-information poll (UpdateDevice83) instead of the
-    /// channel map and sub-device requests, and reads the answer's DeviceInfo83 (Client_Behere7.cs
+    /// channel map and sub-device requests, and reads the answer's DeviceInfo83 (Client.Device83.cs
     /// OnRespGetDevInfo83): the boards (8 real channels to a board, numbered from 1), the channel
     /// map (main channels, then their aux channels), the parallel groups and the chamber and
     /// external-device maps. A Plus device's poll is answered as before (Answers.cs).
