@@ -1,5 +1,5 @@
 // Generated from PlcStatusInfo.proto (BTSPLUS/proto) with protogen: the members of TProtoMTWStatus
-// that TProtoMTWStatus.cs and TProtoMTWStatus.2.cs do not hold (fields, getters, builder members).
+// that TProtoMTWStatus.cs and TProtoMTWStatus.MergeFromStream.cs do not hold (fields, getters, builder members).
 #pragma warning disable 1591, 0612, 3021
 
 #region Designer generated code
