@@ -314,9 +314,9 @@ namespace DravoTor
                             {
                                 _cellEdit.OwningRow.Cells[_cellEdit.ColumnIndex + 2].ReadOnly = false;
                                 _cellEdit.OwningRow.Cells[_cellEdit.ColumnIndex + 2].Style.BackColor = _cellEdit.Style.BackColor;
-                                // A relative time gets the string data type choices. If the
+                                // A relative time gets the date-time data type choices. If the
                                 // current type is not among them, it falls back to String.
-                                dataTypeItem.SetDefaultStrDataType();
+                                dataTypeItem.SetDefaultDateTimeDataType();
                                 if (!dataTypeItem.ListDataType.Contains(dataTypeItem.CurrentDataType))
                                 {
                                     dataTypeItem.CurrentDataType = ExportEnum.DataTypes.String;

@@ -119,10 +119,9 @@ namespace DravoTor
                 }
             }
             /// <summary>
-            /// The list is refilled from _defaultDateTimeDataTypes, not from a string-only list, so
-            /// a caller asking for string defaults also gets the date-time choices.
+            /// The list is refilled from _defaultDateTimeDataTypes: String and DateTime.
             /// </summary>
-            public void SetDefaultStrDataType()
+            public void SetDefaultDateTimeDataType()
             {
                 try
                 {
