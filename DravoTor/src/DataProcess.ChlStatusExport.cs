@@ -554,8 +554,9 @@ namespace DravoTor
                                 continue;
                             }
 
-                            // Numeric values are inserted unquoted as they were formatted.
-                            strValue.Add(item.Value);
+                            // Numeric values are inserted unquoted as they were formatted; text
+                            // that is not a number is quoted as the string columns are.
+                            strValue.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strValues = string.Join(",", strValue);
@@ -961,7 +962,8 @@ namespace DravoTor
                                 continue;
                             }
 
-                            strValue.Add(item.Value);
+                            // Text that is not a number is quoted as the string columns are.
+                            strValue.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strValues = string.Join(",", strValue);

@@ -567,12 +567,13 @@ namespace DravoTor
                             default:
                                 if (string.IsNullOrWhiteSpace(item.Value))
                                 {
-                                    // Blank numeric values become the literal 0. Other numeric
-                                    // text is inserted unquoted as it stands.
+                                    // Blank numeric values become the literal 0. A number is
+                                    // inserted unquoted as it stands; other text is quoted as the
+                                    // string columns are.
                                     recordData.Add(0.ToString());
                                     break;
                                 }
-                                recordData.Add(item.Value);
+                                recordData.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                                 break;
                         }
                     }

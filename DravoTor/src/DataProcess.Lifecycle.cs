@@ -805,11 +805,16 @@ namespace DravoTor
                         {
                             listValue.Add("0");
                         }
+                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                        {
+                            // A number is written into the SQL text as it stands, with no
+                            // quoting.
+                            listValue.Add(item.Value);
+                        }
                         else
                         {
-                            // A non-string, non-date value is written into the SQL text as it
-                            // stands, with no quoting.
-                            listValue.Add(item.Value);
+                            // Text that is not a number is quoted as the string columns are.
+                            listValue.Add("'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strValues = string.Join(",", listValue);

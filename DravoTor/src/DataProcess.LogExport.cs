@@ -649,10 +649,15 @@ namespace DravoTor
                             // column count.
                             lsValueData.Add("0");
                         }
-                        else
+                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
                         {
                             // Numeric values are inserted unquoted, exactly as formatted.
                             lsValueData.Add(item.Value);
+                        }
+                        else
+                        {
+                            // Text that is not a number is quoted as the string columns are.
+                            lsValueData.Add("'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strLogData = string.Join(",", lsValueData);

@@ -323,9 +323,9 @@ namespace DravoTor
                                 listSql.Add("0");
                                 continue;
                             }
-                            // Numeric values are inserted as raw text without quotes; they must
-                            // already be valid numeric literals.
-                            listSql.Add(kvp.Value);
+                            // Numeric values are inserted as raw text without quotes; text that
+                            // is not a number is quoted as the string columns are.
+                            listSql.Add(double.TryParse(kvp.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? kvp.Value : "'" + kvp.Value.Replace("'", "''") + "'");
                         }
                     }
                     strLogTDengine = string.Join(",", listSql);

@@ -291,9 +291,34 @@ namespace DravoTor
             try
             {
                 string strData = string.Empty;
+                // The sequence id is the field the type's documents are keyed by in MongoDB.
+                string strTitle = null;
+                if (t == ExportEnum.ExportDataType.StepSet)
+                {
+                    _sysConfig.ExportSql.DicStepSetDisplayTitle?.TryGetValue(ExportEnum.StepSet.data_no, out strTitle);
+                }
+                else if (t == ExportEnum.ExportDataType.CycleLayer)
+                {
+                    _sysConfig.ExportSql.DicCycleDisplayTitle?.TryGetValue(ExportEnum.DfType.seqID, out strTitle);
+                }
+                else if (t == ExportEnum.ExportDataType.StepLayer)
+                {
+                    _sysConfig.ExportSql.DicStepDisplayTitle?.TryGetValue(ExportEnum.DfType.seqID, out strTitle);
+                }
+                else if (t == ExportEnum.ExportDataType.RecordLayer)
+                {
+                    _sysConfig.ExportSql.DicRecordDisplayTitle?.TryGetValue(ExportEnum.DfType.RecordID, out strTitle);
+                }
+                else if (t == ExportEnum.ExportDataType.Log)
+                {
+                    _sysConfig.ExportSql.DicLogDisplayTitle?.TryGetValue(ExportEnum.Log.Data_No, out strTitle);
+                }
+                if (!string.IsNullOrEmpty(strTitle))
+                {
+                    strData = AnalysisJosnStr(strJson, strTitle);
+                }
                 uint seqID;
-                // strData is always empty here, so TryParse fails and this method always returns
-                // false.
+                // A type without a sequence id, or a document without it, returns false.
                 if (uint.TryParse(strData, out seqID))
                 {
                     nSeq = seqID;

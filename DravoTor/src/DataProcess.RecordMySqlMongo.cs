@@ -255,14 +255,19 @@ namespace DravoTor
                         {
                             // Numeric columns are written without quotes, and blanks become 0 so
                             // the VALUES list keeps its column count. For example, the values 3.2,
-                            // "" and 1 give 3.2,0,1.
+                            // "" and 1 give 3.2,0,1. Text that is not a number is quoted as the
+                            // string columns are.
                             if(string.IsNullOrWhiteSpace(val.Value))
                             {
                                 listValue.Add(0.ToString());
                             }
-                            else
+                            else if (double.TryParse(val.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
                             {
                                 listValue.Add(val.Value);
+                            }
+                            else
+                            {
+                                listValue.Add("'" + val.Value.Replace("'", "''") + "'");
                             }
                         }
                     }

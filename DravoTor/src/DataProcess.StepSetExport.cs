@@ -769,8 +769,14 @@ namespace DravoTor
             {
                 //获取dic格式的工步数据
                 StringBuilder sb = new StringBuilder("(");
-                sb.Append(GetStepSetData(chl, step, stepItem, strBarcode, strStartTime, strEndTime,
-                   dicSpecialValue, chlTestInfo));
+                string strValue = GetStepSetData(chl, step, stepItem, strBarcode, strStartTime, strEndTime,
+                   dicSpecialValue, chlTestInfo);
+                // A step without values adds no group: an empty one would break the whole INSERT.
+                if (string.IsNullOrWhiteSpace(strValue))
+                {
+                    return;
+                }
+                sb.Append(strValue);
                 sb.Append(") ");
                 // Each step adds one "(v1,v2,...)" group to the batch of rows for a single INSERT.
                 listMysqlData.Add(sb.ToString());
@@ -801,8 +807,8 @@ namespace DravoTor
                 Dictionary<ExportEnum.StepSet, string> dicStepSet = GetDicValueStepSetData(chl, step, stepItem, strBarcode, strStartTime, strEndTime,
                     dicSpecialValue, chlTestInfo,out timeStamp);
 
-                // Returns an empty string when the step produced no values. The caller still wraps
-                // that in parentheses.
+                // Returns an empty string when the step produced no values; the caller then adds no
+                // row.
                 if (dicStepSet != null && dicStepSet.Count > 0)
                 {
                     //判断是否需要处理数据类型
@@ -840,15 +846,19 @@ namespace DravoTor
                                     {
                                         // An empty numeric value becomes 0 rather than an empty
                                         // token, which would leave a gap between commas in the
-                                        // VALUES list. Non-empty values go in unquoted and
-                                        // unescaped, exactly as GetValue formatted them.
+                                        // VALUES list. A number goes in unquoted, exactly as
+                                        // GetValue formatted it; other text is quoted and escaped.
                                         if (string.IsNullOrWhiteSpace(dic.Value))
                                         {
                                             listValue.Add("0");
                                         }
-                                        else
+                                        else if (double.TryParse(dic.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
                                         {
                                             listValue.Add(dic.Value);
+                                        }
+                                        else
+                                        {
+                                            listValue.Add("'" + EscapeSqlText(dic.Value) + "'");
                                         }
                                         break;
                                     }

@@ -283,7 +283,8 @@ namespace DravoTor
                                         if (ss.Length > 0) { strValue = ss[0]; }
                                         break;
                                 }
-                                sqlData.Add(strValue);
+                                // Text that is not a number is quoted as the string columns are.
+                                sqlData.Add(double.TryParse(strValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? strValue : "'" + strValue.Replace("'", "''") + "'");
                             }
                         }
                     }

@@ -180,9 +180,9 @@ namespace DravoTor
                                 bWebServer = _sysConfig.ExportSql.bRecordWebserver;
                                 break;
                             case ExportEnum.ExportDataType.StepLayer:
-                                url = _sysConfig.ExportSql.StepSetUrl;
-                                methodName = _sysConfig.ExportSql.StepSetMethodName;
-                                bWebServer = _sysConfig.ExportSql.bStepSetWebserver;
+                                url = _sysConfig.ExportSql.StepUrl;
+                                methodName = _sysConfig.ExportSql.StepMethodName;
+                                bWebServer = _sysConfig.ExportSql.bStepWebserver;
                                 break;
                             case ExportEnum.ExportDataType.Log:
                                 url = _sysConfig.ExportSql.LogUrl;

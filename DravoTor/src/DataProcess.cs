@@ -637,12 +637,14 @@ namespace DravoTor
                         else
                         {
                             // A blank numeric value is written as 0 so the VALUES tuple keeps its
-                            // column count; a non-blank numeric value is inserted without quotes,
-                            // exactly as it is.
+                            // column count; a number is inserted without quotes, exactly as it is,
+                            // and other text is quoted as the string columns are.
                             if (string.IsNullOrWhiteSpace(v.Value))
                                 l.Add("0");
-                            else
+                            else if (double.TryParse(v.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
                                 l.Add(v.Value);
+                            else
+                                l.Add("'" + EscapeDevInfoSqlValue(v.Value) + "'");
                         }
                     }
                     str = string.Join(",", l);

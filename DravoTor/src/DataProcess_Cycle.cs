@@ -553,11 +553,15 @@ namespace DravoTor
                         {
                             listValue.Add("0");
                         }
+                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                        {
+                            // Numeric values are inserted unquoted.
+                            listValue.Add(item.Value);
+                        }
                         else
                         {
-                            // Numeric values are inserted unquoted and unchecked, so the source
-                            // text must already be a valid number.
-                            listValue.Add(item.Value);
+                            // Text that is not a number is quoted as the string columns are.
+                            listValue.Add("'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     sSql = string.Join(",", listValue);

@@ -81,9 +81,14 @@ namespace DravoTor
                             {
                                 dataSource.Add("0");
                             }
-                            else
+                            else if (double.TryParse(valueItem.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _))
                             {
                                 dataSource.Add(valueItem.Value);
+                            }
+                            else
+                            {
+                                // Text that is not a number is quoted as the string columns are.
+                                dataSource.Add("'" + valueItem.Value.Replace("'", "''") + "'");
                             }
                         }
                     }

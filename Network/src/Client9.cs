@@ -2678,9 +2678,12 @@ namespace Network
                         if (target1 == null)
                         {
                             // New bound channels are resolved from _listChl. A channel with no
-                            // match is added as null.
+                            // match is left out.
                             target1 = _listChl.Where(item => item.DevID == ch.DevID && item.UnitID == ch.UnitID && item.RealChlID == ch.RealChlID && item.Zwj?.Nuid == ch.ZwjNuid).FirstOrDefault();
-                            target.BindChannels.Add(target1);
+                            if (target1 != null)
+                            {
+                                target.BindChannels.Add(target1);
+                            }
                         }
                     }
                     #endregion

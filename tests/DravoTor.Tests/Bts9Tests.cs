@@ -181,6 +181,14 @@ namespace DravoTor.Tests
                         client.SendSetTempBoxCmd(279, 3, 1, 40, 60);
                         client.SendTempBoxOperationCmd(279, 3, 1, (TempBoxEnum.TempBoxMsgMode)1);
                         Assert.True(WaitFor(() => area.CtrlTemperature == 40 && (byte)area.RunState == 1, 10), "the area is not set");
+                        // An area list naming a channel the client does not have binds only the known one.
+                        List<TempBoxArea> areas = new List<TempBoxArea>();
+                        PackTempBoxBindChl bound = new PackTempBoxBindChl { Nuid = 279, TempBoxIndex = 3, AreaID = 1 };
+                        bound.ListBindChl.Add(new PackBindChl { ZwjNuid = nNuid, DevID = 271, UnitID = 1, RealChlID = 1 });
+                        bound.ListBindChl.Add(new PackBindChl { ZwjNuid = nNuid, DevID = 271, UnitID = 1, RealChlID = 9 });
+                        typeof(Client9).GetMethod("UpdateTempBoxAreaList", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(client, new object[] { new List<PackTempBoxBindChl> { bound }, areas, 1, 3, 279 });
+                        Assert.Equal(new[] { chl }, areas[0].BindChannels);
                         using (StreamReader reader = new StreamReader(new FileStream(LogFile.GetInstance().CurrentLogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                         {
                             Assert.DoesNotContain("[" + SvrIP + ":" + nPort9 + "] 不识别命令", reader.ReadToEnd());

@@ -472,5 +472,32 @@ namespace DravoTor.Tests
                 Clean(strPrefix, nDevId);
             }
         }
+
+        [Fact]
+        public void StepSetWithoutAStartTime_AddsNoRowToTheInsert()
+        {
+            // A test whose start time is not found (MySql.GetStartTime gives "") yields no values.
+            DataProcess process = new DataProcess(Settings("xtset_"), new OutPut(null, "ExportTests"), new Common.SysConfigParam(), false);
+            List<string> listRows = new List<string>();
+            typeof(DataProcess).GetMethod("GetStepItemDataMysql", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(process, new object[] { new Channel(), 1u, new Step(), new StepItem(), "B", "", "", 1u, new Dictionary<ExportEnum.StepSet, string>(), listRows, new ChlTestData() });
+            Assert.Empty(listRows);
+        }
+
+        [Fact]
+        public void MongoWriteSummary_GivesEachChannelsSequenceRange()
+        {
+            SystemConfig cfg = Settings("xtsum_");
+            DataProcess process = new DataProcess(cfg, new OutPut(null, "ExportTests"), new Common.SysConfigParam(), false);
+            Dictionary<ExportEnum.StepSet, string> titles = cfg.ExportSql.DicStepSetDisplayTitle;
+            Func<uint, object> doc = n => new Dictionary<string, object> { [titles[ExportEnum.StepSet.Chl]] = "25-1-1", [titles[ExportEnum.StepSet.data_no]] = n, [titles[ExportEnum.StepSet.PC_Name]] = "pc" };
+            var batch = new List<Tuple<DataProcess.ExportDataInfo, string, string, List<object>>>
+            {
+                Tuple.Create(new DataProcess.ExportDataInfo { DataType = ExportEnum.ExportDataType.StepSet }, "xtsum_schedule", "replace", new List<object> { doc(3), doc(5) }),
+            };
+            System.Text.StringBuilder log = new System.Text.StringBuilder();
+            process.ExecuteMongoDbTip(batch, ref log);
+            Assert.Equal("25-1-1" + ExportEnum.Text(ExportEnum.ExportDataType.StepSet) + "(3~5)", log.ToString());
+        }
     }
 }

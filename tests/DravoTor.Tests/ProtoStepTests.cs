@@ -41,11 +41,13 @@ namespace DravoTor.Tests
             rest.Atl.Safe.V1 = new SecondGroupV1 { DVF = 0.05f, ErrCount = 2, Time = 30 };
             rest.Atl.Whole.recordWhenStop = "1";
             rest.Atl.Safe.V10 = new SecondGroupV10 { VoltH = "4.3", VoltL = "2.5", Time = "10" };
+            rest.Atl.Safe.FreeVoltRise = "0.005";
 
             StepItem discharge = new StepItem { StepID = 3, StepTypee = StepType.type.CC_DChg };
             discharge.Limit.limitCurr = "1";
             discharge.Limit.cutoffVolt = "2.8";
             discharge.Prt.prtVoltL = "2.5";
+            discharge.Atl.Safe.FreeTempRise = "2";
             discharge.Limit.record1 = new RecordStep
             {
                 RecordType = RecordStep.type.VoltageType,
@@ -112,9 +114,12 @@ namespace DravoTor.Tests
             Assert.Equal((0.05f, (ushort)2, 30u), (rest.Atl.Safe.V1.DVF, rest.Atl.Safe.V1.ErrCount, rest.Atl.Safe.V1.Time));
             Assert.Equal("1", rest.Atl.Whole.recordWhenStop);
             Assert.Equal(("4.3", "2.5", "10"), (rest.Atl.Safe.V10.VoltH, rest.Atl.Safe.V10.VoltL, rest.Atl.Safe.V10.Time));
+            Assert.Equal(("0.005", ""), (rest.Atl.Safe.FreeVoltRise, rest.Atl.Safe.FreeTempRise));
 
             StepItem discharge = got.ListStep[2];
             Assert.Equal(new[] { "1", "2.8", "2.5" }, new[] { discharge.Limit.limitCurr, discharge.Limit.cutoffVolt, discharge.Prt.prtVoltL });
+            // An idle voltage jump and an idle temperature jump each keep their own value.
+            Assert.Equal(("2", ""), (discharge.Atl.Safe.FreeTempRise, discharge.Atl.Safe.FreeVoltRise));
             RecordStep record = discharge.Limit.record1;
             Assert.Equal((RecordStep.type.Volt, "4", "3", 0.01), (record.RecordType, record.Upper, record.Low, record.VoltRecord.Value));
 

@@ -80,6 +80,17 @@ namespace DravoTor.Tests
                 JObject import = Post(nPort, "{\"CallType\":1002,\"CallArg\":" + Newtonsoft.Json.JsonConvert.SerializeObject(strPath) + "}", out _);
                 Assert.Equal((int)ErrorStateInfo.ErrorCode.None, (int)import["ExecResultCode"]);
                 Assert.Equal("42", cfg.TestDataTimer);
+
+                // An exported settings file stays in Config/: a name lands there, a path outside is refused.
+                File.Delete(Path.Combine(BTS.ConfigDir(), "DravoTorExport.iconf"));
+                JObject export = Post(nPort, "{\"CallType\":1003,\"CallArg\":\"DravoTorExport.iconf\"}", out _);
+                Assert.Equal((int)ErrorStateInfo.ErrorCode.None, (int)export["ExecResultCode"]);
+                Assert.True(File.Exists(Path.Combine(BTS.ConfigDir(), "DravoTorExport.iconf")));
+                string strOutside = Path.Combine(Path.GetTempPath(), "DravoTorExport.iconf");
+                File.Delete(strOutside);
+                JObject refused = Post(nPort, "{\"CallType\":1003,\"CallArg\":" + Newtonsoft.Json.JsonConvert.SerializeObject(strOutside) + "}", out _);
+                Assert.Equal((int)ErrorStateInfo.ErrorCode.ConfigExportPathInvalid, (int)refused["ExecResultCode"]);
+                Assert.False(File.Exists(strOutside));
             }
             finally
             {

@@ -35,6 +35,10 @@ namespace Common
 
         public string FreeTempDrop { get; set; } = string.Empty;
 
+        public string FreeVoltRise { get; set; } = string.Empty;
+
+        public string FreeVoltDrop { get; set; } = string.Empty;
+
         public string fireTempH { get; set; } = string.Empty;
 
         public string fireTempL { get; set; } = string.Empty;

@@ -380,9 +380,18 @@ namespace DravoTor.ExternalInteract
                     string saveStr = requestPack.CallArg;
                     try
                     {
-                        saveStr = Path.GetFullPath(saveStr);
-                        SystemConfig.SaveConfigByini(SysConfig, requestPack.CallArg, errInfo);
-                        Common.LogFile.LogHit($"远程API调用执行导出配置到: {saveStr}");
+                        // The file stays inside the settings folder: a name or a relative path is taken from there.
+                        string configDir = Path.GetFullPath(Common.BTS.ConfigDir()) + Path.DirectorySeparatorChar;
+                        saveStr = Path.GetFullPath(Path.Combine(configDir, saveStr));
+                        if (!saveStr.StartsWith(configDir, StringComparison.OrdinalIgnoreCase))
+                        {
+                            errInfo.ErrorState = ErrorCode.ConfigExportPathInvalid;
+                        }
+                        else
+                        {
+                            SystemConfig.SaveConfigByini(SysConfig, saveStr, errInfo);
+                            Common.LogFile.LogHit($"远程API调用执行导出配置到: {saveStr}");
+                        }
                     }
                     catch
                     {

@@ -22,16 +22,16 @@ namespace Proto
         {
             #region 步骤保护
 
-            // 自由温度升'
+            // 自由电压升'
             if (pro.HasIdleVolRiseSud)
             {
-                stepItem.Atl.Safe.FreeTempRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), Unit.UnitIndex.LimitVolt);
+                stepItem.Atl.Safe.FreeVoltRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), Unit.UnitIndex.LimitVolt);
             }
 
-            // 自由温度降'
+            // 自由电压降'
             if (pro.HasIdleVolDesendSud)
             {
-                stepItem.Atl.Safe.FreeTempDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), Unit.UnitIndex.LimitVolt);
+                stepItem.Atl.Safe.FreeVoltDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), Unit.UnitIndex.LimitVolt);
             }
 
             #endregion

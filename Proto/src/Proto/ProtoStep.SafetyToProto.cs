@@ -349,18 +349,18 @@ namespace Proto
         {
             //IdleVolRiseSud
             var safe = stepItem.Atl.Safe;
-            if(!string.IsNullOrWhiteSpace(safe.FreeTempRise))
+            if(!string.IsNullOrWhiteSpace(safe.FreeVoltRise))
             {
                 //空闲突变电压上升 
                 build.IdleVolRiseSud = google.protobuf.FloatValue.CreateBuilder()
-                    .SetValue((float)Common.SystemUnit.ToDisplayValue(safe.FreeTempRise, Common.Unit.UnitIndex.millivolt)).Build(); 
+                    .SetValue((float)Common.SystemUnit.ToDisplayValue(safe.FreeVoltRise, Common.Unit.UnitIndex.millivolt)).Build(); 
 
             }
-            if(!string.IsNullOrWhiteSpace(safe.FreeTempDrop))
+            if(!string.IsNullOrWhiteSpace(safe.FreeVoltDrop))
             {
                 //空闲突变电压下降
                 build.IdleVolDesendSud = google.protobuf.FloatValue.CreateBuilder()
-                    .SetValue((float)Common.SystemUnit.ToDisplayValue(safe.FreeTempDrop, Common.Unit.UnitIndex.millivolt)).Build();
+                    .SetValue((float)Common.SystemUnit.ToDisplayValue(safe.FreeVoltDrop, Common.Unit.UnitIndex.millivolt)).Build();
 
             }
 
@@ -391,8 +391,7 @@ namespace Proto
 
             }
            
-            // The same source strings as the idle voltage limits above are converted here with the
-            // degree Celsius unit.
+            // The idle temperature limits are converted with the degree Celsius unit.
             if(!string.IsNullOrWhiteSpace(safe.FreeTempRise))
             {
                 //辅助空闲突变温度上升
