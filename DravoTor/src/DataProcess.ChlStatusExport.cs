@@ -556,7 +556,7 @@ namespace DravoTor
 
                             // Numeric values are inserted unquoted as they were formatted; text
                             // that is not a number is quoted as the string columns are.
-                            strValue.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
+                            strValue.Add(IsSqlNumber(item.Value) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strValues = string.Join(",", strValue);
@@ -963,7 +963,7 @@ namespace DravoTor
                             }
 
                             // Text that is not a number is quoted as the string columns are.
-                            strValue.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
+                            strValue.Add(IsSqlNumber(item.Value) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                         }
                     }
                     strValues = string.Join(",", strValue);

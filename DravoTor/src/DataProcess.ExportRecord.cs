@@ -573,7 +573,7 @@ namespace DravoTor
                                     recordData.Add(0.ToString());
                                     break;
                                 }
-                                recordData.Add(double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
+                                recordData.Add(IsSqlNumber(item.Value) ? item.Value : "'" + item.Value.Replace("'", "''") + "'");
                                 break;
                         }
                     }

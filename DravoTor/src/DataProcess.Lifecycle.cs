@@ -805,7 +805,7 @@ namespace DravoTor
                         {
                             listValue.Add("0");
                         }
-                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                        else if (IsSqlNumber(item.Value))
                         {
                             // A number is written into the SQL text as it stands, with no
                             // quoting.

@@ -649,7 +649,7 @@ namespace DravoTor
                             // column count.
                             lsValueData.Add("0");
                         }
-                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                        else if (IsSqlNumber(item.Value))
                         {
                             // Numeric values are inserted unquoted, exactly as formatted.
                             lsValueData.Add(item.Value);

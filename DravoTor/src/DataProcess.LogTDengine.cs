@@ -325,7 +325,7 @@ namespace DravoTor
                             }
                             // Numeric values are inserted as raw text without quotes; text that
                             // is not a number is quoted as the string columns are.
-                            listSql.Add(double.TryParse(kvp.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? kvp.Value : "'" + kvp.Value.Replace("'", "''") + "'");
+                            listSql.Add(IsSqlNumber(kvp.Value) ? kvp.Value : "'" + kvp.Value.Replace("'", "''") + "'");
                         }
                     }
                     strLogTDengine = string.Join(",", listSql);

@@ -261,7 +261,7 @@ namespace DravoTor
                             {
                                 listValue.Add(0.ToString());
                             }
-                            else if (double.TryParse(val.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                            else if (IsSqlNumber(val.Value))
                             {
                                 listValue.Add(val.Value);
                             }

@@ -852,7 +852,7 @@ namespace DravoTor
                                         {
                                             listValue.Add("0");
                                         }
-                                        else if (double.TryParse(dic.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                                        else if (IsSqlNumber(dic.Value))
                                         {
                                             listValue.Add(dic.Value);
                                         }

@@ -284,7 +284,7 @@ namespace DravoTor
                                         break;
                                 }
                                 // Text that is not a number is quoted as the string columns are.
-                                sqlData.Add(double.TryParse(strValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? strValue : "'" + strValue.Replace("'", "''") + "'");
+                                sqlData.Add(IsSqlNumber(strValue) ? strValue : "'" + strValue.Replace("'", "''") + "'");
                             }
                         }
                     }

@@ -598,6 +598,14 @@ namespace DravoTor
                 LogFile.LogErr(e.ToString());
             }
         }
+        /// <summary>
+        /// Whether a value of a numeric export column can go into the SQL text unquoted: a number
+        /// in the invariant culture. Other text is quoted as the string columns are.
+        /// </summary>
+        private static bool IsSqlNumber(string value)
+        {
+            return double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
+        }
         private static string EscapeDevInfoSqlValue(string value)
         {
             // Doubles backslashes and single quotes, so a value such as O'Neil becomes O''Neil
@@ -641,7 +649,7 @@ namespace DravoTor
                             // and other text is quoted as the string columns are.
                             if (string.IsNullOrWhiteSpace(v.Value))
                                 l.Add("0");
-                            else if (double.TryParse(v.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                            else if (IsSqlNumber(v.Value))
                                 l.Add(v.Value);
                             else
                                 l.Add("'" + EscapeDevInfoSqlValue(v.Value) + "'");

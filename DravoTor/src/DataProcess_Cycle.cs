@@ -553,7 +553,7 @@ namespace DravoTor
                         {
                             listValue.Add("0");
                         }
-                        else if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                        else if (IsSqlNumber(item.Value))
                         {
                             // Numeric values are inserted unquoted.
                             listValue.Add(item.Value);

@@ -81,7 +81,7 @@ namespace DravoTor
                             {
                                 dataSource.Add("0");
                             }
-                            else if (double.TryParse(valueItem.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _))
+                            else if (IsSqlNumber(valueItem.Value))
                             {
                                 dataSource.Add(valueItem.Value);
                             }
